@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using BRITETO.ControlsInfo;
 using BRITETO.Printer;
 using BRITETO.EntLib.Ports;
-using CurrentProvider;
 using BRITETO.ProvideBase;
 
 namespace JalnoTra

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using CurrentError;
+using BRITETO.ProvideBase;
 using BRITETO.Printer.PrinterConfigure;
 
 namespace BRITETO.Printer

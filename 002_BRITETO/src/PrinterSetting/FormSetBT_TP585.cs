@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Threading;
 using BRITETO.Printer;
 using BRITETO.Printer.PrinterConfigure;
-using BRITETO.Printer.CurrentError;
+using BRITETO.ProvideBase;
 
 namespace BRITETO.PrinterSetting
 {

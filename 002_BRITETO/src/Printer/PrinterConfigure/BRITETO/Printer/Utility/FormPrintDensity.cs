@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using CurrentError;
+using BRITETO.ProvideBase;
 using System;
 using System.ComponentModel;
 using System.Drawing;

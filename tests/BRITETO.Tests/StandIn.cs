@@ -1,0 +1,49 @@
+namespace BRITETO.Tests
+{
+    using System;
+    using System.Diagnostics;
+    using System.IO;
+    using System.Threading;
+    using BRITETO.EntLib.Ports;
+    using BRITETO.Printer;
+
+    /// <summary>
+    /// A printer stand-in on a free port, and printer objects joined to it as the program joins them.
+    /// </summary>
+    public sealed class StandIn : IDisposable
+    {
+        public readonly PrinterStandIn.PrinterStandIn Printer = new PrinterStandIn.PrinterStandIn(0);
+        private Process socat;
+
+        public StandIn()
+        {
+            Printer.Start();
+        }
+
+        public BasePrinter Tcp(string model = "TP80A")
+        {
+            BasePrinter printer = PrinterUtility.CreatePrinterObject(model);
+            printer.SetPortsettings(new TCPIPSettings { IPAddress = "127.0.0.1", Port = Printer.Port });
+            return printer;
+        }
+
+        /// <summary>
+        /// A serial printer object on a socat pty bridged to the stand-in.
+        /// </summary>
+        public BasePrinter Serial(string model = "TP80A")
+        {
+            string pty = Path.Combine(Path.GetTempPath(), "COM" + Printer.Port);
+            socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + pty + " tcp:127.0.0.1:" + Printer.Port) { UseShellExecute = false });
+            for (int i = 0; i < 50 && !File.Exists(pty); i++) Thread.Sleep(100);
+            BasePrinter printer = PrinterUtility.CreatePrinterObject(model);
+            printer.SetPortsettings(new SerialPortSettings { PortName = pty, BaudRate = 115200 });
+            return printer;
+        }
+
+        public void Dispose()
+        {
+            if (socat != null && !socat.HasExited) socat.Kill();
+            Printer.Stop();
+        }
+    }
+}
