@@ -30,11 +30,14 @@ namespace PrinterStandIn
         public PrinterStandIn(int port)
         {
             listener = new TcpListener(IPAddress.Loopback, port);
-            commands.Add(Command(new byte[] { 0x12, 0x62 }, (d, r) => Reply(r, Block, 2)));
-            commands.Add(Command(new byte[] { 0x5A, 0x5A, 0x5A, 0x43, 0x52, 0x0A }, (d, r) => Reply(r, Block, 6)));
-            commands.Add(Command(new byte[] { 0x12, 0x63 }, (d, r) => TakeBlock(d, 2, 0)));
-            commands.Add(Command(new byte[] { 0x5A, 0x5A, 0x5A, 0x43, 0x57, 0x20 }, (d, r) => TakeBlock(d, 6, 2)));
-            AddCommands();
+            Add(new byte[] { 0x12, 0x62 }, (d, r) => Reply(r, Block, 2));
+            Add(new byte[] { 0x5A, 0x5A, 0x5A, 0x43, 0x52, 0x0A }, (d, r) => Reply(r, Block, 6));
+            Add(new byte[] { 0x12, 0x63 }, (d, r) => TakeBlock(d, 2, 0));
+            Add(new byte[] { 0x5A, 0x5A, 0x5A, 0x43, 0x57, 0x20 }, (d, r) => TakeBlock(d, 6, 2));
+            AddParameterCommands();
+            AddPrintCommands();
+            AddDownloadCommands();
+            AddFirmwareCommands();
         }
 
         public int Port
@@ -82,9 +85,9 @@ namespace PrinterStandIn
             listener.Stop();
         }
 
-        private static KeyValuePair<byte[], Handler> Command(byte[] prefix, Handler handler)
+        private void Add(byte[] prefix, Handler handler)
         {
-            return new KeyValuePair<byte[], Handler>(prefix, handler);
+            commands.Add(new KeyValuePair<byte[], Handler>(prefix, handler));
         }
 
         private static byte[] FactoryBlock()
@@ -201,6 +204,15 @@ namespace PrinterStandIn
             }
         }
 
-        partial void AddCommands();
+        /// <summary>
+        /// Each part of the stand-in adds the commands of its area in a file of its own.
+        /// </summary>
+        partial void AddParameterCommands();
+
+        partial void AddPrintCommands();
+
+        partial void AddDownloadCommands();
+
+        partial void AddFirmwareCommands();
     }
 }
