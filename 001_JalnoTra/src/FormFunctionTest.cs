@@ -1082,6 +1082,12 @@ namespace JalnoTra
         {
             BRITETO.Printer.GlobalConst.IsFactory = (Program.ProgramType == "-Factory");
             BRITETO.Printer.GlobalConst.IsDQA = (Program.ProgramType == "-DQA");
+            isFactory = GlobalConst.IsFactory;
+            isDQA = GlobalConst.IsDQA;
+            isDealer = (Program.ProgramType == "-Dealer");
+            isRAD = (Program.ProgramType == "-RAD");
+            isTechnical = (Program.ProgramType == "-Technical");
+            isCustomer = (Program.ProgramType == "");
 
             if (BRITETO.Printer.GlobalConst.CurCulture == "") BRITETO.Printer.GlobalConst.CurCulture = System.Threading.Thread.CurrentThread.CurrentCulture.Name;
 

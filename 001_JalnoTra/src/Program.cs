@@ -1,0 +1,36 @@
+using System;
+using System.Windows.Forms;
+
+namespace JalnoTra
+{
+    static class Program
+    {
+        /// <summary>
+        /// The role from the first argument: "-Factory", "-Dealer", "-RAD", "-Technical" or "-DQA";
+        /// "" is a customer.
+        /// </summary>
+        public static string ProgramType = "";
+
+        /// <summary>
+        /// Set when the main window closes to be opened again (a new language was chosen).
+        /// </summary>
+        public static bool isRun = false;
+
+        public static bool isUS = false;
+
+        public static bool isBRITETOPrinterTest = false;
+
+        [STAThread]
+        static void Main(string[] args)
+        {
+            ProgramType = args.Length > 0 ? args[0] : "";
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            do
+            {
+                Application.Run(new FormFunctionTest(args));
+            }
+            while (isRun);
+        }
+    }
+}
