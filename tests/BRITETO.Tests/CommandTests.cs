@@ -38,8 +38,8 @@ namespace BRITETO.Tests
             using (StandIn standIn = new StandIn())
             {
                 BasePrinter printer = standIn.Tcp();
-                Assert.Equal("WPC1252", printer.GetCodeTableIndex("", "16"));
-                Assert.Equal("16", printer.GetCodeTableIndex("WPC1252", ""));
+                Assert.Equal("WPC1252", printer.GetCodeTableIndex("", "11"));
+                Assert.Equal("11", printer.GetCodeTableIndex("WPC1252", ""));
                 Assert.Equal("", printer.GetCodeTableIndex("", "99"));
                 // The T300 form fills its combo from this list and stores the names' numbers.
                 foreach (string name in printer.GetCodePageList(BasePrinter.CODEPAGE_DALNERIX_HMA_T300))

@@ -1,6 +1,7 @@
 namespace BRITETO.Printer
 {
     using System;
+    using System.Linq;
     using System.Text;
     using System.Windows.Forms;
     using BRITETO.ProvideBase;
@@ -49,24 +50,19 @@ namespace BRITETO.Printer
         /// </summary>
         private static readonly string[] CodeTables =
         {
-            "PC437", "Katakana", "PC850", "PC860", "PC863", "PC865", "WPC1251", "WPC1253",
-            "MIK", "PC755", "Iran", "PC851", "PC853", "PC857", "PC737", "PC862",
-            "WPC1252", "PC866", "PC852", "PC858", "IranII", "Latvian", "PC864", "ISO8859-1",
-            "PC720", "WPC1257", "Thai", "PC874", "PC855", "PC861", "WPC1250", "PC775",
-            "WPC1254", "WPC1255", "WPC1256", "WPC1258", "ISO8859-2", "ISO8859-3", "ISO8859-4", "ISO8859-5",
-            "ISO8859-6", "ISO8859-7", "ISO8859-8", "ISO8859-9", "ISO8859-15", "GB18030"
+            "PC437", "Katakana", "PC850", "PC860", "PC863", "PC865", "WPC1251", "PC866",
+            "MIK", "PC755", "Iran", "WPC1252", "PC852", "PC858", "Iran II", "Latvian",
+            "PC864", "ISO-8859-1", "PC737", "WPC1257", "Thai", "PC720", "PC855", "PC857",
+            "WPC1250", "PC775", "WPC1254", "WPC1255", "WPC1256", "WPC1258", "ISO-8859-2", "ISO-8859-3",
+            "ISO-8859-4", "ISO-8859-5", "ISO-8859-6", "ISO-8859-7", "ISO-8859-8", "ISO-8859-9", "ISO-8859-15", "PC874",
+            "PC856", "Vietnam", "PC1001", "Uigur", "WPC1253", "PC862"
         };
 
         /// <summary>
-        /// The common code pages: the HMA T300 list, and the PAT models' code tables, numbered
-        /// by their place here.
+        /// The common code pages, the first 23 tables: the HMA T300 list, and the PAT models' code
+        /// tables, numbered by their place here.
         /// </summary>
-        private static readonly string[] CommonCodePages =
-        {
-            "PC437", "Katakana", "PC850", "PC860", "PC863", "PC865", "WPC1252", "PC866",
-            "PC852", "PC858", "PC737", "WPC1251", "PC862", "PC864", "WPC1253", "WPC1254",
-            "WPC1255", "WPC1256", "WPC1257", "WPC1258", "PC855", "PC857", "GB18030"
-        };
+        private static readonly string[] CommonCodePages = CodeTables.Take(23).ToArray();
 
         /// <summary>
         /// International character sets by their ESC R number.
