@@ -9,6 +9,7 @@ using BRITETO.Printer.PrinterConfigure;
 using System.IO.Ports;
 using System.Threading;
 using BRITETO.Printer;
+using PrinterConfigure = BRITETO.Printer.PrinterConfigure;
 
 namespace BRITETO.PrinterSetting
 {
