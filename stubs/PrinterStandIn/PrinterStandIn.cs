@@ -90,10 +90,52 @@ namespace PrinterStandIn
             commands.Add(new KeyValuePair<byte[], Handler>(prefix, handler));
         }
 
+        /// <summary>
+        /// Factory settings at the offsets the model forms read. The layouts (HLP, LPG4, R42, T300)
+        /// share offsets; each value is one every layout reading it can show and write back.
+        /// Bytes not set stay 0 (first combo entry, option off).
+        /// </summary>
         private static byte[] FactoryBlock()
         {
             byte[] block = new byte[256];
             block[0] = 0x78;
+            Action<int, string> text = (at, s) => System.Text.Encoding.ASCII.GetBytes(s).CopyTo(block, at);
+            // Bluetooth names at 10 (T300, HLP) and 215 (R42); PINs at 20 (LPG4), 25 (LPG4) and 28
+            // (T300), 116 (HLP), 231 (R42). Names are short: 12 and 14 are R42 print offsets.
+            text(10, "BT");
+            text(20, "0000");
+            text(25, "0000000");
+            text(116, "0000");
+            text(215, "Printer");
+            text(231, "0000");
+            block[34] = 2;      // density (HLP, LPG4); T300 standby low byte
+            block[35] = 1;      // T300 standby high byte: 258 s
+            block[36] = 60;     // T300 power-down time
+            block[42] = 1;      // T300 density
+            block[57] = 2;      // R42 density
+            block[59] = 2;      // HLP paper mode (1 + index): continuous, as 58 = 0 says for LPG4
+            block[69] = 2;      // LPG4 max mark length 512 / 8 = 64; R42 backlight index 2
+            block[70] = 64;     // label length 320 / 8 = 40
+            block[71] = 1;
+            block[78] = 2;      // R42 print speed 2; T300 paper type index 2
+            block[82] = 3;      // R42 glue prevention
+            block[88] = 192;    // IP 192.168.1.100, mask 255.255.255.0, gateway 192.168.1.1
+            block[89] = 168;
+            block[90] = 1;
+            block[91] = 100;
+            block[92] = 255;
+            block[93] = 255;
+            block[94] = 255;
+            block[96] = 192;
+            block[97] = 168;
+            block[98] = 1;
+            block[99] = 1;
+            block[104] = 3;     // HLP glue prevention
+            block[114] = 3;     // LPG4 glue prevention
+            block[126] = 3;     // HLP print speed
+            block[132] = 3;     // LPG4 print speed
+            block[134] = 128;   // LPG4 min label length 640 * 625 / 10000 = 40
+            block[135] = 2;
             SetChecksum(block);
             return block;
         }

@@ -40,14 +40,18 @@ namespace BRITETO.Printer
         public static readonly string LPG4_NoHot = "";
         public static readonly string HLP106B_ParameterSetting_NoEthernet = "";
 
-        /// <summary>Models that get a parameter form from the main window.</summary>
+        /// <summary>
+        /// Models that get a parameter form from the main window; LPQ118 and HY118, which have no
+        /// form of their own, get the standard form.
+        /// </summary>
         public static readonly string IsbtnParameterSetting = ",HT100,HT130,HT300,HT300R,HT330,HT3000,HD100,HLP106A,HLP106B,HLP106D,HLP106E,HLP106S,HLP106S-PBU,"
             + "ELGIN L42 PRO,TP-44,HTP-108K,N31,N31BT,HM-R300,MPTEII,SMP-M250C,SM-L300,TP80AB,TP80A,SMP-M250,MPD2,MPT-II(BT4.0),MPT-II,MPT-III,M-2,"
             + "MPTII-LV,M-1,SMP-M240L,MLP2,M-5,MLP58A,MPT8,HM-E200,HM-A300,bang-S1,HM-A300S,HM-A400,ELP-M601,HM-T300,HM-T300PRO,LPG4,KM-108,HC-L388,"
             + "KM-108BT,DL-730C,DL-740C,DL-820T,DL-888B,DL-888D,DL-888E,DL-888F,DL-888T,DL-825T,DL-920T,DL-925T,DL-999D,DL-999T,R42,R42D,KM-200,"
             + "KM-200SP,R42P,N41,N41BT,Q21,EW300B,D21,D31S,D31X,DL-886A,DL-886B,DL-886AW,DL-886BW,HD300,HD2000,HLP106S-UE,LTP04347,PT483CB1,DL-801P,"
             + "TP80BE,TP80BE(UNICOPOS),TP585,PM382-K,Printer1400,DL-581P,DL-581PW,PAT-120,RIPACPRINT,PDAC-9100,DL-888C,PPTII-A(ETH),PPTII-A(LPT),"
-            + "PPTII-A(COM),HD58,HD80,TP80B,TP80C,TP80CL,TP80BL,SP-L900,OS486,PM251,PM271,PM281-K,PM381,WT567,TP808-i,PT566,MPT725,KM-218BT,";
+            + "PPTII-A(COM),HD58,HD80,TP80B,TP80C,TP80CL,TP80BL,SP-L900,OS486,PM251,PM271,PM281-K,PM381,WT567,TP808-i,PT566,MPT725,KM-218BT,"
+            + "LPQ118,HY118,";
 
         // Parameter forms, in the order the main window tries them.
         public static readonly string HT_ParameterSetting = ",HT100,HT130,HT300,HT300R,HT330,HT3000,";

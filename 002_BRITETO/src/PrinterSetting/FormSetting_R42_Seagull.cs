@@ -158,9 +158,9 @@ namespace BRITETO.PrinterSetting
             else if (dataReceived[81] == 0x00)
                 rdoPPD.Checked = true;
             txtPreventGluePaper.Text = dataReceived[82].ToString();
-            // Heat adjust is a signed value in two's complement. Example: 0xFE shows as -(255 -
-            // 254 + 1) = -2.
-            if (dataReceived[84] == 0)
+            // Heat adjust is a signed value in two's complement, its sign in byte 85 as the write
+            // stores it. Example: 0xFE shows as -(255 - 254 + 1) = -2.
+            if (dataReceived[85] == 0)
                 cmbHeatAdjust.Text = dataReceived[84].ToString();
             else
                 cmbHeatAdjust.Text = (-(0xFF - dataReceived[84] + 1)).ToString();

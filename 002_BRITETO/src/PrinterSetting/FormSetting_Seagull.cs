@@ -14,8 +14,12 @@ namespace BRITETO.PrinterSetting
         {
         }
 
+        /// <summary>
+        /// Reads and writes in the protocol the printer object is in.
+        /// </summary>
         public FormSetting_Seagull(BasePrinter printer)
         {
+            WhichProtocol = printer.iWhichProtocol;
             SetPrinter(printer);
         }
 
@@ -37,12 +41,13 @@ namespace BRITETO.PrinterSetting
     }
 
     /// <summary>
-    /// The R42 form serves the R42P.
+    /// The R42 form serves the R42P, in the protocol the printer object is in.
     /// </summary>
     public class FormSetting_R42P : FormSetting_R42
     {
         public FormSetting_R42P(BasePrinter printer)
         {
+            WhichProtocol = printer.iWhichProtocol;
             SetPrinter(printer);
         }
     }
