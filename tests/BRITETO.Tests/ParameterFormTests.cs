@@ -44,11 +44,6 @@ namespace BRITETO.Tests
 
         public static IEnumerable<object[]> OtherModels => Others.Keys.Select(k => new object[] { k });
 
-        private static T Box<T>(Form form, string name) where T : Control
-        {
-            return Find<T>(form, name);
-        }
-
         /// <summary>
         /// Raises Leave on a text box, as moving to the next field does.
         /// </summary>
@@ -87,24 +82,24 @@ namespace BRITETO.Tests
                     return Opened(f);
                 };
                 FormSetting_106B_Seagull form = build();
-                Assert.Equal("2", Box<ComboBox>(form, "cmbPrintDensity").Text);
-                Assert.Equal("3", Box<ComboBox>(form, "cmbPrintSpeed").Text);
-                Assert.Equal("Continuous", Box<ComboBox>(form, "cmbJudgePaperMode").Text);
-                Assert.Equal("192", Box<TextBox>(form, "txtIP1").Text);
+                Assert.Equal("2", Find<ComboBox>(form, "cmbPrintDensity").Text);
+                Assert.Equal("3", Find<ComboBox>(form, "cmbPrintSpeed").Text);
+                Assert.Equal("Continuous", Find<ComboBox>(form, "cmbJudgePaperMode").Text);
+                Assert.Equal("192", Find<TextBox>(form, "txtIP1").Text);
 
-                Leave(Box<TextBox>(form, "txtIP4"), "300");
-                Assert.Equal("255", Box<TextBox>(form, "txtIP4").Text);
-                Leave(Box<TextBox>(form, "txtPreventGluePaper"), "");
-                Assert.Equal("0", Box<TextBox>(form, "txtPreventGluePaper").Text);
-                Pick(Box<ComboBox>(form, "cmbPrintSpeed"), "5");
-                Leave(Box<TextBox>(form, "txtIP4"), "101");
+                Leave(Find<TextBox>(form, "txtIP4"), "300");
+                Assert.Equal("255", Find<TextBox>(form, "txtIP4").Text);
+                Leave(Find<TextBox>(form, "txtPreventGluePaper"), "");
+                Assert.Equal("0", Find<TextBox>(form, "txtPreventGluePaper").Text);
+                Pick(Find<ComboBox>(form, "cmbPrintSpeed"), "5");
+                Leave(Find<TextBox>(form, "txtIP4"), "101");
                 Assert.Equal(new[] { ResourceMine.SettingsSuccess }, Click(form));
                 Assert.Equal(new byte[] { 5, 101, 0 }, new[] { standIn.Printer.Block[126], standIn.Printer.Block[91], standIn.Printer.Block[104] });
                 Done(form, printer);
 
                 form = build();
-                Assert.Equal("5", Box<ComboBox>(form, "cmbPrintSpeed").Text);
-                Assert.Equal("101", Box<TextBox>(form, "txtIP4").Text);
+                Assert.Equal("5", Find<ComboBox>(form, "cmbPrintSpeed").Text);
+                Assert.Equal("101", Find<TextBox>(form, "txtIP4").Text);
                 Done(form, printer);
             }
         }
@@ -122,20 +117,20 @@ namespace BRITETO.Tests
                     return Opened(f);
                 };
                 FormSetting_118_Seagull form = build();
-                Assert.Equal("2", Box<ComboBox>(form, "cmbPrintDensity").Text);
-                Assert.Equal("3", Box<ComboBox>(form, "cmbPrintSpeed").Text);
-                Assert.Equal("0", Box<ComboBox>(form, "cmbHeatAdjust").Text);
+                Assert.Equal("2", Find<ComboBox>(form, "cmbPrintDensity").Text);
+                Assert.Equal("3", Find<ComboBox>(form, "cmbPrintSpeed").Text);
+                Assert.Equal("0", Find<ComboBox>(form, "cmbHeatAdjust").Text);
 
-                Leave(Box<TextBox>(form, "txtPreventGluePaper"), "300");
-                Assert.Equal("255", Box<TextBox>(form, "txtPreventGluePaper").Text);
-                Pick(Box<ComboBox>(form, "cmbHeatAdjust"), "-4");
+                Leave(Find<TextBox>(form, "txtPreventGluePaper"), "300");
+                Assert.Equal("255", Find<TextBox>(form, "txtPreventGluePaper").Text);
+                Pick(Find<ComboBox>(form, "cmbHeatAdjust"), "-4");
                 Assert.Equal(new[] { ResourceMine.SettingsSuccess }, Click(form));
                 Assert.Equal(new byte[] { 255, 252, 0xFF }, new[] { standIn.Printer.Block[114], standIn.Printer.Block[130], standIn.Printer.Block[131] });
                 Done(form, printer);
 
                 form = build();
-                Assert.Equal("-4", Box<ComboBox>(form, "cmbHeatAdjust").Text);
-                Assert.Equal("255", Box<TextBox>(form, "txtPreventGluePaper").Text);
+                Assert.Equal("-4", Find<ComboBox>(form, "cmbHeatAdjust").Text);
+                Assert.Equal("255", Find<TextBox>(form, "txtPreventGluePaper").Text);
                 Done(form, printer);
             }
         }
@@ -153,23 +148,23 @@ namespace BRITETO.Tests
                     return Opened(f);
                 };
                 FormSetting_R42_Seagull form = build();
-                Assert.Equal("2", Box<ComboBox>(form, "cmbPrintDensity").Text);
-                Assert.Equal("3", Box<ComboBox>(form, "cmbBackLight").Text);
+                Assert.Equal("2", Find<ComboBox>(form, "cmbPrintDensity").Text);
+                Assert.Equal("3", Find<ComboBox>(form, "cmbBackLight").Text);
                 // The sign of the heat adjustment is byte 85, as the write stores it.
-                Assert.Equal("0", Box<ComboBox>(form, "cmbHeatAdjust").Text);
+                Assert.Equal("0", Find<ComboBox>(form, "cmbHeatAdjust").Text);
 
-                Leave(Box<TextBox>(form, "txtHOrigin"), "95");
-                Assert.Equal("89", Box<TextBox>(form, "txtHOrigin").Text);
-                Pick(Box<ComboBox>(form, "cmbHeatAdjust"), "-3");
-                Pick(Box<ComboBox>(form, "cmbPrintSpeed"), "4");
+                Leave(Find<TextBox>(form, "txtHOrigin"), "95");
+                Assert.Equal("89", Find<TextBox>(form, "txtHOrigin").Text);
+                Pick(Find<ComboBox>(form, "cmbHeatAdjust"), "-3");
+                Pick(Find<ComboBox>(form, "cmbPrintSpeed"), "4");
                 Assert.Equal(new[] { ResourceMine.SettingsSuccess }, Click(form));
                 Assert.Equal(new byte[] { 89, 0xFD, 0xFF, 4 }, new[] { 12, 84, 85, 78 }.Select(i => standIn.Printer.Block[i]));
                 Done(form, printer);
 
                 form = build();
-                Assert.Equal("-3", Box<ComboBox>(form, "cmbHeatAdjust").Text);
-                Assert.Equal("4", Box<ComboBox>(form, "cmbPrintSpeed").Text);
-                Assert.Equal("89", Box<TextBox>(form, "txtHOrigin").Text);
+                Assert.Equal("-3", Find<ComboBox>(form, "cmbHeatAdjust").Text);
+                Assert.Equal("4", Find<ComboBox>(form, "cmbPrintSpeed").Text);
+                Assert.Equal("89", Find<TextBox>(form, "txtHOrigin").Text);
                 Done(form, printer);
             }
         }
@@ -188,36 +183,36 @@ namespace BRITETO.Tests
                     return Opened(f);
                 };
                 FormSetting_T300 form = build();
-                Assert.Equal("BT", Box<TextBox>(form, "txtBluetoothName").Text);
-                Assert.Equal("0000", Box<TextBox>(form, "txtPassword").Text);
-                Assert.Equal("258", Box<TextBox>(form, "txtStandBy").Text);
-                Assert.Equal("60", Box<TextBox>(form, "txtPowerDown").Text);
-                Assert.Equal("2", Box<ComboBox>(form, "cmbPrintDensity").Text);
+                Assert.Equal("BT", Find<TextBox>(form, "txtBluetoothName").Text);
+                Assert.Equal("0000", Find<TextBox>(form, "txtPassword").Text);
+                Assert.Equal("258", Find<TextBox>(form, "txtStandBy").Text);
+                Assert.Equal("60", Find<TextBox>(form, "txtPowerDown").Text);
+                Assert.Equal("2", Find<ComboBox>(form, "cmbPrintDensity").Text);
 
-                Box<TextBox>(form, "txtStandBy").Text = "5";
-                Assert.Equal("10", Box<TextBox>(form, "txtStandBy").Text);
-                Box<TextBox>(form, "txtPowerDown").Text = "";
-                Assert.Equal("0", Box<TextBox>(form, "txtPowerDown").Text);
-                Box<TextBox>(form, "txtPowerDown").Text = "600";
-                Box<ComboBox>(form, "cmbPrintDensity").SelectedIndex = 3;
+                Find<TextBox>(form, "txtStandBy").Text = "5";
+                Assert.Equal("10", Find<TextBox>(form, "txtStandBy").Text);
+                Find<TextBox>(form, "txtPowerDown").Text = "";
+                Assert.Equal("0", Find<TextBox>(form, "txtPowerDown").Text);
+                Find<TextBox>(form, "txtPowerDown").Text = "600";
+                Find<ComboBox>(form, "cmbPrintDensity").SelectedIndex = 3;
                 Assert.Equal(new[] { ResourceMine.SettingsSuccess }, Click(form));
                 Assert.Equal(new byte[] { 10, 0, 88, 2, 3 }, new[] { 34, 35, 36, 37, 42 }.Select(i => standIn.Printer.Block[i]));
                 Done(form, printer);
 
                 form = build();
-                Assert.Equal("600", Box<TextBox>(form, "txtPowerDown").Text);
-                Assert.Equal("4", Box<ComboBox>(form, "cmbPrintDensity").Text);
+                Assert.Equal("600", Find<TextBox>(form, "txtPowerDown").Text);
+                Assert.Equal("4", Find<ComboBox>(form, "cmbPrintDensity").Text);
                 Done(form, printer);
 
                 // The T300 PRO reads and writes its key values instead of the block.
                 printer = standIn.Tcp("HM-T300PRO");
                 FormSetting_T300PRO pro = Opened(new FormSetting_T300PRO(printer));
-                Assert.Equal("300", Box<TextBox>(pro, "txtStandBy").Text);
-                Box<TextBox>(pro, "txtStandBy").Text = "450";
+                Assert.Equal("300", Find<TextBox>(pro, "txtStandBy").Text);
+                Find<TextBox>(pro, "txtStandBy").Text = "450";
                 Assert.Empty(Click(pro));
                 Done(pro, printer);
                 pro = Opened(new FormSetting_T300PRO(printer));
-                Assert.Equal("450", Box<TextBox>(pro, "txtStandBy").Text);
+                Assert.Equal("450", Find<TextBox>(pro, "txtStandBy").Text);
                 Done(pro, printer);
             }
         }
@@ -236,16 +231,16 @@ namespace BRITETO.Tests
                     return Opened(f);
                 };
                 FormSetting_PAT form = build();
-                Assert.True(Box<RadioButton>(form, "rdbBellDisable").Checked);
-                Assert.True(Box<RadioButton>(form, "rdbCutterEnable").Checked);
-                Box<RadioButton>(form, "rdbCutterDisable").Checked = true;
+                Assert.True(Find<RadioButton>(form, "rdbBellDisable").Checked);
+                Assert.True(Find<RadioButton>(form, "rdbCutterEnable").Checked);
+                Find<RadioButton>(form, "rdbCutterDisable").Checked = true;
                 Assert.Equal(new[] { ResourceMine.SavingSettingOK }, Click(form));
                 Assert.True(form.IsDisposed);
                 Assert.Equal(0x06, standIn.Printer.Dip[1] & 0x0E);
                 printer.ClosePort();
 
                 form = build();
-                Assert.True(Box<RadioButton>(form, "rdbCutterDisable").Checked);
+                Assert.True(Find<RadioButton>(form, "rdbCutterDisable").Checked);
                 Done(form, printer);
             }
         }
@@ -267,23 +262,23 @@ namespace BRITETO.Tests
                         return Opened(f);
                     };
                     FormSetting_Seagull form = build();
-                    Assert.Equal("40", Box<TextBox>(form, "txtLabelLength").Text);
-                    Assert.Equal("192", Box<TextBox>(form, "txtIP1").Text);
+                    Assert.Equal("40", Find<TextBox>(form, "txtLabelLength").Text);
+                    Assert.Equal("192", Find<TextBox>(form, "txtIP1").Text);
                     // Under TSPL the firmware version (1.57) opens the glue prevention setting.
-                    Assert.Equal(protocol == TSPL, Box<TextBox>(form, "txtPreventGluePaper").Enabled);
+                    Assert.Equal(protocol == TSPL, Find<TextBox>(form, "txtPreventGluePaper").Enabled);
 
-                    Leave(Box<TextBox>(form, "txtLabelLength"), "500");
-                    Assert.Equal("400", Box<TextBox>(form, "txtLabelLength").Text);
-                    Leave(Box<TextBox>(form, "txtLabelLength"), "");
-                    Assert.Equal("0", Box<TextBox>(form, "txtLabelLength").Text);
-                    Leave(Box<TextBox>(form, "txtLabelLength"), "50");
+                    Leave(Find<TextBox>(form, "txtLabelLength"), "500");
+                    Assert.Equal("400", Find<TextBox>(form, "txtLabelLength").Text);
+                    Leave(Find<TextBox>(form, "txtLabelLength"), "");
+                    Assert.Equal("0", Find<TextBox>(form, "txtLabelLength").Text);
+                    Leave(Find<TextBox>(form, "txtLabelLength"), "50");
                     Assert.Equal(new[] { ResourceMine.SettingsSuccess }, Click(form));
                     Assert.Equal(new byte[] { 144, 1 }, new[] { standIn.Printer.Block[70], standIn.Printer.Block[71] });
                     Assert.Equal(protocol, form.WhichProtocol);
                     Done(form, printer);
 
                     form = build();
-                    Assert.Equal("50", Box<TextBox>(form, "txtLabelLength").Text);
+                    Assert.Equal("50", Find<TextBox>(form, "txtLabelLength").Text);
                     Done(form, printer);
                 }
             }
@@ -319,7 +314,7 @@ namespace BRITETO.Tests
             {
                 BasePrinter printer = standIn.Tcp(model);
                 Form form = Opened(Others[model](printer));
-                Assert.Equal("3", Box<TextBox>(form, "txtPreventGluePaper").Text);
+                Assert.Equal("3", Find<TextBox>(form, "txtPreventGluePaper").Text);
                 byte[] before = standIn.Printer.Block;
                 Assert.Equal(new[] { ResourceMine.SettingsSuccess }, Click(form));
                 Assert.NotSame(before, standIn.Printer.Block);
@@ -339,9 +334,9 @@ namespace BRITETO.Tests
                     FormSetingDIP form = build();
                     form.SetPrinter(printer);
                     Opened(form);
-                    Assert.Equal("1 3 16", string.Join(" ", Enumerable.Range(0, 16).Where(i => Box<CheckBox>(form, "chkDIP" + (i / 8 + 1) + "_" + (i % 8 + 1)).Checked).Select(i => i + 1)));
-                    Box<CheckBox>(form, "chkDIP1_1").Checked = false;
-                    Box<CheckBox>(form, "chkDIP2_1").Checked = true;
+                    Assert.Equal("1 3 16", string.Join(" ", Enumerable.Range(0, 16).Where(i => Find<CheckBox>(form, "chkDIP" + (i / 8 + 1) + "_" + (i % 8 + 1)).Checked).Select(i => i + 1)));
+                    Find<CheckBox>(form, "chkDIP1_1").Checked = false;
+                    Find<CheckBox>(form, "chkDIP2_1").Checked = true;
                     Assert.Equal(new[] { ResourceMine.setDIPSuccess }, Click(form));
                     Assert.Equal(new byte[] { 0x04, 0x81 }, standIn.Printer.Dip);
                     Done(form, printer);
