@@ -614,6 +614,8 @@ namespace BRITETO.PrinterSetting
             this.txtVOrigin = new TextBox();
             this.label3 = new Label();
             this.tabControl1 = new TabControl();
+            // Under Mono a tab page's ImageKey needs an ImageList on its tab control.
+            this.tabControl1.ImageList = new ImageList();
             this.tabPage1 = new TabPage();
             this.gpbFacotry = new GroupBox();
             this.label8 = new Label();
