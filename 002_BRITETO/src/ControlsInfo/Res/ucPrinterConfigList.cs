@@ -34,6 +34,7 @@ namespace BRITETO.ControlsInfo.Res
         private System.Windows.Forms.Label label1;
         public System.Windows.Forms.Button btnPortManage;
         public System.Windows.Forms.ComboBox cmbConfigList;
+        public System.Windows.Forms.Button btnConnectTest;
         private System.ComponentModel.IContainer components = null;
         #endregion
 
@@ -274,6 +275,8 @@ namespace BRITETO.ControlsInfo.Res
         {
             // The texts are copied once at construction, so they follow the culture current at
             // that time.
+            hasNoChoicePrinter = ResourceMine.hasNoChoicePrinter;
+            dotNotSupplyCurrentCom = ResourceMine.dotNotSupplyCurrentCom;
             printerListIsNull = ResourceMine.printerListIsNull;
             justSupplyComTest = ResourceMine.justSupplyComTest;
             connectSuccess = ResourceMine.connectSuccess;
@@ -300,6 +303,65 @@ namespace BRITETO.ControlsInfo.Res
             // This is raised after the reload so subscribers see the new list.
             if (PrinterListChanged != null)
                 PrinterListChanged(sender, e);
+        }
+
+        /// <summary>
+        /// Tests the selected connection: opens it, sends the settings read and waits for a reply.
+        /// </summary>
+        private void btnConnectTest_Click(object sender, EventArgs e)
+        {
+            if (GetPrinterCount() == 0)
+            {
+                ShowMessage(printerListIsNull);
+                return;
+            }
+            if (!SelectedPrinter())
+            {
+                ShowMessage(hasNoChoicePrinter);
+                return;
+            }
+            if (!blnCanCheckConnected)
+            {
+                ShowMessage(justSupplyComTest);
+                return;
+            }
+
+            IPort port;
+            try
+            {
+                port = GetCurrentPortObject();
+            }
+            catch (Exception)
+            {
+                ShowMessage(parameterError);
+                return;
+            }
+
+            try
+            {
+                port.OpenPort();
+            }
+            catch (Exception ex)
+            {
+                ShowMessage(connectFailure + Environment.NewLine + errorMessage + ex.Message);
+                return;
+            }
+
+            try
+            {
+                // Any reply shows that the printer both receives and answers.
+                byte[] reply = new byte[256];
+                port.WriteData(new byte[] { 0x12, 0x62 }, 0, 2);
+                ShowMessage(port.ReadData(reply, 0, reply.Length) > 0 ? connectSuccess : communicationfailure);
+            }
+            catch (Exception ex)
+            {
+                ShowMessage(communicationfailure + Environment.NewLine + errorMessage + ex.Message);
+            }
+            finally
+            {
+                port.ClosePort();
+            }
         }
 
         /// <summary>
@@ -353,6 +415,7 @@ namespace BRITETO.ControlsInfo.Res
             this.label1 = new System.Windows.Forms.Label();
             this.btnPortManage = new System.Windows.Forms.Button();
             this.cmbConfigList = new System.Windows.Forms.ComboBox();
+            this.btnConnectTest = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // label1
@@ -377,10 +440,18 @@ namespace BRITETO.ControlsInfo.Res
             this.cmbConfigList.Name = "cmbConfigList";
             this.cmbConfigList.SelectedIndexChanged += new System.EventHandler(this.cmbConfigList_SelectedIndexChanged);
             // 
+            // btnConnectTest
+            // 
+            resources.ApplyResources(this.btnConnectTest, "btnConnectTest");
+            this.btnConnectTest.Name = "btnConnectTest";
+            this.btnConnectTest.UseVisualStyleBackColor = true;
+            this.btnConnectTest.Click += new System.EventHandler(this.btnConnectTest_Click);
+            // 
             // ucPrinterConfigList
             // 
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.btnConnectTest);
             this.Controls.Add(this.cmbConfigList);
             this.Controls.Add(this.btnPortManage);
             this.Controls.Add(this.label1);

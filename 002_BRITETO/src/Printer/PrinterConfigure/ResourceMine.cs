@@ -19,6 +19,7 @@ namespace BRITETO.Printer.PrinterConfigure
         public static string connectSuccess => ResourceManager.GetString("connectSuccess");
         public static string DFUbyCOM => ResourceManager.GetString("DFUbyCOM");
         public static string donotSupportParameterSetting => ResourceManager.GetString("donotSupportParameterSetting");
+        public static string dotNotSupplyCurrentCom => ResourceManager.GetString("dotNotSupplyCurrentCom");
         public static string DownloadFile => ResourceManager.GetString("DownloadFile");
         public static string downloadSuccess => ResourceManager.GetString("downloadSuccess");
         public static string errorCause => ResourceManager.GetString("errorCause");
@@ -28,6 +29,7 @@ namespace BRITETO.Printer.PrinterConfigure
         public static string fontAsFileDownloadFailureAndRestartPrinter => ResourceManager.GetString("fontAsFileDownloadFailureAndRestartPrinter");
         public static string fontDownloadFailureAndRestartPrinter => ResourceManager.GetString("fontDownloadFailureAndRestartPrinter");
         public static string FontDownloadSuccess => ResourceManager.GetString("FontDownloadSuccess");
+        public static string hasNoChoicePrinter => ResourceManager.GetString("hasNoChoicePrinter");
         public static string HTSpaceInfo => ResourceManager.GetString("HTSpaceInfo");
         public static string ivheus2f9 => ResourceManager.GetString("ivheus2f9");
         public static string justSupplyComTest => ResourceManager.GetString("justSupplyComTest");
