@@ -28,9 +28,10 @@ namespace PrinterStandIn
         public readonly Dictionary<char, string> InfoFields = new Dictionary<char, string>();
 
         /// <summary>
-        /// User settings by number; setting 3 is the paper width number (PaperWidthDots).
+        /// User settings by number; setting 3 is the paper width number (PaperWidthDots), setting 7
+        /// two digits (FormSaveSetting reads two).
         /// </summary>
-        public readonly Dictionary<int, int> UserSettings = new Dictionary<int, int> { { 3, 6 } };
+        public readonly Dictionary<int, int> UserSettings = new Dictionary<int, int> { { 3, 6 }, { 7, 15 } };
 
         /// <summary>
         /// Key values by level * 256 + key, at levels 0 and 1; keys it does not hold go unanswered.
@@ -63,6 +64,7 @@ namespace PrinterStandIn
 
         partial void AddParameterCommands()
         {
+            AddUtilityCommands();
             Add(new byte[] { 0x1F, 0x1B, 0x1F, 0x50 }, (d, r) => Reply(r, new[] { (byte)Protocol }, 4));
             Add(new byte[] { 0x1D, 0x49, 0x41 }, (d, r) => Reply(r, InfoText(FirmwareVersion), 3));
             Add(new byte[] { 0x5A, 0x5A, 0x5A, 0x56, 0x52, 0x0A }, (d, r) => Reply(r, InfoText(FirmwareVersion), 6));
