@@ -17,48 +17,20 @@ namespace BRITETO.Tests
     using Xunit;
 
     /// <summary>
-    /// The saved connections, the port manager and the main window's list. The user's own file is
-    /// put aside while these run.
+    /// The saved connections, the port manager and the main window's list.
     /// </summary>
     public sealed class PrinterConnectionTests : IDisposable
     {
-        private readonly string file = PrinterConnectSettings.XmlFilePath;
-
-        public PrinterConnectionTests()
-        {
-            if (File.Exists(file)) File.Copy(file, file + ".kept", true);
-            File.Delete(file);
-        }
+        private readonly SavedConnections saved = new SavedConnections();
 
         public void Dispose()
         {
-            File.Delete(file);
-            if (File.Exists(file + ".kept")) File.Move(file + ".kept", file);
+            saved.Dispose();
         }
 
-        /// <summary>
-        /// Runs act while a timer answers what it opens: the port manager with manage, message
-        /// boxes by closing them. Returns the messages.
-        /// </summary>
         private static List<string> Run(Action act, Action<Form> manage = null)
         {
-            List<string> messages = new List<string>();
-            using (Timer timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    {
-                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        if (text != null) messages.Add((string)text.GetValue(f));
-                        if (f is FormPrinterPortManage && manage != null) manage(f);
-                        if (text != null || f is FormPrinterPortManage) f.Close();
-                    }
-                };
-                timer.Start();
-                act();
-            }
-            return messages;
+            return UI.Run(act, manage).Messages;
         }
 
         private static T Get<T>(Form form, string name) where T : Control
@@ -134,10 +106,10 @@ namespace BRITETO.Tests
                 list.lstPrinter.SelectedIndex = 0;
                 Assert.StartsWith(ResourceMine.connectFailure, Run(list.btnConnectTest.PerformClick).Single());
 
-                DataTable saved;
-                PrinterConnectSettings.InitDataTableFromXML(out saved, PrinterConnectSettings.TableName);
+                DataTable file;
+                PrinterConnectSettings.InitDataTableFromXML(out file, PrinterConnectSettings.TableName);
                 Assert.Equal(list.dtPrinters.Rows.Cast<DataRow>().Select(r => string.Join("/", r.ItemArray)),
-                    saved.Rows.Cast<DataRow>().Select(r => string.Join("/", r.ItemArray)));
+                    file.Rows.Cast<DataRow>().Select(r => string.Join("/", r.ItemArray)));
             }
         }
 

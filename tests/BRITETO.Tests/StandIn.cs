@@ -1,9 +1,13 @@
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace BRITETO.Tests
 {
     using System;
+    using System.Data;
     using System.Diagnostics;
     using System.IO;
     using System.Threading;
+    using BRITETO.ControlsInfo;
     using BRITETO.EntLib.Ports;
     using BRITETO.Printer;
 
@@ -44,6 +48,38 @@ namespace BRITETO.Tests
         {
             if (socat != null && !socat.HasExited) socat.Kill();
             Printer.Stop();
+        }
+    }
+
+    /// <summary>
+    /// The user's saved connections are put aside while a test runs; Add saves one as the port
+    /// manager does.
+    /// </summary>
+    public sealed class SavedConnections : IDisposable
+    {
+        private readonly string file = PrinterConnectSettings.XmlFilePath;
+
+        public SavedConnections()
+        {
+            if (File.Exists(file)) File.Copy(file, file + ".kept", true);
+            File.Delete(file);
+        }
+
+        public void Add(string model, string portType, IPortSettings settings)
+        {
+            DataTable dt;
+            PrinterConnectSettings.InitDataTableFromXML(out dt, PrinterConnectSettings.TableName);
+            DataRow row = dt.NewRow();
+            row["ID"] = (dt.Rows.Count + 1).ToString();
+            PrinterConnectSettings.SetRow(row, model, portType, PrinterConnectSettings.GetConfigureString(settings));
+            dt.Rows.Add(row);
+            PrinterConnectSettings.SaveDataTableToXML(dt);
+        }
+
+        public void Dispose()
+        {
+            File.Delete(file);
+            if (File.Exists(file + ".kept")) File.Move(file + ".kept", file);
         }
     }
 }
