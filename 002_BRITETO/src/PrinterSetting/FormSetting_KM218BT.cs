@@ -750,8 +750,6 @@ namespace BRITETO.PrinterSetting
             this.label3.ImageKey = PrinterConfigure.ResourceMine.String1;
             this.label3.Name = "label3";
             manager.ApplyResources(this.tabControl1, "tabControl1");
-            // Mono finds a tab page's ImageKey in its TabControl's ImageList, so one must be set.
-            this.tabControl1.ImageList = new ImageList();
             this.tabControl1.Controls.Add(this.tabPage1);
             this.tabControl1.Controls.Add(this.tabPage2);
             this.tabControl1.Name = "tabControl1";
