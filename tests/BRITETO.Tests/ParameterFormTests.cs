@@ -8,6 +8,7 @@ namespace BRITETO.Tests
     using BRITETO.Printer;
     using BRITETO.Printer.PrinterConfigure;
     using BRITETO.PrinterSetting;
+    using JalnoTra;
     using Xunit;
 
     /// <summary>
@@ -411,6 +412,87 @@ namespace BRITETO.Tests
                 Assert.Equal(4, standIn.Printer.PptiiaBaudRate);
                 Assert.Equal(7, standIn.Printer.PptiiaDensity);
                 printer.ClosePort();
+            }
+        }
+        /// <summary>
+        /// Shows a field's value: a combo box or text box its text, a radio button whether it is
+        /// checked.
+        /// </summary>
+        private static string Value(Control c)
+        {
+            return c is RadioButton ? ((RadioButton)c).Checked.ToString() : c.Text;
+        }
+
+        private static void SetValue(Control c, string value)
+        {
+            if (c is ComboBox) Pick((ComboBox)c, value);
+            else if (c is RadioButton) ((RadioButton)c).Checked = bool.Parse(value);
+            else Leave((TextBox)c, value);
+        }
+
+        [Fact]
+        public void MainWindowOpensEachLayoutsFormFilledAndWritesAChange()
+        {
+            // Model, form, a field as read, a new value, the message of the write; then a box, a
+            // number typed and what the form makes of it.
+            string[][] rows =
+            {
+                new[] { "HLP106B", "FormSetting_106B_Seagull", "cmbPrintSpeed", "3", "5", ResourceMine.SettingsSuccess, "txtIP4", "300", "255" },
+                new[] { "LPG4", "FormSetting_118_Seagull", "cmbHeatAdjust", "0", "-4", ResourceMine.SettingsSuccess, "txtPreventGluePaper", "", "0" },
+                new[] { "R42", "FormSetting_R42_Seagull", "cmbPrintSpeed", "2", "4", ResourceMine.SettingsSuccess, "txtHOrigin", "95", "89" },
+                new[] { "HM-T300", "FormSetting_T300", "txtPowerDown", "60", "600", ResourceMine.SettingsSuccess, "txtStandBy", "5", "10" },
+                new[] { "PAT-120", "FormSetting_PAT", "rdbCutterDisable", "False", "True", ResourceMine.SavingSettingOK, null, null, null },
+                new[] { "LPQ118", "FormSetting_Seagull", "txtLabelLength", "40", "50", ResourceMine.SettingsSuccess, "txtLabelLength", "500", "400" },
+            };
+            List<StandIn> standIns = new List<StandIn>();
+            try
+            {
+                using (SavedConnections saved = new SavedConnections())
+                {
+                    foreach (string[] row in rows)
+                    {
+                        StandIn standIn = new StandIn();
+                        standIns.Add(standIn);
+                        saved.Add(row[0], "TCP/IP", new BRITETO.EntLib.Ports.TCPIPSettings { IPAddress = "127.0.0.1", Port = standIn.Printer.Port });
+                    }
+                    using (FormFunctionTest window = new FormFunctionTest())
+                    {
+                        window.Show();
+                        Application.DoEvents();
+                        for (int i = 0; i < rows.Length; i++)
+                        {
+                            string[] row = rows[i];
+                            MainWindowTests.Select(window, i);
+                            Assert.True(MainWindowTests.Field<Button>(window, "btnParameterSetting").Enabled, row[0]);
+                            for (int pass = 0; pass < 2; pass++)
+                            {
+                                List<string> written = new List<string>();
+                                UI ui = UI.Run(MainWindowTests.Field<Button>(window, "btnParameterSetting").PerformClick, dialog =>
+                                {
+                                    Assert.Equal(row[1], dialog.GetType().Name);
+                                    Control field = Find<Control>(dialog, row[2]);
+                                    Assert.Equal(row[3 + pass], Value(field));
+                                    if (pass == 1) return;
+                                    if (row[6] != null)
+                                    {
+                                        Leave(Find<TextBox>(dialog, row[6]), row[7]);
+                                        Assert.Equal(row[8], Find<TextBox>(dialog, row[6]).Text);
+                                    }
+                                    SetValue(field, row[4]);
+                                    written.AddRange(UI.Run(() => Write(dialog)).Messages);
+                                });
+                                Assert.Empty(ui.Errors);
+                                Assert.Empty(ui.Messages);
+                                Assert.Equal(pass == 0 ? new[] { row[5] } : new string[0], written);
+                            }
+                        }
+                        window.Close();
+                    }
+                }
+            }
+            finally
+            {
+                standIns.ForEach(x => x.Dispose());
             }
         }
     }

@@ -390,6 +390,9 @@ namespace BRITETO.PrinterSetting
                 if (rdoRVS3.Checked) cmdRVS[7] = 0x02;
                 if (rdoRVS4.Checked) cmdRVS[7] = 0x03;
                 printer.WriteData(headcmd, headcmd.Length);
+                // The one-byte answer to entering setting mode is read as above, so that the read
+                // below takes the three bytes of the answer to leaving it.
+                printer.ReadData(ref bVal);
                 printer.WriteData(cmdRVS, cmdRVS.Length);
                 printer.WriteData(outCmd, outCmd.Length);
                 System.Threading.Thread.Sleep(20);
