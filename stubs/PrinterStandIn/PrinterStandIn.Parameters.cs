@@ -50,6 +50,11 @@ namespace PrinterStandIn
             { "use_capacity_ram", "0" }, { "remain_capacity_ram", "256" }
         };
 
+        /// <summary>
+        /// The actions done ("do" lines), in order, such as "device_buzzer_test,0".
+        /// </summary>
+        public readonly List<string> Done = new List<string>();
+
         public int PptiiaBaudRate;
         public int PptiiaDensity;
 
@@ -178,6 +183,7 @@ namespace PrinterStandIn
             {
                 // "do delete,key,item" takes item out of the comma list kept under key.
                 string[] args = line.Substring(3).Split(',');
+                Done.Add(line.Substring(3));
                 if (args[0] == "delete" && args.Length == 3 && TextValues.ContainsKey(args[1]))
                 {
                     TextValues[args[1]] = string.Join(",", TextValues[args[1]].Split(',').Where(x => x != args[2] && x != ""));
