@@ -3,7 +3,6 @@ namespace BRITETO.Tests
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using System.Reflection;
     using System.Text;
     using System.Windows.Forms;
     using BRITETO.Printer;
@@ -12,8 +11,6 @@ namespace BRITETO.Tests
 
     public class PrintTestFormsTests
     {
-        private static readonly Type BoxType = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
-
         [Fact]
         public void PrinterTestSendsSelfTestAndTestPrintInTheProtocolAndTheBuzzerTest()
         {
@@ -49,11 +46,13 @@ namespace BRITETO.Tests
                 // A model with the text commands opens the buzzer test; its three buttons.
                 form = new FormPrinterTest(standIn.Tcp("N31"), "N31");
                 form.Show();
-                List<string> boxes = Drive(() => Click(form, "Buzzer test"), f =>
+                Form dialog = null;
+                UI.Run(() => Click(form, "Buzzer test"), f => dialog = f);
+                Assert.IsType<FormBuzzerTest>(dialog);
+                List<string> boxes = UI.Open(new FormBuzzerTest(standIn.Tcp("N31")), f =>
                 {
-                    foreach (string name in new[] { "button1", "button2", "button3" }) ((Button)f.Controls[name]).PerformClick();
-                    f.Close();
-                });
+                    foreach (string name in new[] { "button1", "button2", "button3" }) UI.Click(f.Controls[name]);
+                }).Messages;
                 Assert.Equal(new[] { "device_buzzer_test,0", "device_buzzer_test,1", "device_buzzer_test,2" }, standIn.Printer.Done);
                 Assert.Equal(Enumerable.Repeat(BRITETO.Printer.PrinterConfigure.ResourceMine.SendDataOK, 3), boxes);
                 form.Close();
@@ -71,7 +70,7 @@ namespace BRITETO.Tests
                 form.Show();
                 Assert.Equal("Code page: PC866", form.Controls.OfType<Label>().Single().Text);
                 form.Controls.OfType<TextBox>().Single().Text = "Цена 5";
-                Assert.Equal(new[] { BRITETO.Printer.PrinterConfigure.ResourceMine.SendDataOK }, Drive(() => Click(form, "Print")));
+                Assert.Equal(new[] { BRITETO.Printer.PrinterConfigure.ResourceMine.SendDataOK }, UI.Run(() => Click(form, "Print")).Messages);
                 // ESC @, leave Chinese mode, ESC t 7, the text in code page 866, feed and cut.
                 byte[] expected = new byte[] { 0x1B, 0x40, 0x1C, 0x2E, 0x1B, 0x74, 7 }
                     .Concat(Encoding.GetEncoding(866).GetBytes("Цена 5\n")).Concat(new byte[] { 0x1D, 0x56, 0x42, 0x00 }).ToArray();
@@ -83,7 +82,7 @@ namespace BRITETO.Tests
                 other.SetPrinter(standIn.Tcp());
                 other.Show();
                 other.Controls.OfType<TextBox>().Single().Text = " \r\n";
-                Assert.Equal(new[] { "Please enter the text to print." }, Drive(() => Click(other, "Print")));
+                Assert.Equal(new[] { "Please enter the text to print." }, UI.Run(() => Click(other, "Print")).Messages);
                 Assert.Equal(expected, standIn.Printer.Printed);
                 other.Close();
             }
@@ -104,7 +103,7 @@ namespace BRITETO.Tests
                 Assert.Equal(23, combo.Items.Count);
 
                 combo.SelectedItem = "WPC1252";
-                Assert.Equal(new[] { BRITETO.Printer.PrinterConfigure.ResourceMine.SettingsSuccess }, Drive(() => Click(form, "Set")));
+                Assert.Equal(new[] { BRITETO.Printer.PrinterConfigure.ResourceMine.SettingsSuccess }, UI.Run(() => Click(form, "Set")).Messages);
                 Assert.Equal(11, standIn.Printer.UserSettings[8]);
                 Assert.Equal("Current code page: WPC1252", form.Controls.OfType<Label>().Single().Text);
                 form.Close();
@@ -118,38 +117,7 @@ namespace BRITETO.Tests
 
         private static void Click(Form form, string text)
         {
-            Buttons(form).Single(b => b.Text == text).PerformClick();
-        }
-
-        /// <summary>
-        /// Runs action while a timer closes each message box (keeping its text) and hands each
-        /// other form that opens to onForm, posted so that its own boxes are closed too.
-        /// </summary>
-        private static List<string> Drive(Action action, Action<Form> onForm = null)
-        {
-            List<string> boxes = new List<string>();
-            HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && seen.Add(f)).ToArray())
-                    {
-                        if (BoxType.IsInstanceOfType(f))
-                        {
-                            boxes.Add((string)BoxType.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                            f.Close();
-                        }
-                        else if (onForm != null)
-                        {
-                            f.BeginInvoke(new Action(() => onForm(f)));
-                        }
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return boxes;
+            UI.Click(Buttons(form).Single(b => b.Text == text));
         }
     }
 }
