@@ -7,54 +7,30 @@ namespace BRITETO.Tests
     using System.Windows.Forms;
     using BRITETO.Printer;
     using BRITETO.PrinterSetting;
+    using JalnoTra;
     using Xunit;
 
     public class PrintTestFormsTests
     {
         [Fact]
-        public void PrinterTestSendsSelfTestAndTestPrintInTheProtocolAndTheBuzzerTest()
+        public void PrinterTestSendsSelfTestAndLabelInTsplAndShowsTheStatusReply()
         {
             using (StandIn standIn = new StandIn())
             {
-                // ESC/POS: DC2 T, then a receipt ended by feed and cut; the status byte is shown.
-                BasePrinter printer = standIn.Tcp();
-                FormPrinterTest form = new FormPrinterTest(printer, "TP80A") { IsCustomer = true };
-                form.Show();
-                Click(form, "Self-test page");
-                Click(form, "Test print");
-                string receipt = Encoding.ASCII.GetString(standIn.Printer.Printed);
-                Assert.StartsWith("\x12\x54\x1B\x40Printer test\nModel: TP80A\n", receipt);
-                Assert.EndsWith("\n\x1D\x56\x42\x00", receipt);
-                Assert.Equal("Printer status: 12", form.Controls.OfType<Label>().Single().Text);
-                Assert.False(Buttons(form).Single(b => b.Text == "Buzzer test").Enabled);
-                form.Close();
-
-                // TSPL, as the main window sets it for a label model: SELFTEST and a label.
+                // As the main window sets it for a label model.
+                BasePrinter printer = standIn.Tcp("HLP106B");
                 printer.iWhichProtocol = BasePrinter.TSPL_PROTOCOL;
                 standIn.Printer.TsplStatus = 0x04;
-                form = new FormPrinterTest(printer, "HLP106B");
+                FormPrinterTest form = new FormPrinterTest(printer, ",HLP106B,") { IsCustomer = true };
                 form.Show();
                 Click(form, "Self-test page");
                 Click(form, "Test print");
-                string label = Encoding.ASCII.GetString(standIn.Printer.Printed).Substring(receipt.Length);
+                string label = Encoding.ASCII.GetString(standIn.Printer.Printed);
                 Assert.StartsWith("SELFTEST\r\nSIZE 58 mm,40 mm\r\n", label);
                 Assert.Contains("TEXT 16,48,\"3\",0,1,1,\"Model: HLP106B\"\r\n", label);
                 Assert.EndsWith("PRINT 1\r\n", label);
                 Assert.Equal("Printer status: 04", form.Controls.OfType<Label>().Single().Text);
-                form.Close();
-
-                // A model with the text commands opens the buzzer test; its three buttons.
-                form = new FormPrinterTest(standIn.Tcp("N31"), "N31");
-                form.Show();
-                Form dialog = null;
-                UI.Run(() => Click(form, "Buzzer test"), f => dialog = f);
-                Assert.IsType<FormBuzzerTest>(dialog);
-                List<string> boxes = UI.Open(new FormBuzzerTest(standIn.Tcp("N31")), f =>
-                {
-                    foreach (string name in new[] { "button1", "button2", "button3" }) UI.Click(f.Controls[name]);
-                }).Messages;
-                Assert.Equal(new[] { "device_buzzer_test,0", "device_buzzer_test,1", "device_buzzer_test,2" }, standIn.Printer.Done);
-                Assert.Equal(Enumerable.Repeat(BRITETO.Printer.PrinterConfigure.ResourceMine.SendDataOK, 3), boxes);
+                Assert.False(Buttons(form).Single(b => b.Text == "Buzzer test").Enabled);
                 form.Close();
             }
         }
@@ -110,6 +86,65 @@ namespace BRITETO.Tests
             }
         }
 
+        [Fact]
+        public void MainWindowPrintsTestsSetsTheCodePagePrintsTextInItAndRefusesCodePagesInTspl()
+        {
+            using (SavedConnections saved = new SavedConnections())
+            using (StandIn standIn = new StandIn())
+            using (FormFunctionTest main = MainWindowTests.Open(standIn, saved, "N31", "HLP106B"))
+            {
+                MainWindowTests.Select(main, 0);
+                List<string> buzzerBoxes = null;
+                string status = null;
+                Run(main, "btnPrinterTest", test =>
+                {
+                    Click(test, "Self-test page");
+                    Click(test, "Test print");
+                    status = test.Controls.OfType<Label>().Single().Text;
+                    UI.Run(() => Click(test, "Buzzer test"), buzzer => buzzerBoxes = UI.Run(() =>
+                    {
+                        foreach (string name in new[] { "button1", "button2", "button3" }) UI.Click(buzzer.Controls[name]);
+                    }).Messages);
+                });
+                // DC2 T, then a receipt ended by feed and cut; the status byte is shown.
+                string receipt = Encoding.ASCII.GetString(standIn.Printer.Printed);
+                Assert.StartsWith("\x12\x54\x1B\x40Printer test\nModel: N31\n", receipt);
+                Assert.EndsWith("\n\x1D\x56\x42\x00", receipt);
+                Assert.Equal("Printer status: 12", status);
+                Assert.Equal(new[] { "device_buzzer_test,0", "device_buzzer_test,1", "device_buzzer_test,2" }, standIn.Printer.Done);
+                Assert.Equal(Enumerable.Repeat(BRITETO.Printer.PrinterConfigure.ResourceMine.SendDataOK, 3), buzzerBoxes);
+
+                Run(main, "btnCodePageSetting", f =>
+                {
+                    f.Controls.OfType<ComboBox>().Single().SelectedItem = "PC866";
+                    UI.Run(() => Click(f, "Set"));
+                });
+                Assert.Equal(7, standIn.Printer.UserSettings[8]);
+                Run(main, "btnComplexTest", f =>
+                {
+                    f.Controls.OfType<TextBox>().Single().Text = "Цена 5";
+                    UI.Run(() => Click(f, "Print"));
+                });
+                byte[] text = new byte[] { 0x1B, 0x74, 7 }.Concat(Encoding.GetEncoding(866).GetBytes("Цена 5\n")).Concat(new byte[] { 0x1D, 0x56, 0x42, 0x00 }).ToArray();
+                Assert.Equal(text, standIn.Printer.Printed.Skip(standIn.Printer.Printed.Length - text.Length));
+
+                // A label model the printer says is in TSPL: no code page setting.
+                MainWindowTests.Select(main, 1);
+                standIn.Printer.Protocol = BasePrinter.TSPL_PROTOCOL;
+                Assert.Equal(new[] { MyResources.NoTSPLFunction }, Run(main, "btnCodePageSetting", f => Assert.Fail("opened " + f.Name)));
+            }
+        }
+
+        /// <summary>
+        /// Clicks a main window button; act runs on the dialog it opens. Returns the message boxes.
+        /// </summary>
+        private static List<string> Run(FormFunctionTest main, string button, Action<Form> act)
+        {
+            UI ui = UI.Run(() => UI.Click(MainWindowTests.Field<Button>(main, button)), act);
+            Assert.Empty(ui.Errors);
+            return ui.Messages;
+        }
+
         private static IEnumerable<Button> Buttons(Form form)
         {
             return form.Controls.OfType<Button>();
@@ -117,7 +152,9 @@ namespace BRITETO.Tests
 
         private static void Click(Form form, string text)
         {
-            UI.Click(Buttons(form).Single(b => b.Text == text));
+            Button button = Buttons(form).Single(b => b.Text == text);
+            Assert.True(button.Enabled, text);
+            UI.Click(button);
         }
     }
 }

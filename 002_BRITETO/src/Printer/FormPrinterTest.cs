@@ -40,8 +40,9 @@ namespace BRITETO.Printer
             AddButton(btnSelfTest, "Self-test page", 12, Print);
             AddButton(btnTestPrint, "Test print", 168, Print);
             AddButton(btnBuzzerTest, "Buzzer test", 324, (s, e) => new BRITETO.PrinterSetting.FormBuzzerTest(printer).ShowDialog(this));
-            // The buzzer is sounded with a text command (PrinterGDS), which these models have.
-            btnBuzzerTest.Enabled = GlobalConst.IsGDS.Contains("," + printerName + ",");
+            // The buzzer is sounded with a text command (PrinterGDS), which these models have; the
+            // main window gives the model name between commas, as its lists hold it.
+            btnBuzzerTest.Enabled = GlobalConst.IsGDS.Contains(printerName);
             lblStatus.SetBounds(12, 48, 462, 20);
             Controls.Add(lblStatus);
         }
@@ -63,7 +64,7 @@ namespace BRITETO.Printer
             try
             {
                 int protocol = printer.iWhichProtocol;
-                string text = "Printer test\nModel: " + printerName + "\nABCDEFGHIJKLMNOPQRSTUVWXYZ\n0123456789";
+                string text = "Printer test\nModel: " + printerName.Trim(',') + "\nABCDEFGHIJKLMNOPQRSTUVWXYZ\n0123456789";
                 byte[] job = sender == btnSelfTest ? PrintJob.SelfTest(protocol) : PrintJob.Text(protocol, text, Encoding.ASCII, new byte[0]);
                 if (!printer.WriteData(job, job.Length))
                 {
