@@ -157,6 +157,9 @@ namespace BRITETO.Printer.Settings
                 this.iStep = 0;
                 this.RetryTime = 0;
                 this.HaveDate = false;
+                // The file is the one the path box names, whether picked or typed.
+                this.sP = this.txtSelectedFile.Text;
+                this.sF = Path.GetFileName(this.sP);
                 // The stream stays open across DataReceived calls. The end and failure paths close
                 // it through FreeFile.
                 this.Fs = new FileStream(this.sP, FileMode.Open, FileAccess.Read);
@@ -164,7 +167,7 @@ namespace BRITETO.Printer.Settings
                 fileLength = lFileSize;
                 // Example: a 2500-byte file gives 2500 / 1024 = 2.44, which rounds up to 3
                 // packets.
-                PacketCnt += Convert.ToInt32(Math.Ceiling(Convert.ToDouble(lFileSize) / Convert.ToDouble(PacketSize)));
+                PacketCnt = Convert.ToInt32(Math.Ceiling(Convert.ToDouble(lFileSize) / Convert.ToDouble(PacketSize)));
                 this.CurPacketIdx = 0;
 
                 this.lblStatus.Visible = true;
