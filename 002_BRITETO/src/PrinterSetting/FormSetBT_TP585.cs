@@ -155,7 +155,8 @@ namespace BRITETO.PrinterSetting
                     {
                         bName[i] = bData[i];
                     }
-                    txtBluetoothName.Text = Encoding.Default.GetString(bName);
+                    // The zeros that fill the name field are not part of the name.
+                    txtBluetoothName.Text = Encoding.Default.GetString(bName).TrimEnd('\0');
 
                     byte[] bPass = new byte[4];
                     for (int i = 0; i < 4; i++)
