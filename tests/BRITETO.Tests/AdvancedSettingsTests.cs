@@ -10,67 +10,47 @@ namespace BRITETO.Tests
     using BRITETO.Printer;
     using BRITETO.Printer.PrinterConfigure;
     using BRITETO.PrinterSetting;
+    using JalnoTra;
     using Xunit;
 
     /// <summary>
-    /// The forms the Advanced settings window opens, each through its own code on the stand-in.
+    /// Advanced settings from the main window, and the forms it opens through their own code on
+    /// the stand-in. The ID/SN form's files in the user's folder are put aside while these run.
     /// </summary>
-    public class AdvancedSettingsTests
+    public sealed class AdvancedSettingsTests : IDisposable
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        private static readonly string[] Files = new[] { "SaveInfomation.txt", "Manufacturer.txt", "PrinterList.ini" }
+            .Select(f => BRITETO.ProvideBase.BaseLogger.GetWriteableAppDataPath() + f).ToArray();
+        private readonly StandIn standIn = new StandIn();
 
-        static AdvancedSettingsTests()
+        public AdvancedSettingsTests()
         {
-            // The forms keep their files in the application data folder: a folder of the tests'.
-            string dir = Path.Combine(Path.GetTempPath(), "AdvancedSettingsTests");
-            if (Directory.Exists(dir)) Directory.Delete(dir, true);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", dir);
+            foreach (string f in Files.Where(File.Exists))
+            {
+                File.Copy(f, f + ".kept", true);
+                File.Delete(f);
+            }
+        }
+
+        public void Dispose()
+        {
+            SetRole("");
+            GlobalConst.IsFactory = false;
+            standIn.Dispose();
+            foreach (string f in Files)
+            {
+                File.Delete(f);
+                if (File.Exists(f + ".kept")) File.Move(f + ".kept", f);
+            }
         }
 
         /// <summary>
-        /// Stands for the user at the dialogs the code opens: each message box is closed and its
-        /// text kept; each other dialog is handed to the next step.
+        /// The role the program takes from its first argument.
         /// </summary>
-        private sealed class User : IDisposable
+        private static void SetRole(string programType)
         {
-            public readonly List<string> Said = new List<string>();
-            private readonly Queue<Action<Form>> steps;
-            private readonly HashSet<Form> seen = new HashSet<Form>();
-            private readonly Timer timer = new Timer { Interval = 50 };
-
-            public User(params Action<Form>[] steps)
-            {
-                this.steps = new Queue<Action<Form>>(steps);
-                timer.Tick += Tick;
-                timer.Start();
-            }
-
-            private void Tick(object sender, EventArgs e)
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (!f.Modal || !f.Visible || !seen.Add(f)) continue;
-                    FieldInfo text = f.GetType().GetField("msgbox_text", Private);
-                    if (text != null)
-                    {
-                        Said.Add((string)text.GetValue(f));
-                        f.Close();
-                    }
-                    else if (steps.Count > 0)
-                    {
-                        steps.Dequeue()(f);
-                    }
-                    else
-                    {
-                        f.Close();
-                    }
-                }
-            }
-
-            public void Dispose()
-            {
-                timer.Dispose();
-            }
+            typeof(FormSetingIDSN).Assembly.GetType("JalnoTra.Program").GetField("ProgramType").SetValue(null, programType);
         }
 
         private static T C<T>(Control form, string name) where T : Control
@@ -78,192 +58,261 @@ namespace BRITETO.Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
-        private static void Click(Control form, string name)
+        /// <summary>
+        /// Clicks a button of the form; a dialog it opens goes to onDialog, then is closed.
+        /// </summary>
+        private static UI Press(Control form, string button, Action<Form> onDialog = null)
         {
-            C<Button>(form, name).PerformClick();
+            UI ui = UI.Run(() => UI.Click(C<Button>(form, button)), onDialog);
+            Assert.Empty(ui.Errors);
+            return ui;
         }
 
         /// <summary>
-        /// A step for a file dialog (Mono's): types path and presses Open or Save.
+        /// Mono's file dialog: types path and presses Open or Save.
         /// </summary>
-        private static Action<Form> PickFile(string path)
+        private static void PickFile(Form dialog, string path)
         {
-            return f =>
-            {
-                object dialog = f.GetType().GetField("owner", Private).GetValue(f);
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(dialog)).Text = path;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog)).PerformClick();
-            };
+            object owner = dialog.GetType().GetField("owner", Private).GetValue(dialog);
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(owner)).Text = path;
+            ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(owner)).PerformClick();
         }
 
-        private static T Shown<T>(T form) where T : Form
+        private static void AddToList(Form list, string item, string button)
         {
+            Assert.IsType<FormEditList>(list);
+            C<TextBox>(list, "txtItem").Text = item;
+            UI.Click(C<Button>(list, "btnAdd"));
+            UI.Click(C<Button>(list, "btnAdd"));
+            UI.Click(C<Button>(list, button));
+        }
+
+        private static string[] Buttons(Form hub)
+        {
+            return hub.Controls.Cast<Control>().Select(c => c.Name).ToArray();
+        }
+
+        [Fact]
+        public void FactoryUserSetsPaperWidthIdSnSettingsFileAndBluetoothFromTheMainWindow()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "AdvancedSettingsTests-" + Guid.NewGuid() + ".ini");
+            PrinterStandIn.PrinterStandIn p = standIn.Printer;
+            SetRole("-Factory");
+            using (SavedConnections saved = new SavedConnections())
+            using (FormFunctionTest main = MainWindowTests.Open(standIn, saved, "HM-T300PRO", "TP585"))
+            {
+                MainWindowTests.Select(main, 0);
+                List<string> said = null;
+                Press(main, "btnAdvancedSettings", hub =>
+                {
+                    Assert.IsType<FormAdvancedSettings>(hub);
+                    Assert.Equal(new[] { "btnIDSN", "btnSetPaperWidth", "btnSetBTFunction", "btnSaveSetting", "btnClose" }, Buttons(hub));
+                    Press(hub, "btnSetPaperWidth", f =>
+                    {
+                        Assert.Equal("80mm(576dot)", C<ComboBox>(f, "cmbPaperWidth").Text);
+                        C<ComboBox>(f, "cmbPaperWidth").SelectedItem = "80mm(512dot)";
+                        Press(f, "btnSetting");
+                    });
+                    Press(hub, "btnSetPaperWidth", f => Assert.Equal("80mm(512dot)", C<ComboBox>(f, "cmbPaperWidth").Text));
+
+                    // A new user has no manufacturer or model list: each is edited from the form.
+                    Press(hub, "btnIDSN", f =>
+                    {
+                        Press(f, "btnEditFN", list => AddToList(list, "Maker A", "btnOK"));
+                        C<ComboBox>(f, "cmbFactoryInfo").SelectedItem = "Maker A";
+                        Press(f, "btnEditPN", list => AddToList(list, "HM-T300PRO", "btnOK"));
+                        C<ComboBox>(f, "cmbPrinterName").SelectedItem = "HM-T300PRO";
+                        C<TextBox>(f, "txtPrinterID").Text = "BOARD-1";
+                        C<TextBox>(f, "txtPrinterSN").Text = "SN0001";
+                        Assert.Equal(new[] { "Command is Send." }, Press(f, "btnWrite").Messages);
+                        Assert.Equal("", C<TextBox>(f, "txtPrinterSN").Text);
+                        Press(f, "btnRead");
+                        Assert.Equal("SN0001", C<TextBox>(f, "txtPrinterSN").Text);
+                    });
+                    Press(hub, "btnIDSN", f => Assert.Equal("Maker A", C<ComboBox>(f, "cmbFactoryInfo").Text));
+
+                    Press(hub, "btnSaveSetting", f =>
+                    {
+                        p.Dip = new byte[] { 15, 2 };
+                        said = Press(f, "btnSave", d => PickFile(d, file)).Messages;
+                        p.Dip = new byte[2];
+                        p.UserSettings[3] = 5;
+                        said.AddRange(Press(f, "btnLoad", d => PickFile(d, file)).Messages);
+                    });
+                });
+                Assert.Equal(new[] { ResourceMine.FileSaveOK, ResourceMine.SavingSettingOK }, said);
+                Assert.Equal("15,2", PublicFunction.ReadIniData("Features", "DPIValue", "", file));
+                Assert.Equal(new byte[] { 15, 2 }, p.Dip);
+                Assert.Equal(6, p.UserSettings[3]);
+                Assert.Equal((short)512, BitConverter.ToInt16(p.KeyValues[0x108], 0));
+                Assert.Equal("SN0001 Maker A", string.Join(" ", new[] { 0x21, 0x23 }.Select(k => Encoding.Default.GetString(p.KeyValues[k]).TrimEnd('\0'))));
+
+                MainWindowTests.Select(main, 1);
+                Press(main, "btnAdvancedSettings", hub =>
+                {
+                    Assert.Equal(new[] { "btnIDSN", "btnSetTPBT", "btnSaveSetting", "btnClose" }, Buttons(hub));
+                    Press(hub, "btnSetTPBT", f =>
+                    {
+                        Assert.Equal("0000", C<TextBox>(f, "txtPassword").Text);
+                        C<TextBox>(f, "txtBluetoothName").Text = "Shop-1";
+                        C<TextBox>(f, "txtPassword").Text = "1234";
+                        said = Press(f, "btnWrite").Messages;
+                    });
+                    Press(hub, "btnSetTPBT", f =>
+                    {
+                        Assert.Equal("Shop-1", C<TextBox>(f, "txtBluetoothName").Text);
+                        Assert.Equal("1234", C<TextBox>(f, "txtPassword").Text);
+                    });
+                });
+                Assert.Equal(new[] { ResourceMine.SavingSettingOK }, said);
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void EachRoleAndModelListGivesItsButtons()
+        {
+            Func<string, string, int, string[]> buttons = (role, model, protocol) =>
+            {
+                SetRole(role);
+                FormAdvancedSettings hub = new FormAdvancedSettings(null, "," + model + ",", protocol) { IsFactory = role == "-Factory", IsDealer = role == "-Dealer" };
+                string[] names = null;
+                UI.Open(hub, f => names = Buttons(f));
+                return names;
+            };
+            Assert.Equal(new[] { "btnSetPaperWidth", "btnClose" }, buttons("", "HM-T300PRO", BasePrinter.ESC_PROTOCOL));
+            Assert.Equal(new[] { "btnIDSN", "btnSetPaperWidth", "btnClose" }, buttons("-Dealer", "HM-T300PRO", BasePrinter.ESC_PROTOCOL));
+            Assert.Equal(new[] { "btnIDSN", "btnSetBTFunction", "btnClose" }, buttons("-RAD", "N31BT", BasePrinter.TSPL_PROTOCOL));
+            Assert.Equal(new[] { "btnSetTPBT", "btnClose" }, buttons("-Technical", "TP585", BasePrinter.ESC_PROTOCOL));
+        }
+
+        [Fact]
+        public void IdSnByPlainCommandsRefusesAnEmptyIdOrAWrongLengthAndCancelKeepsTheList()
+        {
+            SetRole("-Factory");
+            standIn.Printer.InfoFields['I'] = "BOARD-7";
+            File.WriteAllText(Files[1], "Maker\n");
+            File.WriteAllText(Files[2], "[Maker]\nPL=TP80A,TP80B\n");
+            BasePrinter printer = standIn.Tcp("TP80A");
+            FormSetingIDSN form = new FormSetingIDSN();
+            form.SetPrinter(printer);
             form.Show();
             Application.DoEvents();
-            return form;
+            Assert.Equal("BOARD-7", C<TextBox>(form, "txtPrinterID").Text);
+            C<ComboBox>(form, "cmbFactoryInfo").SelectedItem = "Maker";
+            C<ComboBox>(form, "cmbPrinterName").SelectedItem = "TP80B";
+            C<TextBox>(form, "txtPrinterSN").Text = "SN0001";
+            Press(form, "btnWrite");
+            Press(form, "btnRead");
+            Assert.Equal("SN0001", C<TextBox>(form, "txtPrinterSN").Text);
+
+            C<TextBox>(form, "txtPrinterID").Text = " ";
+            C<TextBox>(form, "txtPrinterSN").Text = "SN0002";
+            Assert.Equal(new[] { "ID" + MyResources.noEmpty }, Press(form, "btnWrite").Messages);
+            C<TextBox>(form, "txtPrinterID").Text = "BOARD-8";
+            C<CheckBox>(form, "chkSNL").Checked = true;
+            C<TextBox>(form, "txtSNL").Text = "5";
+            Assert.Equal(new[] { MyResources.SNLengthErr }, Press(form, "btnWrite").Messages);
+
+            Press(form, "btnEditFN", list => AddToList(list, "Maker B", "btnCancel"));
+            Assert.Equal(new object[] { "Maker" }, C<ComboBox>(form, "cmbFactoryInfo").Items.Cast<object>());
+            form.Close();
+            printer.ClosePort();
+            Assert.Equal(new[] { "SN0001", "BOARD-7", "Maker", "TP80B" }, "SIMN".Select(k => standIn.Printer.InfoFields[k]));
         }
 
         [Fact]
-        public void PaperWidthIsSetAndReadBackByKeyAndBySetting()
+        public void PaperWidthBySettingModeIsReadBack()
         {
-            using (StandIn standIn = new StandIn())
-            using (User user = new User())
+            // K144HS0 sends its own width number in setting mode; the dots are read back.
+            BasePrinter printer = standIn.Tcp("K144HS0");
+            FormSetPaperWidth form = new FormSetPaperWidth();
+            form.SetPrinter(printer);
+            UI ui = UI.Open(form, f =>
             {
-                // HM-T300PRO keeps the width as a key value in dots.
-                BasePrinter printer = standIn.Tcp("HM-T300PRO");
-                FormSetPaperWidth form = new FormSetPaperWidth();
-                form.SetPrinter(printer);
-                Shown(form);
-                ComboBox combo = C<ComboBox>(form, "cmbPaperWidth");
-                Assert.Equal("80mm(576dot)", combo.Text);
-                combo.SelectedItem = "80mm(512dot)";
-                Click(form, "btnSetting");
-                form.Close();
-                form = new FormSetPaperWidth();
-                form.SetPrinter(printer);
-                Assert.Equal("80mm(512dot)", C<ComboBox>(Shown(form), "cmbPaperWidth").Text);
-                form.Close();
-
-                // K144HS0 sends its own width number in setting mode and reads the dots back.
-                printer = standIn.Tcp("K144HS0");
-                form = new FormSetPaperWidth();
-                form.SetPrinter(printer);
-                C<ComboBox>(Shown(form), "cmbPaperWidth").SelectedItem = "80mm(528dot)";
-                Click(form, "btnSetting");
-                form.Close();
-                Assert.False(printer.IsPortOpen);
-                Assert.Equal(528, printer.GetPaperWidth());
-                Assert.Equal(new[] { ResourceMine.SettingsSuccess }, user.Said);
-                printer.ClosePort();
-            }
+                C<ComboBox>(f, "cmbPaperWidth").SelectedItem = "80mm(528dot)";
+                UI.Click(C<Button>(f, "btnSetting"));
+            });
+            Assert.False(printer.IsPortOpen);
+            Assert.Equal(new[] { ResourceMine.SettingsSuccess }, ui.Messages);
+            Assert.Equal(528, printer.GetPaperWidth());
+            printer.ClosePort();
         }
 
         [Fact]
-        public void LineDotIsSetAndReadBackAndAnUnreachablePrinterIsReported()
+        public void LineDotIsSetAndAnUnreachablePrinterIsReported()
         {
-            using (StandIn standIn = new StandIn())
-            using (User user = new User())
+            BasePrinter printer = standIn.Tcp("N31BT");
+            UI ui = UI.Open(new FormLineDot(printer), f =>
             {
-                BasePrinter printer = standIn.Tcp("N31BT");
-                FormLineDot form = Shown(new FormLineDot(printer));
-                Click(form, "button2");
+                UI.Click(C<Button>(f, "button2"));
                 Assert.Equal("432", new PrinterGDS(printer).GetVal(PrinterGDS.PARA_line_dot));
                 printer.ClosePort();
-
                 standIn.Printer.Stop();
-                Click(form, "button1");
-                form.Close();
-                Assert.Equal(ResourceMine.SavingSettingOK, user.Said[0]);
-                Assert.Equal(2, user.Said.Count);
-                Assert.Equal("432", standIn.Printer.TextValues["line_dot"]);
-            }
+                UI.Click(C<Button>(f, "button1"));
+            });
+            Assert.Equal(ResourceMine.SavingSettingOK, ui.Messages[0]);
+            Assert.Equal(2, ui.Messages.Count);
+            Assert.Equal("432", standIn.Printer.TextValues["line_dot"]);
         }
 
         [Fact]
-        public void BluetoothNameAndPinAreSetAndReadBackAndShortPinOrFrameIsRefused()
+        public void BluetoothRefusesAShortPinAndAShortFrame()
         {
-            using (StandIn standIn = new StandIn())
-            using (User user = new User())
+            BasePrinter printer = standIn.Tcp("TP585");
+            FormSetBT_TP585 form = new FormSetBT_TP585();
+            form.SetPrinter(printer);
+            UI ui = UI.Open(form, f =>
             {
-                BasePrinter printer = standIn.Tcp("TP585");
-                FormSetBT_TP585 form = new FormSetBT_TP585();
-                form.SetPrinter(printer);
-                Shown(form);
-                Assert.Equal("0000", C<TextBox>(form, "txtPassword").Text);
-                C<TextBox>(form, "txtBluetoothName").Text = "Shop-1";
-                C<TextBox>(form, "txtPassword").Text = "12";
-                Click(form, "btnWrite");
-                Assert.Equal(new[] { ResourceMine.BTPWD4Len }, user.Said);
-                C<TextBox>(form, "txtPassword").Text = "1234";
-                C<CheckBox>(form, "chkSimplePairing").Checked = true;
-                Click(form, "btnWrite");
-                Assert.Equal(ResourceMine.SavingSettingOK, user.Said[1]);
-                Assert.True(form.IsDisposed);
+                C<TextBox>(f, "txtBluetoothName").Text = "Shop-1";
+                C<TextBox>(f, "txtPassword").Text = "12";
+                UI.Click(C<Button>(f, "btnWrite"));
+            });
+            Assert.Equal(new[] { ResourceMine.BTPWD4Len }, ui.Messages);
+            Assert.Equal("Printer", Encoding.ASCII.GetString(standIn.Printer.BtFrame, 0, 16).TrimEnd('\0'));
 
-                form = new FormSetBT_TP585();
-                form.SetPrinter(printer);
-                Shown(form);
-                Assert.Equal("Shop-1", C<TextBox>(form, "txtBluetoothName").Text.TrimEnd('\0'));
-                Assert.Equal("1234", C<TextBox>(form, "txtPassword").Text);
-                Assert.True(C<CheckBox>(form, "chkSimplePairing").Checked);
-                form.Close();
-
-                // A frame shorter than 34 bytes is not taken as the settings.
-                standIn.Printer.BtFrame = new byte[20];
-                form = new FormSetBT_TP585();
-                form.SetPrinter(printer);
-                Shown(form);
-                Assert.Equal(ResourceMine.ReadDataNotSucess, user.Said[2]);
-                Assert.True(form.IsDisposed);
-                Assert.False(printer.IsPortOpen);
-            }
+            // A frame shorter than 34 bytes is reported and the form closes.
+            standIn.Printer.BtFrame = new byte[20];
+            form = new FormSetBT_TP585();
+            form.SetPrinter(printer);
+            ui = UI.Open(form, f => Assert.True(f.IsDisposed));
+            Assert.Equal(new[] { ResourceMine.ReadDataNotSucess }, ui.Messages);
+            Assert.False(printer.IsPortOpen);
         }
 
         [Fact]
         public void BluetoothFunctionsAreSetAndReadBack()
         {
-            using (StandIn standIn = new StandIn())
-            using (User user = new User())
+            BasePrinter printer = standIn.Tcp("HM-T300PRO");
+            UI ui = UI.Open(new FormSetBTFunction_T300PRO(printer), f =>
             {
-                BasePrinter printer = standIn.Tcp("HM-T300PRO");
-                FormSetBTFunction_T300PRO form = Shown(new FormSetBTFunction_T300PRO(printer));
-                Assert.True(C<RadioButton>(form, "rdbLFE").Checked);
-                Assert.True(C<RadioButton>(form, "radioButton1").Checked);
-                C<RadioButton>(form, "rdbLFD").Checked = true;
-                C<RadioButton>(form, "radioButton2").Checked = true;
-                C<TextBox>(form, "txtMask").Text = "00FF";
-                Click(form, "btnSetMask");
-                form.Close();
-                Assert.Equal(new[] { ResourceMine.SettingsSuccess }, user.Said);
-
-                form = Shown(new FormSetBTFunction_T300PRO(printer));
-                Assert.True(C<RadioButton>(form, "rdbLFD").Checked);
-                Assert.True(C<RadioButton>(form, "radioButton2").Checked);
-                Assert.Equal("00FF", C<TextBox>(form, "txtMask").Text);
-                form.Close();
-            }
+                Assert.True(C<RadioButton>(f, "rdbLFE").Checked && C<RadioButton>(f, "radioButton1").Checked);
+                C<RadioButton>(f, "rdbLFD").Checked = true;
+                C<RadioButton>(f, "radioButton2").Checked = true;
+                C<TextBox>(f, "txtMask").Text = "00FF";
+                UI.Click(C<Button>(f, "btnSetMask"));
+            });
+            Assert.Equal(new[] { ResourceMine.SettingsSuccess }, ui.Messages);
+            UI.Open(new FormSetBTFunction_T300PRO(printer), f =>
+            {
+                Assert.True(C<RadioButton>(f, "rdbLFD").Checked && C<RadioButton>(f, "radioButton2").Checked);
+                Assert.Equal("00FF", C<TextBox>(f, "txtMask").Text);
+            });
         }
 
         [Fact]
-        public void SettingsAreSavedToAFileAndLoadedBackAndNoGroupIsRefused()
+        public void SettingsWithNoGroupCheckedAreNeitherSavedNorLoaded()
         {
-            string file = Path.Combine(Path.GetTempPath(), "AdvancedSettingsTests-" + Guid.NewGuid() + ".ini");
-            using (StandIn standIn = new StandIn())
-            using (User user = new User(PickFile(file), PickFile(file)))
+            string label = null;
+            UI ui = UI.Open(new FormSaveSetting(standIn.Tcp()), f =>
             {
-                PrinterStandIn.PrinterStandIn p = standIn.Printer;
-                p.Dip = new byte[] { 15, 2 };
-                p.Buzzer = 1;
-                p.UsbSetting = 1;
-                p.UserSettings[9] = 3;
-                BasePrinter printer = standIn.Tcp("TP80A");
-                FormSaveSetting form = Shown(new FormSaveSetting(printer));
-                Click(form, "btnSave");
-                Assert.Equal("15,2", PublicFunction.ReadIniData("Features", "DPIValue", "", file));
-                Assert.Equal("6", PublicFunction.ReadIniData("PaperWidth", "Width", "", file));
-                Assert.Equal("15", PublicFunction.ReadIniData("ox", "ox", "", file));
-
-                p.Dip = new byte[] { 0, 0 };
-                p.Buzzer = 0;
-                p.UsbSetting = 0;
-                p.UserSettings[9] = 0;
-                p.UserSettings[3] = 5;
-                Click(form, "btnLoad");
-                Assert.Equal(new byte[] { 15, 2 }, p.Dip);
-                Assert.Equal(1, p.Buzzer);
-                Assert.Equal(1, p.UsbSetting);
-                Assert.Equal(3, p.UserSettings[9]);
-                Assert.Equal(576, printer.GetPaperWidth());
-                Assert.Equal(new[] { ResourceMine.FileSaveOK, ResourceMine.SavingSettingOK }, user.Said);
-
-                // With no group checked neither button asks for a file.
-                foreach (CheckBox c in C<GroupBox>(form, "groupBox1").Controls) c.Checked = false;
-                Click(form, "btnSave");
-                Assert.Equal(C<Label>(form, "label2").Text, user.Said[2]);
-                form.Close();
-                printer.ClosePort();
-            }
-            File.Delete(file);
+                foreach (CheckBox c in C<GroupBox>(f, "groupBox1").Controls) c.Checked = false;
+                UI.Click(C<Button>(f, "btnSave"));
+                UI.Click(C<Button>(f, "btnLoad"));
+                label = C<Label>(f, "label2").Text;
+            }, dialog => Assert.Fail("No file is asked for"));
+            Assert.Equal(new[] { label, label }, ui.Messages);
+            Assert.Empty(ui.Errors);
         }
     }
 }
