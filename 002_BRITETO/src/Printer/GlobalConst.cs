@@ -165,7 +165,7 @@ namespace BRITETO.Printer
         public static readonly string IsbtnHeadLength = "";
         public static readonly string IsbtnSetPrintDirection = "";
         public static readonly string IsbtnDFUByBT = "";
-        public static readonly string IsbtnSetLineDot = "";
+        public static readonly string IsbtnSetLineDot = ",N31,N31BT,";
         public static readonly string IsbtnOnly80 = "";
         public static readonly string FTN_cmbPaperWidthType1 = "";
 
