@@ -416,9 +416,9 @@ namespace BRITETO.PrinterSetting
                 {
                     temp = "SIZE " + textBox3.Text + " mm," + textBox4.Text + " mm\r\n";
                     temp += "CLS\r\n";
-                    // The closing "\\r\\n" here is the four literal characters backslash-r
-                    // backslash-n, not CR LF. The EPL string below is built the same way.
-                    temp = temp + "TEXT 10,10,\"" + lvUSBPrinterList.SelectedItems[0].SubItems[1].Text + "\",0,48,48,\"" + textBox2.Text + "\"\\r\\n";
+                    // The line ends with CR LF (it was the literal characters backslash-r
+                    // backslash-n, which ran TEXT and PRINT into one line).
+                    temp = temp + "TEXT 10,10,\"" + lvUSBPrinterList.SelectedItems[0].SubItems[1].Text + "\",0,48,48,\"" + textBox2.Text + "\"\r\n";
                     temp += "PRINT 1,1\r\n";
                 }
                 else if (printer.iWhichProtocol == BasePrinter.ZPL_PROTOCOL)
@@ -431,7 +431,8 @@ namespace BRITETO.PrinterSetting
                 }
                 else if (printer.iWhichProtocol == BasePrinter.EPL_PROTOCOL)
                 {
-                    temp = "N\\r\\nA300,10,0,1,2,2,N,\"" + textBox2.Text + "\"\\r\\nP1\\r\\n";
+                    // Lines end with CR LF, not the literal characters backslash-r backslash-n.
+                    temp = "N\r\nA300,10,0,1,2,2,N,\"" + textBox2.Text + "\"\r\nP1\r\n";
                 }
                 else
                 {
