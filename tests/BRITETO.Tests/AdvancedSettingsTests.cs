@@ -182,7 +182,7 @@ namespace BRITETO.Tests
             };
             Assert.Equal(new[] { "btnSetPaperWidth", "btnClose" }, buttons("", "HM-T300PRO", BasePrinter.ESC_PROTOCOL));
             Assert.Equal(new[] { "btnIDSN", "btnSetPaperWidth", "btnClose" }, buttons("-Dealer", "HM-T300PRO", BasePrinter.ESC_PROTOCOL));
-            Assert.Equal(new[] { "btnIDSN", "btnSetBTFunction", "btnClose" }, buttons("-RAD", "N31BT", BasePrinter.TSPL_PROTOCOL));
+            Assert.Equal(new[] { "btnIDSN", "btnSetLineDot", "btnSetBTFunction", "btnClose" }, buttons("-RAD", "N31BT", BasePrinter.TSPL_PROTOCOL));
             Assert.Equal(new[] { "btnSetTPBT", "btnClose" }, buttons("-Technical", "TP585", BasePrinter.ESC_PROTOCOL));
         }
 
