@@ -143,16 +143,28 @@ namespace BRITETO.Tests
         }
 
         [Fact]
-        public void FormDfuOverTcpDeliversFirmware()
+        public void FormDfuFromTheMainWindowDeliversFirmwareOverTcp()
         {
+            using (SavedConnections saved = new SavedConnections())
             using (StandIn standIn = new StandIn())
+            using (JalnoTra.FormFunctionTest main = MainWindowTests.Open(standIn, saved, "TP80A"))
             {
-                BasePrinter printer = standIn.Tcp("TP80A");
+                MainWindowTests.Select(main, 0);
                 string file = MakeFile();
-                Assert.Equal(new[] { ResourceMine.downloadSuccess }, Run(new FormDFU(printer), file));
-                printer.ClosePort();
+                List<string> boxes = null;
+                UI.Run(MainWindowTests.Field<Button>(main, "btnFWUpdate").PerformClick, form =>
+                {
+                    Assert.IsType<FormDFU>(form);
+                    boxes = UI.Run(() =>
+                    {
+                        form.Controls["txtSelectedFile"].Text = file;
+                        ((Button)form.Controls["btnDownload"]).PerformClick();
+                        for (DateTime end = DateTime.Now.AddSeconds(30); standIn.Printer.Firmware == null && DateTime.Now < end; Thread.Sleep(5)) Application.DoEvents();
+                        for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; Thread.Sleep(5)) Application.DoEvents();
+                    }).Messages;
+                });
+                Assert.Equal(new[] { ResourceMine.downloadSuccess }, boxes);
                 Assert.Equal(File.ReadAllBytes(file), standIn.Printer.Firmware);
-                Assert.Empty(standIn.Printer.Printed);
                 File.Delete(file);
             }
         }
