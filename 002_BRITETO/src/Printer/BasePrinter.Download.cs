@@ -47,6 +47,29 @@ namespace BRITETO.Printer
                 return ResourceMine.errorMessage + ErrorMessage;
             return string.Format(ResourceMine.DownloadFile, FileName, TotalDownloadedPackageCount, TotalPackageCount);
         }
+
+        /// <summary>
+        /// Shows the notice in a status label and a progress bar; returns the error it tells,
+        /// else null.
+        /// </summary>
+        public string Show(Label status, ProgressBar progress)
+        {
+            status.Text = StringHelper();
+            if (EventType == DownloadNoticeEventType.CountPackets)
+            {
+                progress.Maximum = Math.Max(1, TotalPackageCount);
+                progress.Value = 0;
+            }
+            else if (EventType == DownloadNoticeEventType.CompleteOnePacket)
+            {
+                progress.Value = TotalDownloadedPackageCount;
+            }
+            else
+            {
+                return ErrorMessage;
+            }
+            return null;
+        }
     }
 
     public delegate void DownloadNoticeEvent(DownloadNoticeEventArgs e);

@@ -222,20 +222,7 @@ namespace BRITETO.Printer
 
         private void ReceiveNotice(DownloadNoticeEventArgs e)
         {
-            lblStatus.Text = e.StringHelper();
-            if (e.EventType == DownloadNoticeEventType.CountPackets)
-            {
-                pbDownload.Maximum = Math.Max(1, e.TotalPackageCount);
-                pbDownload.Value = 0;
-            }
-            else if (e.EventType == DownloadNoticeEventType.CompleteOnePacket)
-            {
-                pbDownload.Value = e.TotalDownloadedPackageCount;
-            }
-            else
-            {
-                error = e.ErrorMessage;
-            }
+            error = e.Show(lblStatus, pbDownload) ?? error;
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
