@@ -74,8 +74,11 @@ namespace BRITETO.Tests
         private static void PickFile(Form dialog, string path)
         {
             object owner = dialog.GetType().GetField("owner", Private).GetValue(dialog);
-            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(owner)).Text = path;
-            ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(owner)).PerformClick();
+            // The dialog goes to the file's folder first: the folder it starts in may not exist here.
+            typeof(FileDialog).GetMethod("SetFileAndDirectory", Private).Invoke(owner, new object[] { path });
+            // A message box the dialog shows is closed by a timer of its own, and fails the test.
+            UI ui = UI.Run(((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(owner)).PerformClick);
+            Assert.Empty(ui.Messages);
         }
 
         private static void AddToList(Form list, string item, string button)

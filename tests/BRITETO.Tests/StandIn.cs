@@ -37,6 +37,8 @@ namespace BRITETO.Tests
         public BasePrinter Serial(string model = "TP80A")
         {
             string pty = Path.Combine(Path.GetTempPath(), "COM" + Printer.Port);
+            // A link left by an earlier stand-in on the same port would be found before socat makes its own.
+            File.Delete(pty);
             socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + pty + " tcp:127.0.0.1:" + Printer.Port) { UseShellExecute = false });
             for (int i = 0; i < 50 && !File.Exists(pty); i++) Thread.Sleep(100);
             BasePrinter printer = PrinterUtility.CreatePrinterObject(model);
@@ -46,7 +48,11 @@ namespace BRITETO.Tests
 
         public void Dispose()
         {
-            if (socat != null && !socat.HasExited) socat.Kill();
+            if (socat != null && !socat.HasExited)
+            {
+                socat.Kill();
+                socat.WaitForExit();
+            }
             Printer.Stop();
         }
     }
