@@ -1103,12 +1103,15 @@ namespace JalnoTra
             System.Diagnostics.Process[] allprocesses = System.Diagnostics.Process.GetProcesses();
             foreach (System.Diagnostics.Process p in allprocesses)
             {
-                if (p.ProcessName == "DALNERIXServer")
+                // A process that ended since the list was taken has no name to read.
+                string name;
+                try { name = p.ProcessName; } catch (InvalidOperationException) { continue; }
+                if (name == "DALNERIXServer")
                 {
                     _IsDALNERIX = true;
                     p.Kill();
                 }
-                if(p.ProcessName == "KMServer")
+                if(name == "KMServer")
                 {
                     _IsKM = true;
                     p.Kill();
@@ -1546,8 +1549,9 @@ namespace JalnoTra
             }
             finally
             {
-                // The port is closed even when an update form left it open.
-                printer.ClosePort();
+                // The port is closed even when an update form left it open; with no connection
+                // chosen there is no printer.
+                if (printer != null) printer.ClosePort();
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using BRITETO.ProvideBase;
 
 namespace JalnoTra
 {
@@ -26,6 +27,8 @@ namespace JalnoTra
             ProgramType = args.Length > 0 ? args[0] : "";
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // An exception that leaves an event handler is shown, and the program goes on.
+            Application.ThreadException += (s, e) => ExceptionHandler.ProcessException(Form.ActiveForm, e.Exception);
             do
             {
                 Application.Run(new FormFunctionTest(args));

@@ -10,6 +10,7 @@ namespace BRITETO.Tests
     using BRITETO.ControlsInfo.Res;
     using BRITETO.EntLib.Ports;
     using BRITETO.Printer;
+    using BRITETO.Printer.PrinterConfigure;
     using JalnoTra;
     using Xunit;
 
@@ -125,6 +126,82 @@ namespace BRITETO.Tests
             }
             Assert.Equal("zh-CN", cultures.Last());
             Assert.Equal(2, cultures.Count);
+        }
+
+        /// <summary>
+        /// Posts a left click to the button, which the message loop then dispatches as it does a
+        /// user's click.
+        /// </summary>
+        private static void Press(Button button)
+        {
+            Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+            MethodInfo post = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", Any, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+            foreach (int message in new[] { 0x201, 0x202 })
+            {
+                post.Invoke(null, new object[] { button.Handle, Enum.ToObject(msg, message), (IntPtr)1, (IntPtr)0x00010001 });
+            }
+        }
+
+        /// <summary>
+        /// An exception that leaves a dialog's click handler is shown by the program, and the
+        /// main window goes on: the same form opens again after it.
+        /// </summary>
+        [Fact]
+        public void ProgramShowsAnErrorOfADialogAndGoesOn()
+        {
+            saved.Add("R42", "TCP/IP", new TCPIPSettings { IPAddress = "127.0.0.1", Port = standIn.Printer.Port });
+            List<string> messages = new List<string>();
+            int opened = 0;
+            DateTime end = DateTime.Now.AddSeconds(30);
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form[] forms = Application.OpenForms.Cast<Form>().ToArray();
+                    Form box = forms.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    Form dialog = forms.FirstOrDefault(f => f.Modal && f != box && f.Visible);
+                    FormFunctionTest main = forms.OfType<FormFunctionTest>().FirstOrDefault(f => f.Visible);
+                    if (DateTime.Now > end)
+                    {
+                        // Thrown from a tick, it ends the program's message loop.
+                        throw new TimeoutException(string.Join(", ", messages));
+                    }
+                    if (box != null)
+                    {
+                        messages.Add((string)box.GetType().GetField("msgbox_text", Any).GetValue(box));
+                        box.Close();
+                    }
+                    else if (dialog != null && dialog.Tag == null)
+                    {
+                        dialog.Tag = opened;
+                        dialog.Controls.Find("txtHOrigin", true)[0].Text = opened == 1 ? "1.5" : "1";
+                        Press((Button)dialog.Controls.Find("btnWrite", true)[0]);
+                    }
+                    else if (dialog != null && messages.Count == opened)
+                    {
+                        dialog.Close();
+                    }
+                    else if (main != null && dialog == null && messages.Count == opened)
+                    {
+                        if (opened++ < 2) Press(Field<Button>(main, "btnParameterSetting"));
+                        else Call(main, "btnQuit_Click");
+                    }
+                };
+                timer.Start();
+                typeof(FormFunctionTest).Assembly.GetType("JalnoTra.Program").GetMethod("Main", Any).Invoke(null, new object[] { new string[0] });
+            }
+            Assert.Equal(new[] { "Input string was not in a correct format.", ResourceMine.SettingsSuccess }, messages);
+        }
+
+        [Fact]
+        public void FirmwareUpdateWithNoConnectionAsksForOne()
+        {
+            using (FormFunctionTest form = Open(standIn, saved))
+            {
+                UI ui = UI.Run(Field<Button>(form, "btnFWUpdate").PerformClick);
+                Assert.Empty(ui.Errors);
+                Assert.Equal(new[] { ResourceMine.hasNoChoicePrinter }, ui.Messages);
+            }
         }
     }
 }

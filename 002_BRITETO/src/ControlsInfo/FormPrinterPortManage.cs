@@ -187,6 +187,7 @@ namespace BRITETO.ControlsInfo
 
             PrinterConnectSettings.SetRow(row, cmbModel.Text, cmbPortType.Text, settings);
             PrinterConnectSettings.SaveDataTableToXML(dtPrinters);
+            lstConnections.Refresh();
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
