@@ -29,7 +29,7 @@ namespace PrinterStandIn
 
         /// <summary>
         /// User settings by number; setting 3 is the paper width number (PaperWidthDots), setting 7
-        /// two digits (FormSaveSetting reads two).
+        /// is answered in two digits (FormSaveSetting and FormSetting_PAT read two).
         /// </summary>
         public readonly Dictionary<int, int> UserSettings = new Dictionary<int, int> { { 3, 6 }, { 7, 15 } };
 
@@ -183,14 +183,17 @@ namespace PrinterStandIn
             }
             else if (line.StartsWith("do "))
             {
-                // "do delete,key,item" takes item out of the comma list kept under key.
+                // "do delete,key,item" takes item out of the comma list kept under key; a delete
+                // of an item it does not hold is not answered.
                 string[] args = line.Substring(3).Split(',');
                 Done.Add(line.Substring(3));
-                if (args[0] == "delete" && args.Length == 3 && TextValues.ContainsKey(args[1]))
-                {
-                    TextValues[args[1]] = string.Join(",", TextValues[args[1]].Split(',').Where(x => x != args[2] && x != ""));
-                }
                 answer = "OK";
+                if (args[0] == "delete")
+                {
+                    string[] items = args.Length == 3 && TextValues.ContainsKey(args[1]) ? TextValues[args[1]].Split(',') : new string[0];
+                    if (items.Contains(args.Last())) TextValues[args[1]] = string.Join(",", items.Where(x => x != args[2] && x != ""));
+                    else answer = null;
+                }
             }
             return answer == null ? end + 1 : Reply(reply, Encoding.UTF8.GetBytes(answer + "\n"), end + 1);
         }
@@ -198,7 +201,7 @@ namespace PrinterStandIn
         /// <summary>
         /// GS ( E pL pH fn ...: 1 enters setting mode (answers one byte, 06), 2 ends it (answers
         /// "OK", 00), 5 keeps setting a = n1 + n2 * 256, 6 answers setting a as 37 27, a, 1F, the
-        /// value, 00 (numbers in decimal text; the paper width in dots).
+        /// value, 00 (numbers in decimal text, setting 7 in two digits; the paper width in dots).
         /// </summary>
         private int SettingCommand(byte[] d, Stream reply)
         {
@@ -220,7 +223,7 @@ namespace PrinterStandIn
                     UserSettings.TryGetValue(d[6], out value);
                     if (d[6] == 3) PaperWidthDots.TryGetValue(value, out value);
                     byte[] answer = new byte[] { 0x37, 0x27 }.Concat(Encoding.ASCII.GetBytes(d[6].ToString()))
-                        .Concat(new byte[] { 0x1F }).Concat(Encoding.ASCII.GetBytes(value.ToString())).Concat(new byte[] { 0 }).ToArray();
+                        .Concat(new byte[] { 0x1F }).Concat(Encoding.ASCII.GetBytes(value.ToString(d[6] == 7 ? "00" : "0"))).Concat(new byte[] { 0 }).ToArray();
                     return Reply(reply, answer, used);
             }
             return used;

@@ -1,6 +1,7 @@
 // Stand-in for a thermal printer, a device that is not attached here. It listens on 127.0.0.1
-// (TCP port from the command line, default 9100), keeps what it is sent and answers the commands
-// the program sends from what it keeps. Serial and USB reach it through a socat pty (README).
+// (TCP port from the command line, default 9100; then the protocol it speaks, ESC by default,
+// TSPL or STAR), keeps what it is sent and answers the commands the program sends from what it
+// keeps. Serial and USB reach it through a socat pty (README).
 namespace PrinterStandIn
 {
     using System;
@@ -56,6 +57,8 @@ namespace PrinterStandIn
         public static void Main(string[] args)
         {
             PrinterStandIn printer = new PrinterStandIn(args.Length > 0 ? int.Parse(args[0]) : 9100);
+            // The protocol it speaks: ESC (the default), TSPL (a label printer) or STAR.
+            if (args.Length > 1) printer.Protocol = Array.IndexOf(new[] { "ESC", "TSPL", "STAR" }, args[1].ToUpperInvariant());
             printer.Start();
             Console.WriteLine("Printer stand-in listening on 127.0.0.1:" + printer.Port);
             Thread.Sleep(Timeout.Infinite);

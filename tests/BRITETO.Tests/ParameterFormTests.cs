@@ -267,12 +267,13 @@ namespace BRITETO.Tests
                     Assert.True(Find<RadioButton>(form, "rdbBellDisable").Checked);
                     Assert.True(Find<RadioButton>(form, "rdbCutterEnable").Checked);
                     Find<RadioButton>(form, "rdbCutterDisable").Checked = true;
+                    Find<RadioButton>(form, "rdo5mm").Checked = true;
                     Write(form);
                     Assert.False(form.Visible);
                 }, ResourceMine.SavingSettingOK);
                 Assert.Equal(0x06, standIn.Printer.Dip[1] & 0x0E);
 
-                Expect(build(), form => Assert.True(Find<RadioButton>(form, "rdbCutterDisable").Checked));
+                Expect(build(), form => Assert.True(Find<RadioButton>(form, "rdbCutterDisable").Checked && Find<RadioButton>(form, "rdo5mm").Checked));
                 printer.ClosePort();
             }
         }
