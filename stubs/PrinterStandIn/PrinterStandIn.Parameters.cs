@@ -190,8 +190,8 @@ namespace PrinterStandIn
                 answer = "OK";
                 if (args[0] == "delete")
                 {
-                    string[] items = args.Length == 3 && TextValues.ContainsKey(args[1]) ? TextValues[args[1]].Split(',') : new string[0];
-                    if (items.Contains(args.Last())) TextValues[args[1]] = string.Join(",", items.Where(x => x != args[2] && x != ""));
+                    bool held = args.Length == 3 && TextValues.ContainsKey(args[1]) && TextValues[args[1]].Split(',').Contains(args[2]);
+                    if (held) TextValues[args[1]] = string.Join(",", TextValues[args[1]].Split(',').Where(x => x != args[2] && x != ""));
                     else answer = null;
                 }
             }
