@@ -953,11 +953,10 @@ namespace JalnoTra
         void DataReceivedAction(byte[] data)
         {
             byte[] buff = new byte[16];
-            int n = currentPort.ReadData(buff, 0, 16);
 
             if (data == null || data.Length == 0)
             {
-                currentPort.ReadData(buff, 0, 16);
+                int n = currentPort.ReadData(buff, 0, 16);
                 data = new byte[n];
                 for (int i = 0; i < n; i++) data[i] = buff[i];
             }
@@ -1528,7 +1527,7 @@ namespace JalnoTra
                 catch (Exception ex)
                 {
                     // If the update throws, TP_Serial models that are not USB YModem models get
-                    // the DFU form without the command. USB YModem models show the error message
+                    // the DFU form without the command. Every other model shows the error message
                     // instead.
                     if (!GlobalConst.DFU_YModemUSB.Contains(strPrinterName) && !GlobalConst.DFU_YModemUSB.Contains(strPrinterName))
                     {
@@ -1538,6 +1537,10 @@ namespace JalnoTra
                             form = new FormDFU(printer);
                             form.bSendCMD = false;
                             form.ShowDialog();
+                        }
+                        else
+                        {
+                            MessageBox.Show(ex.Message);
                         }
                     }
                     else
@@ -1620,6 +1623,7 @@ namespace JalnoTra
                          );
                     }
                 }
+                runKey.Close();
             }
         }
 

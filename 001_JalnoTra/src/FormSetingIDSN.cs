@@ -187,11 +187,11 @@ namespace JalnoTra
                     #region Read
                     string[] xpx = null;
                     string myStr = File.ReadAllText(SaveFilePath);
-                    // The save file holds "model,manufacturer,SN length,display model". If the
-                    // file is empty or has no comma after its first character, ",," is split
-                    // instead. That gives three empty fields, so xpx[0] and xpx[1] are always
-                    // present, while xpx[2] and xpx[3] are guarded by length checks below.
-                    xpx = (myStr.Trim().IndexOf(',') > 0 ? myStr : ",,").Split(',');
+                    // The save file holds "model,manufacturer,SN length,display model"; the model
+                    // may be empty. If the file has no comma, ",," is split instead. That gives
+                    // three empty fields, so xpx[0] and xpx[1] are always present, while xpx[2]
+                    // and xpx[3] are guarded by length checks below.
+                    xpx = (myStr.Trim().IndexOf(',') >= 0 ? myStr : ",,").Split(',');
                     if (checkPrintID.Checked)
                     {
                         if (!IsGDS)
@@ -250,12 +250,12 @@ namespace JalnoTra
                     #region Write
                     try
                     {
-                        if (checkPrintSN.Checked && txtPrinterSN.Text.Trim().Length > 0 && txtSNL.Text.Trim().Length > 0)
+                        if (checkPrintSN.Checked && chkSNL.Checked && txtPrinterSN.Text.Trim().Length > 0 && txtSNL.Text.Trim().Length > 0)
                         {
-                            // When both the SN and the expected length are filled in, the SN must
-                            // have exactly that many characters. A length that int.Parse cannot
-                            // read throws into the catch below, so the write stops with no
-                            // message.
+                            // When the SN length option is ticked and both the SN and the expected
+                            // length are filled in, the SN must have exactly that many characters.
+                            // A length that int.Parse cannot read throws into the catch below,
+                            // which shows its message.
                             if (!(txtPrinterSN.Text.Trim().Length == int.Parse(txtSNL.Text.Trim())))
                             {
                                 MessageBox.Show(MyResources.SNLengthErr);
@@ -346,7 +346,7 @@ namespace JalnoTra
                         File.WriteAllText(SaveFilePath, cmbPrinterName.Text.Trim() + "," + cmbFactoryInfo.Text.Trim() + "," + txtSNL.Text.Trim() +","+cmbHTPN.Text.Trim());
                         MessageBox.Show( "Command is Send.");
                     }
-                    catch (Exception) { }
+                    catch (Exception ex) { MessageBox.Show(ex.Message); }
 
                     return "";
                     #endregion

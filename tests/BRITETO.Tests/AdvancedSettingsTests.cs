@@ -216,12 +216,15 @@ namespace BRITETO.Tests
             C<CheckBox>(form, "chkSNL").Checked = true;
             C<TextBox>(form, "txtSNL").Text = "5";
             Assert.Equal(new[] { MyResources.SNLengthErr }, Press(form, "btnWrite").Messages);
+            // The length holds only while its option is ticked.
+            C<CheckBox>(form, "chkSNL").Checked = false;
+            Assert.Equal(new[] { "Command is Send." }, Press(form, "btnWrite").Messages);
 
             Press(form, "btnEditFN", list => AddToList(list, "Maker B", "btnCancel"));
             Assert.Equal(new object[] { "Maker" }, C<ComboBox>(form, "cmbFactoryInfo").Items.Cast<object>());
             form.Close();
             printer.ClosePort();
-            Assert.Equal(new[] { "SN0001", "BOARD-7", "Maker", "TP80B" }, "SIMN".Select(k => standIn.Printer.InfoFields[k]));
+            Assert.Equal(new[] { "SN0002", "BOARD-8", "Maker", "TP80B" }, "SIMN".Select(k => standIn.Printer.InfoFields[k]));
         }
 
         [Fact]
@@ -292,6 +295,10 @@ namespace BRITETO.Tests
                 Assert.True(C<RadioButton>(f, "rdbLFE").Checked && C<RadioButton>(f, "radioButton1").Checked);
                 C<RadioButton>(f, "rdbLFD").Checked = true;
                 C<RadioButton>(f, "radioButton2").Checked = true;
+                // A mask longer than four digits, as read from the printer, is kept as it is.
+                C<TextBox>(f, "txtMask").Text = "00FF00FF";
+                typeof(Control).GetMethod("OnLeave", Private).Invoke(C<TextBox>(f, "txtMask"), new object[] { EventArgs.Empty });
+                Assert.Equal("00FF00FF", C<TextBox>(f, "txtMask").Text);
                 C<TextBox>(f, "txtMask").Text = "00FF";
                 UI.Click(C<Button>(f, "btnSetMask"));
             });

@@ -12,6 +12,13 @@ namespace BRITETO.Tests
     public class CommandTests
     {
         [Fact]
+        public void ModelNameLosesItsOuterCommasOnly()
+        {
+            Assert.Equal("T80,T81", GlobalCmnDalnerixVar.ModelName2ModelName(",T80,T81,"));
+            Assert.Equal("", GlobalCmnDalnerixVar.ModelName2ModelName(","));
+        }
+
+        [Fact]
         public void ProtocolQueryTellsEscFromTsplAndVersionsAreRead()
         {
             using (StandIn standIn = new StandIn())

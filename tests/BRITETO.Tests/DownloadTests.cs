@@ -214,15 +214,29 @@ namespace BRITETO.Tests
                 Assert.Equal(0, fonts.Items.Count);
                 Assert.Empty(standIn.Printer.Files);
 
-                // The RAM has less room than the file: refused before sending, with the cause.
+                // The RAM has less room than the file: refused before sending, with the cause, once.
                 Find<ComboBox>(form, "comboBoxPicPosition").SelectedIndex = 0;
                 Find<Button>(form, "btnReadFontInfo").PerformClick();
                 path.Text = MakeFile("Big.ttf", PrinterStandIn.PrinterStandIn.RamSize + 1);
-                Click(form, "button1", 3);
+                Click(form, "button1", 2);
                 Assert.Equal(ResourceMine.fontAsFileDownloadFailureAndRestartPrinter + ResourceMine.errorCause + ResourceMine.FileTooBig, boxes[1]);
+
+                // A size that is no number becomes the smallest; delete all takes each font from
+                // its own memory.
+                Find<TextBox>(form, "textBox3").Text = "ab";
+                Assert.Equal("10", Find<TextBox>(form, "textBox3").Text);
+                path.Text = MakeFile("Ram_1.ttf", 100);
+                Click(form, "button1", 3);
+                Find<ComboBox>(form, "comboBoxPicPosition").SelectedIndex = 1;
+                path.Text = MakeFile("Flash_1.ttf", 100);
+                Click(form, "button1", 4);
+                Assert.Equal(2, fonts.Items.Count);
+                fonts.Items[0].Selected = true;
+                Find<Button>(form, "button2").PerformClick();
+                Assert.Equal(0, fonts.Items.Count);
             });
             Assert.Contains("FormDownloadVectorFonts", shown);
-            Assert.Equal(3, boxes.Count);
+            Assert.Equal(4, boxes.Count);
             Assert.Empty(standIn.Printer.Files);
         }
 
@@ -234,8 +248,10 @@ namespace BRITETO.Tests
             Find<TextBox>(form, "txtSelectedFile").Text = MakeFile("large.fnt", 3000000);
             ProgressBar bar = Find<ProgressBar>(form, "pbDownload");
             Run(Find<Button>(form, "btnDownload").PerformClick, () => bar.Value > 0);
-            Click(form, "btnCancel", 1);
-            Assert.Equal(new[] { ResourceMine.fontDownloadFailureAndRestartPrinter }, boxes);
+            // The cancel shows no failure afterwards.
+            DateTime after = DateTime.Now.AddSeconds(3);
+            Run(Find<Button>(form, "btnCancel").PerformClick, () => DateTime.Now > after);
+            Assert.Empty(boxes);
             Assert.True(bar.Value < bar.Maximum);
             Assert.Empty(standIn.Printer.Files);
             Assert.True(Find<Button>(form, "btnDownload").Visible);
@@ -255,8 +271,9 @@ namespace BRITETO.Tests
                 FormDownloadFonts form = new FormDownloadFonts(printer);
                 form.Show();
                 Find<TextBox>(form, "txtSelectedFile").Text = MakeFile("user.fnt", 100);
-                Click(form, "btnDownload", 2);
-                Assert.Equal(ResourceMine.fontDownloadFailureAndRestartPrinter + ResourceMine.errorCause + ResourceMine.communicationfailure, boxes[0]);
+                DateTime after = DateTime.Now.AddSeconds(2);
+                Run(Find<Button>(form, "btnDownload").PerformClick, () => boxes.Count > 0 && DateTime.Now > after);
+                Assert.Equal(new[] { ResourceMine.fontDownloadFailureAndRestartPrinter + ResourceMine.errorCause + ResourceMine.communicationfailure }, boxes);
                 form.Close();
                 printer.ClosePort();
             }

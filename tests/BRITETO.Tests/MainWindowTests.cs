@@ -203,5 +203,18 @@ namespace BRITETO.Tests
                 Assert.Equal(new[] { ResourceMine.hasNoChoicePrinter }, ui.Messages);
             }
         }
+
+        [Fact]
+        public void FirmwareUpdateThatFailsSaysWhy()
+        {
+            using (FormFunctionTest form = Open(standIn, saved, "HT100"))
+            {
+                standIn.Printer.Stop();
+                Select(form, 0);
+                UI ui = UI.Run(Field<Button>(form, "btnFWUpdate").PerformClick);
+                Assert.Empty(ui.Errors);
+                Assert.Single(ui.Messages);
+            }
+        }
     }
 }

@@ -3,8 +3,11 @@ namespace BRITETO.Tests
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using System.Net;
+    using System.Net.Sockets;
     using System.Reflection;
     using System.Windows.Forms;
+    using BRITETO.EntLib.Ports;
     using BRITETO.Printer;
     using BRITETO.Printer.PrinterConfigure;
     using BRITETO.PrinterSetting;
@@ -356,6 +359,136 @@ namespace BRITETO.Tests
             }
         }
 
+        /// <summary>
+        /// The forms the tests below open: those of Others and four built as their branch builds
+        /// them.
+        /// </summary>
+        private static Form Build(string model, BasePrinter p)
+        {
+            switch (model)
+            {
+                case "LPQ118": return new FormSetting_Seagull(p);
+                case "LPG4": { var f = new FormSetting_118_Seagull { WhichProtocol = TSPL, IsFactory = false }; f.SetPrinter(p); return f; }
+                case "R42": { var f = new FormSetting_R42_Seagull { WhichProtocol = TSPL, IsCustomer = true }; f.SetPrinter(p); return f; }
+                case "HM-T300": { var f = new FormSetting_T300(); f.SetPrinter(p); f.IsCustomer = true; return f; }
+                default: return Others[model](p);
+            }
+        }
+
+        /// <summary>
+        /// Sets a byte of the stand-in's settings block, and its checksum to match.
+        /// </summary>
+        private static void SetBlock(StandIn standIn, int offset, byte value)
+        {
+            byte[] block = standIn.Printer.Block;
+            block[offset] = value;
+            int sum = block.Take(254).Sum(b => b);
+            block[254] = (byte)(sum % 256);
+            block[255] = (byte)(sum / 256);
+        }
+
+        [Theory]
+        [InlineData("D21", 132, 0, "cmbPrintSpeed")]
+        [InlineData("DL-888C", 0x84, 1, "cmbPrintSpeed")]
+        [InlineData("KM-218BT", 0x4E, 0, "cmbPrintSpeed")]
+        [InlineData("LPQ118", 84, 0xFF, "cmbDHCP")]
+        [InlineData("HLP106A", 84, 0xFF, "cmbDHCP")]
+        public void ModelFormShowsAByteOutsideItsListAsTheFirstEntry(string model, int offset, int value, string combo)
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                BasePrinter printer = standIn.Tcp(model);
+                SetBlock(standIn, offset, (byte)value);
+                Expect(Build(model, printer), form => Assert.Equal(0, Find<ComboBox>(form, combo).SelectedIndex));
+                printer.ClosePort();
+            }
+        }
+
+        [Theory]
+        [InlineData("D31S", "txtPreventGluePaper", "1.5", "0")]
+        [InlineData("HM-R300", "txtPrintFeed", "-", "0")]
+        [InlineData("DL-888C", "txtPreventGluePaper", "1/2", "0")]
+        [InlineData("N41", "txtPreventGluePaper", "300", "255")]
+        [InlineData("KM-218BT", "txtPreventGluePaper", "300", "255")]
+        [InlineData("KM-218BT", "textBox1", "xyz", "0000")]
+        [InlineData("DL-730C", "txtPreventGluePaper", "1/2", "0")]
+        [InlineData("R42P", "txtPrintToStop", "1.", "0")]
+        [InlineData("R42P", "txtPreventGluePaper", "a", "0")]
+        [InlineData("R42", "txtHOrigin", "1.", "0")]
+        [InlineData("HM-T300", "txtStandBy", "1.", "10")]
+        public void ModelFormMakesTypedTextAValueItWrites(string model, string box, string typed, string shown)
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                BasePrinter printer = standIn.Tcp(model);
+                Expect(Build(model, printer), form =>
+                {
+                    Leave(Find<TextBox>(form, box), typed);
+                    Assert.Equal(shown, Find<TextBox>(form, box).Text);
+                    Write(form);
+                }, ResourceMine.SettingsSuccess);
+                printer.ClosePort();
+            }
+        }
+
+        [Theory]
+        [InlineData("N41", "txtPreventGluePaper")]
+        [InlineData("HM-T300", "cmbCodepage")]
+        public void WriteThatCannotTakeAFieldClosesThePortAndCanBeDoneAgain(string model, string field)
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                BasePrinter printer = standIn.Tcp(model);
+                Expect(Build(model, printer), form =>
+                {
+                    Control c = Find<Control>(form, field);
+                    string kept = c.Text;
+                    if (c is ComboBox) ((ComboBox)c).SelectedIndex = -1;
+                    else c.Text = "";
+                    Assert.ThrowsAny<Exception>(() => Write(form));
+                    Assert.False(printer.IsPortOpen);
+                    c.Text = kept;
+                    Write(form);
+                }, ResourceMine.SettingsSuccess);
+                printer.ClosePort();
+            }
+        }
+
+        [Theory]
+        [InlineData("LPG4")]
+        [InlineData("HTP-108K")]
+        [InlineData("HLP106A")]
+        [InlineData("KM-118BT")]
+        public void ModelFormClosesWhenThePortDoesNotOpen(string model)
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int closed = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            BasePrinter printer = PrinterUtility.CreatePrinterObject(model);
+            printer.SetPortsettings(new TCPIPSettings { IPAddress = "127.0.0.1", Port = closed });
+            UI ui = UI.Open(Build(model, printer), form => Assert.False(form.Visible));
+            Assert.Empty(ui.Errors);
+            Assert.Contains(ResourceMine.connectFailure, ui.Messages);
+        }
+
+        [Fact]
+        public void EscVersionOpensGluePreventionFrom157()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                BasePrinter printer = standIn.Tcp("HTP-108K");
+                foreach (string version in new[] { "1.50.00", "1.57.00" })
+                {
+                    standIn.Printer.FirmwareVersion = version;
+                    var form = new FormSetting_106B_HTP108K { WhichProtocol = ESC };
+                    form.SetPrinter(printer);
+                    Expect(form, f => Assert.Equal(version == "1.57.00", Find<TextBox>(f, "txtPreventGluePaper").Enabled));
+                }
+                printer.ClosePort();
+            }
+        }
+
         [Fact]
         public void DipFormsReadAndWriteEachSwitch()
         {
@@ -403,7 +536,11 @@ namespace BRITETO.Tests
                 }, dialog =>
                 {
                     if (dialog.Controls.Find("cmbBaudRate", true).Length > 0)
+                    {
+                        // With no rate chosen, OK sends nothing.
+                        Assert.Empty(UI.Run(() => Write(dialog, "btnOK")).Messages);
                         Pick(Find<ComboBox>(dialog, "cmbBaudRate"), "115200");
+                    }
                     else
                         Find<RadioButton>(dialog, "rdbPrintDensity7").Checked = true;
                     said.AddRange(UI.Run(() => Write(dialog, "btnOK")).Messages);

@@ -62,6 +62,7 @@ namespace BRITETO.Tests
                 host.Controls.Add(list);
                 host.Show();
                 Assert.Empty(Texts(list));
+                Assert.Empty(Run(() => Assert.Equal(ResourceMine.hasNoChoicePrinter, Assert.Throws<ExceptionData>(() => list.GetCurrentPrinterType()).Message)));
 
                 Run(list.btnPortManage.PerformClick, form =>
                 {
@@ -87,6 +88,8 @@ namespace BRITETO.Tests
                 SerialPortSettings serial = (SerialPortSettings)list.GetCurrentPortSettings();
                 Assert.Equal("TP80A", list.GetCurrentPrinterType());
                 Assert.Equal(pty + " 115200", serial.PortName + " " + serial.BaudRate);
+                // Asked by ID, the list answers for that connection, not for the one it shows.
+                Assert.Equal(standIn.Printer.Port, ((TCPIPSettings)list.GetCurrentPortSettings(list.dtPrinters.Rows[0]["ID"].ToString())).Port);
                 string comSetting = list.lstPrinter.Text.Split('|')[2].Trim();
                 Assert.Equal(115200, int.Parse(comSetting.Split(',')[1].Split('_')[1].Trim()));
 

@@ -62,8 +62,8 @@ namespace BRITETO.Printer
 				tmpModelName_Cmp = tmpModelName_Cmp.Substring(tmpIndex+1,tmpModelName_Cmp.Length-1);
 			}
 
-			tmpIndex = tmpModelName_Cmp.IndexOf(",");
-			if (tmpIndex == tmpModelName_Cmp.Length -1)
+			tmpIndex = tmpModelName_Cmp.LastIndexOf(",");
+			if (tmpIndex >= 0 && tmpIndex == tmpModelName_Cmp.Length -1)
 			{
 				// Example: "T80," becomes "T80".
 				tmpModelName_Cmp = tmpModelName_Cmp.Substring(0, tmpIndex);

@@ -214,8 +214,9 @@ namespace BRITETO.PrinterSetting
             // iRemainSpace and iPosi are captured on the UI thread before the thread starts.
             // textBox1.Text is read here from the worker thread.
             ok = printer.Download_FileManage(textBox1.Text, "fonts", 0, iRemainSpace, iPosi, "");
-            //通知当前的线程已经执行完成
-            if (label4 != null)
+            //通知当前的线程已经执行完成; a failure has done so from its Error notice, a cancel from
+            //btnCancel
+            if (label4 != null && ok)
                 label4.Invoke(new EventHandler(downloadCompleted), this, new EventArgs());
 
         }
@@ -285,14 +286,14 @@ namespace BRITETO.PrinterSetting
             // GetAllFonts stripped.
             sPosi = comboBoxPicPosition.Items[0].ToString() == lvUSBPrinterList.SelectedItems[0].SubItems[0].Text ? "R_" : "E_";
             // btnDownload deletes the selected font. button2 shares this handler and deletes every
-            // listed font, using the prefix of the selected row for all of them.
+            // listed font, each with the prefix of its own row.
             if (sender == btnDownload)
             {
                 if (lvUSBPrinterList.SelectedItems.Count > 0)
                 {
                     pg.DoActive(PrinterGDS.DO_delete, PrinterGDS.PARA_fonts, sPosi + lvUSBPrinterList.SelectedItems[0].SubItems[1].Text);
                     // Polls up to 10 times at 50 ms, about 0.5 s, for an "OK" reply. The list item
-                    // is removed whether or not the reply arrived.
+                    // is removed only when the reply arrived.
                     for (int j = 0; j < 10; j++)
                     {
                         System.Threading.Thread.Sleep(50);
@@ -302,7 +303,7 @@ namespace BRITETO.PrinterSetting
                             break;
                         }
                     }
-                    lvUSBPrinterList.Items.RemoveAt(lvUSBPrinterList.SelectedItems[0].Index);
+                    if (sRt == "OK") lvUSBPrinterList.Items.RemoveAt(lvUSBPrinterList.SelectedItems[0].Index);
                     GetSpace();
                 }
             }
@@ -310,6 +311,7 @@ namespace BRITETO.PrinterSetting
             {
                 for (int i = 0; i < lvUSBPrinterList.Items.Count; i++)
                 {
+                    sPosi = comboBoxPicPosition.Items[0].ToString() == lvUSBPrinterList.Items[i].SubItems[0].Text ? "R_" : "E_";
                     pg.DoActive(PrinterGDS.DO_delete, PrinterGDS.PARA_fonts, sPosi + lvUSBPrinterList.Items[i].SubItems[1].Text);
                     for (int j = 0; j < 10; j++)
                     {
@@ -338,14 +340,14 @@ namespace BRITETO.PrinterSetting
 
         private void textBox4_TextChanged(object sender, EventArgs e)
         {
-            if (((TextBox)sender).Text.Trim() == "")
+            if (!int.TryParse(((TextBox)sender).Text.Trim(), out _))
             {
                 ((TextBox)sender).Text = "0";
                 return;
             }
             // Setting Text inside TextChanged re-enters this handler. The clamped value is then
             // within range, so the recursion stops after one pass. Text that is not a number, such
-            // as pasted input, throws here.
+            // as pasted input, became "0" above.
             if (int.Parse(((TextBox)sender).Text.Trim()) < 10)
                 ((TextBox)sender).Text = "10";
             if (sender == textBox3)

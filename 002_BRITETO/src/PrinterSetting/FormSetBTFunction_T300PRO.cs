@@ -189,12 +189,13 @@ namespace BRITETO.PrinterSetting
         }
 
         /// <summary>
-        /// Left-pad with zeros to four digits. "A" becomes "000A" and an empty box becomes "0000".
+        /// Left-pad with zeros to four digits. "A" becomes "000A" and an empty box becomes "0000";
+        /// a longer mask stays as it is.
         /// </summary>
         private void txtMask_Leave(object sender, EventArgs e)
         {
             string str = this.txtMask.Text.Trim();
-            if (str.Length != 4)
+            if (str.Length < 4)
                 this.txtMask.Text = ("0000").Substring(0, 4 - str.Length) + str;
         }
 

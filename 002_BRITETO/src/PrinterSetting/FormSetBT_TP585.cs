@@ -132,22 +132,22 @@ namespace BRITETO.PrinterSetting
                     {
                         byte[] b2 = new byte[256];
                         l2 = printer.ReadData(ref b2);
-                        for (int i = 0; i < l2; i++)
+                        for (int i = 0; i < l2 && l + i < bData.Length; i++)
                         {
                             // The first read can return fewer than the 34-byte frame; a second
-                            // read appends the remainder after the first l bytes. If l + l2
-                            // exceeds 34 this indexes past bData.
+                            // read appends the remainder after the first l bytes, as far as bData
+                            // goes.
                             bData[l + i] = b2[i];
                         }
                     }
 
-                    // On a short frame the dialog closes, but parsing below still runs on whatever
-                    // bData holds.
+                    // On a frame of another length the dialog closes without parsing; the finally
+                    // closes the port if this method opened it.
                     if (l + l2 != 34)
                     {
                         MessageBox.Show(ResourceMine.ReadDataNotSucess);
-                        printer.ClosePort();
                         Close();
+                        return;
                     }
 
                     byte[] bName = new byte[16];

@@ -106,14 +106,11 @@ namespace BRITETO.PrinterSetting
                 Thread.Sleep(200);
                 strTemp = new Byte[20];
                 printer.ReadData(ref strTemp);
-                // The version reply is read as ASCII digits at bytes 1, 3, 4, 6 and 7. The digits
-                // at 3 and 4 are scaled by 100 together, so a reply whose digits are 1, 5, 0, 0, 0
-                // gives 100 + 500 + 0 + 0 = 600.
+                // The version reply is read as ASCII digits: byte 1 is the major number and bytes 3
+                // and 4 the minor, so a reply "1.50.00" gives 100 + 50 = 150.
                 iVersionValue = (((int)strTemp[1]) - '0') * 100 +
-                                   ((((int)strTemp[3]) - '0') * 10 +
-                                   (((int)strTemp[4]) - '0')) * 10 +
-                                   (((int)strTemp[6]) - '0') * 10 +
-                                   (((int)strTemp[7]) - '0');
+                                   (((int)strTemp[3]) - '0') * 10 +
+                                   (((int)strTemp[4]) - '0');
             }
            
             if (TSPL_PROTOCOL == WhichProtocol)
@@ -161,6 +158,7 @@ namespace BRITETO.PrinterSetting
             if (!printer.IsPortOpen)
             {
                 MessageBox.Show(PrinterConfigure.ResourceMine.connectFailure);
+                this.Close();
                 return;
             }
             byte[] request_108k = new byte[6] { 0x5A, 0x5A, 0x5A, 0x43, 0x52, 0x0A };
@@ -180,7 +178,7 @@ namespace BRITETO.PrinterSetting
                 Thread.Sleep(100);
                 byte[] strTemp = new byte[256];
                 int iTempLen = printer.ReadData(ref strTemp);
-                for (int i = 0; i < iTempLen; i++)
+                for (int i = 0; i < iTempLen && ReadLen + i < dataReceived.Length; i++)
                 {
                     dataReceived[ReadLen + i] = strTemp[i];
                 }

@@ -83,13 +83,10 @@ namespace BRITETO.PrinterSetting
                 byte[] array = new byte[20];
                 printer.ReadData(ref array);
 
-                // Builds the version number from reply bytes 1, 3, 4, 6 and 7, taking each as an
-                // ASCII digit minus 48. Only bytes 1 and 7 keep their own decimal place; bytes 3
-                // and 4 are multiplied by 100 and 10, and byte 6 by 10 again. The value is
-                // compared against 150 and 157 later, so any change to this formula moves those
-                // cut-offs.
-                iVersionValue = (array[1] - 48) * 100 + (((array[3] - 48) * 10) + (array[4] - 48))
-                    * 10 + (array[6] - 48) * 10 + (array[7] - 48);
+                // Builds the version number from reply bytes 1, 3 and 4, taking each as an ASCII
+                // digit minus 48: major * 100 + minor, so "1.57.00" gives 157. The value is
+                // compared against 150 and 157 later.
+                iVersionValue = (array[1] - 48) * 100 + ((array[3] - 48) * 10) + (array[4] - 48);
 
 
             }
@@ -129,6 +126,7 @@ namespace BRITETO.PrinterSetting
             if (!printer.IsPortOpen)
             {
                 MessageBox.Show(BRITETO.Printer.PrinterConfigure.ResourceMine.connectFailure);
+                Close();
                 return;
             }
 
@@ -150,13 +148,13 @@ namespace BRITETO.PrinterSetting
 
             // A reply that ends in two zero checksum bytes with fewer than 256 bytes read is taken
             // as incomplete, and a second read fills the rest. Bytes are appended at position
-            // size, so a second read longer than 256 - size would run past the end of the buffer.
+            // size, as far as the end of the buffer.
             if (dataReceived[254] == 0 && dataReceived[255] == 0 && size != 256)//在回0x00的回复没有读完时补充读取
             {
                 System.Threading.Thread.Sleep(100);
                 receiveBuffer = new byte[256];
                 int size1 = printer.ReadData(ref receiveBuffer);
-                for (int i = 0; i < size1; i++)
+                for (int i = 0; i < size1 && size + i < dataReceived.Length; i++)
                 {
                     dataReceived[size + i] = receiveBuffer[i];
                 }
@@ -273,8 +271,11 @@ namespace BRITETO.PrinterSetting
 
             #region Etherent
 
-            // A byte value of 2 or more here would throw, because cmbDHCP has only two entries.
-            cmbDHCP.SelectedIndex = dataReceived[84];
+            // cmbDHCP has only two entries; a byte value of 2 or more selects the first.
+            if (dataReceived[84] < cmbDHCP.Items.Count)
+                cmbDHCP.SelectedIndex = dataReceived[84];
+            else
+                cmbDHCP.SelectedIndex = 0;
 
             // The network bytes run in address order, with 88 to 91 holding the IP address, 92 to
             // 95 the subnet and 96 to 99 the gateway. Text box 1 holds the first octet.
@@ -321,15 +322,15 @@ namespace BRITETO.PrinterSetting
                 return;
             }
 
-            ReplacePrintSetting();
-            // The checksum has to be recomputed after ReplacePrintSetting has changed the block.
-            // Otherwise the printer would receive the old checksum with new data.
-            int iCheckSum = CreateCKSum();
-
-            dataReceived[254] = (byte)(iCheckSum % 256);
-            dataReceived[255] = (byte)(iCheckSum / 256);
             try
             {
+                ReplacePrintSetting();
+                // The checksum has to be recomputed after ReplacePrintSetting has changed the block.
+                // Otherwise the printer would receive the old checksum with new data.
+                int iCheckSum = CreateCKSum();
+
+                dataReceived[254] = (byte)(iCheckSum % 256);
+                dataReceived[255] = (byte)(iCheckSum / 256);
                 // The buffer is sized for the longer framing. In ESC mode only 258 bytes are sent:
                 // 2 command bytes and 256 data bytes. In TSPL mode 264 bytes are sent: 6 command
                 // bytes, 256 data bytes and CR LF.

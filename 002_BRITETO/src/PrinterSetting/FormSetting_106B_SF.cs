@@ -172,8 +172,7 @@ namespace BRITETO.PrinterSetting
 
                     //2.0.00_
                     iVersionValue = (dataReceived[1] - '0') * 100 +
-                        ((dataReceived[3] - '0') * 10 + (dataReceived[4] - '0')) * 10 +
-                        (dataReceived[6] - '0') * 10 + (dataReceived[7] - '0');
+                        (dataReceived[3] - '0') * 10 + (dataReceived[4] - '0');
                 }
 
                 if (TSPL_PROTOCOL == WhichProtocol)
@@ -212,6 +211,7 @@ namespace BRITETO.PrinterSetting
             if (!printer.IsPortOpen)
             {
                 MessageBox.Show(ResourceMine.connectFailure);
+                this.Close();
             }
             else
             {
@@ -234,7 +234,7 @@ namespace BRITETO.PrinterSetting
                     byte[] dataReceivedExtra = new byte[256];
                     int reclengthExtra = printer.ReadData(ref dataReceivedExtra);
 
-                    for (int i = 0; i < reclengthExtra; i++)
+                    for (int i = 0; i < reclengthExtra && reclength + i < dataReceived.Length; i++)
                     {
                         dataReceived[reclength + i] = dataReceivedExtra[i];
                     }
@@ -349,7 +349,10 @@ namespace BRITETO.PrinterSetting
             else if (dataReceived[107] == 0x01) rdoLabelTakenSensorD.Checked = true;
 
             //DHCP
-            this.cmbDHCP.SelectedIndex = (int)dataReceived[84];
+            if (dataReceived[84] < this.cmbDHCP.Items.Count)
+                this.cmbDHCP.SelectedIndex = (int)dataReceived[84];
+            else
+                this.cmbDHCP.SelectedIndex = 0;
 
             //IP4
             this.txtIP4.Text = dataReceived[91].ToString();
@@ -399,17 +402,17 @@ namespace BRITETO.PrinterSetting
             }
             else
             {
-                ReplacePrintSetting();
-
-                // The checksum is recomputed after ReplacePrintSetting has changed the block. If
-                // the order is swapped, the stored checksum describes the old values.
-                int check = CreateCKSum();
-
-                dataReceived[254] = (byte)(check % 256);
-                dataReceived[255] = (byte)(check / 256);
-
                 try
                 {
+                    ReplacePrintSetting();
+
+                    // The checksum is recomputed after ReplacePrintSetting has changed the block. If
+                    // the order is swapped, the stored checksum describes the old values.
+                    int check = CreateCKSum();
+
+                    dataReceived[254] = (byte)(check % 256);
+                    dataReceived[255] = (byte)(check / 256);
+
                     // The buffer is large enough for either frame. The ESC frame is 2 + 256 = 258
                     // bytes, and the TSPL frame is 6 + 256 + 2 = 264 bytes including CR LF.
                     byte[] ESCWriteBuffer = new byte[270];
@@ -628,9 +631,9 @@ namespace BRITETO.PrinterSetting
         /// <param name="??">Check the input number</param> 
         private void CheckValue(object sender, System.EventArgs e)
         {
-            // Empty text becomes "0" so that the parses here and in ReplacePrintSetting get a
-            // number.
-            if (((TextBox)sender).Text.Trim() == "")
+            // Empty text, or text that is no whole number, becomes "0" so that the parses here and
+            // in ReplacePrintSetting get a number.
+            if (!int.TryParse(((TextBox)sender).Text.Trim(), out _))
             {
                 ((TextBox)sender).Text = "0";
             }

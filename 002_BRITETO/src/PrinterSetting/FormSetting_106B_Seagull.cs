@@ -121,6 +121,7 @@ namespace BRITETO.PrinterSetting
             if (printer.IsPortOpen == false)
             {
                 MessageBox.Show(PrinterConfigure.ResourceMine.connectFailure);
+                this.Close();
             }
             else
             {
@@ -145,7 +146,7 @@ namespace BRITETO.PrinterSetting
 
                     tempLeftData = new byte[256];
                     int left = this.printer.ReadData(ref tempLeftData);
-                    for (int i = 0; i < left; i++)
+                    for (int i = 0; i < left && bytesRead + i < dataReceived.Length; i++)
                     {
                         dataReceived[bytesRead + i] = tempLeftData[i];
                     }
@@ -233,7 +234,10 @@ namespace BRITETO.PrinterSetting
                 txtPreventGluePaper.Text = dataReceived[104].ToString();
             }
             //IP
-            cmbDHCP.SelectedIndex = (int)dataReceived[84];
+            if (dataReceived[84] < cmbDHCP.Items.Count)
+                cmbDHCP.SelectedIndex = (int)dataReceived[84];
+            else
+                cmbDHCP.SelectedIndex = 0;
             txtIP4.Text = dataReceived[91].ToString();
             txtIP3.Text = dataReceived[90].ToString();
             txtIP2.Text = dataReceived[89].ToString();
@@ -255,7 +259,7 @@ namespace BRITETO.PrinterSetting
                 cmbHeatAdjust.Text = (-((255 - dataReceived[128]) + 1)).ToString();
 
             // Print Speed
-            if (dataReceived[126] < cmbPrintSpeed.Items.Count + 2)
+            if (dataReceived[126] >= 2 && dataReceived[126] < cmbPrintSpeed.Items.Count + 2)
                 cmbPrintSpeed.SelectedIndex = dataReceived[126] - 2;
             else
                 cmbPrintSpeed.SelectedIndex = 0;
@@ -281,18 +285,18 @@ namespace BRITETO.PrinterSetting
             else
             {
                 //更新打印设定
-                this.ReplacePrintSetting();
-
-                //计算校和
-                int ckSx = CreateCKSum();
-                // ReplacePrintSetting must run before this so the checksum covers the edited
-                // values; a change to any of bytes 0..253 after this line would make the printer's
-                // check fail.
-                dataReceived[254] = (byte)(ckSx % 256);
-                dataReceived[255] = (byte)(ckSx / 256);
-
                 try
                 {
+                    this.ReplacePrintSetting();
+
+                    //计算校和
+                    int ckSx = CreateCKSum();
+                    // ReplacePrintSetting must run before this so the checksum covers the edited
+                    // values; a change to any of bytes 0..253 after this line would make the printer's
+                    // check fail.
+                    dataReceived[254] = (byte)(ckSx % 256);
+                    dataReceived[255] = (byte)(ckSx / 256);
+
                     // 270 bytes leaves room for the largest frame: 6 header + 256 block + 2 CR LF
                     // = 264. The ESC frame is 2 + 256 = 258. Only the counted length is sent, so
                     // the unused tail never goes out.

@@ -114,6 +114,7 @@ namespace BRITETO.PrinterSetting
             if (!printer.IsPortOpen)
             {
                 MessageBox.Show(PrinterConfigure.ResourceMine.connectFailure);
+                this.Close();
             }
             else
             {
@@ -142,7 +143,7 @@ namespace BRITETO.PrinterSetting
                     
                     int tmpLen = printer.ReadData(ref bsRecvCopy, 0, dataReceived.Length, 5);
                     
-                    for (int i = 0; i < tmpLen; i ++)
+                    for (int i = 0; i < tmpLen && intReceivedDataLen + i < dataReceived.Length; i++)
                     {
                         dataReceived[intReceivedDataLen + i] = bsRecvCopy[i];
                     }
@@ -266,7 +267,10 @@ namespace BRITETO.PrinterSetting
 
             // The address bytes run from 88 upward in order, so txtIP1 is byte 88 and txtIP4 is
             // byte 91. The mask and gateway follow the same pattern.
-            cmbDHCP.SelectedIndex = dataReceived[84];
+            if (dataReceived[84] < cmbDHCP.Items.Count)
+                cmbDHCP.SelectedIndex = dataReceived[84];
+            else
+                cmbDHCP.SelectedIndex = 0;
             txtIP4.Text = dataReceived[91].ToString();
             txtIP3.Text = dataReceived[90].ToString();
             txtIP2.Text = dataReceived[89].ToString();
@@ -306,15 +310,15 @@ namespace BRITETO.PrinterSetting
             {
                 // The edited fields must be copied into the block before the checksum is taken,
                 // because the checksum covers the bytes as they will be sent.
-                ReplacePrintSetting();
-
-                //生成校验码
-                int checkSum = CreateCKSum();
-                dataReceived[254] = (byte)(checkSum % 256);
-                dataReceived[255] = (byte)(checkSum / 256);
-
                 try
                 {
+                    ReplacePrintSetting();
+
+                    //生成校验码
+                    int checkSum = CreateCKSum();
+                    dataReceived[254] = (byte)(checkSum % 256);
+                    dataReceived[255] = (byte)(checkSum / 256);
+
                     // The buffer is larger than any frame: ESC sends 2 + 256 = 258 bytes and TSPL
                     // sends 6 + 256 + 2 = 264 bytes.
                     byte[] bsDownLoad = new byte[270];
@@ -498,12 +502,12 @@ namespace BRITETO.PrinterSetting
             }
         }
         /// <summary>
-        /// An empty box becomes "0". Length boxes are clamped to the range 38 to 400, and the glue
+        /// An empty box, or one that holds no whole number, becomes "0". Length boxes are clamped to the range 38 to 400, and the glue
         /// value to 0 to 255. The network boxes are only capped at 255.
         /// </summary>
         private void CheckValue(object sender, EventArgs e)
         {
-            if (((System.Windows.Forms.TextBox)sender).Text.Trim() == "")
+            if (!int.TryParse(((System.Windows.Forms.TextBox)sender).Text.Trim(), out _))
             {
                 ((System.Windows.Forms.TextBox)sender).Text = "0";
             }
@@ -549,9 +553,8 @@ namespace BRITETO.PrinterSetting
             // The reprint hint group is usable only when reprint is on and small-label detection
             // is off.
             groupBox8.Enabled = rdoReprintEnable.Checked && rdoSmallLabelDisable.Checked;
-            // Under that same condition, hint D is checked. Otherwise hint D is unchecked, which
-            // does not by itself check hint E.
-            rdoPrintReprintHintD.Checked = rdoReprintEnable.Checked && rdoSmallLabelDisable.Checked;
+            // Otherwise the hint is cleared (hint D); while usable the user's choice stays.
+            if (!groupBox8.Enabled) rdoPrintReprintHintD.Checked = true;
         }
         #endregion
     }

@@ -141,6 +141,7 @@ namespace BRITETO.PrinterSetting
             if (!printer.IsPortOpen)
             {
                 MessageBox.Show(PrinterConfigure.ResourceMine.connectFailure);
+                this.Close();
                 return;
             }
             byte[] writeReadCMD = new byte[6] { (byte)'Z', (byte)'Z', (byte)'Z', (byte)'C', (byte)'R', (byte)'\n' };
@@ -162,7 +163,7 @@ namespace BRITETO.PrinterSetting
                 byte[] received2 = new byte[256];
 
                 int byteReceived2 = printer.ReadData(ref received2, 0, 256, 5);
-                for (int i = 0; i < byteReceived2; i++)
+                for (int i = 0; i < byteReceived2 && dataReceivedLength + i < dataReceived.Length; i++)
                 {
                     dataReceived[dataReceivedLength + i] = received2[i];
                 }
@@ -261,15 +262,15 @@ namespace BRITETO.PrinterSetting
 
             // The edits must go into the buffer before the checksum is computed, or the printer
             // would reject the block.
-            ReplacePrintSetting();
-
-            int CheckSum = CreateCKSum();
-            dataReceived[dataReceived.Length - 2] = (byte)(CheckSum % 256);
-            dataReceived[dataReceived.Length - 1] = (byte)(CheckSum / 256);
-            
-            #region writeData
             try
             {
+                ReplacePrintSetting();
+
+                int CheckSum = CreateCKSum();
+                dataReceived[dataReceived.Length - 2] = (byte)(CheckSum % 256);
+                dataReceived[dataReceived.Length - 1] = (byte)(CheckSum / 256);
+            
+                #region writeData
                 byte[] aWrite = new byte[270];
                 // ESC frame is a 2-byte prefix plus the 256-byte block, 258 bytes in all.
                 if (ESC_PROTOCOL==WhichProtocol)
@@ -405,10 +406,10 @@ namespace BRITETO.PrinterSetting
         }
         private void EnableRePrint(object sender, EventArgs e)
         {
-            // The reprint-hint options only apply when reprint is on and small-label mode is off.
-            // Each change of either pair resets the hint choice to match.
+            // The reprint-hint options only apply when reprint is on and small-label mode is off;
+            // otherwise the hint is cleared (hint D).
             groupBox8.Enabled=(rdoReprintEnable.Checked && rdoSmallLabelDisable.Checked);
-            rdoPrintReprintHintD.Checked = (rdoReprintEnable.Checked && rdoSmallLabelDisable.Checked);
+            if (!groupBox8.Enabled) rdoPrintReprintHintD.Checked = true;
         }
 
         protected override void Dispose(bool disposing)

@@ -52,7 +52,7 @@ namespace BRITETO.PrinterSetting
         private void FormSetting_Load(object sender, EventArgs e)
         {
             // A timeout on the first read is retried once. A second timeout propagates out of the
-            // Load handler.
+            // Load handler, with the port closed.
             try
             {
                 ReadSettings();
@@ -60,6 +60,10 @@ namespace BRITETO.PrinterSetting
             catch (TimeoutException)
             {
                 ReadSettings();
+            }
+            finally
+            {
+                if (printer.IsPortOpen) printer.ClosePort();
             }
         }
 
@@ -98,6 +102,7 @@ namespace BRITETO.PrinterSetting
             if (!printer.IsPortOpen)
             {
                 MessageBox.Show(ResourceMine.connectFailure);
+                this.Close();
                 return;
             }
 
@@ -107,12 +112,12 @@ namespace BRITETO.PrinterSetting
             int nLength = printer.ReadData(ref dataReceived);
             Thread.Sleep(100);
             // If a short read ends with a zero checksum pair, the remainder is appended after the
-            // first read. This assumes the two reads together fit within the 256-byte buffer.
+            // first read, as far as the 256-byte buffer goes.
             if (dataReceived[254] == 0x00 && dataReceived[255] == 0x00 && nLength != 256)
             {
                 byte[] dataNext = new byte[256];
                 int nLength2 = printer.ReadData(ref dataNext);
-                for (int i = 0; i < nLength2; ++i)
+                for (int i = 0; i < nLength2 && nLength + i < dataReceived.Length; ++i)
                 {
                     dataReceived[nLength + i] = dataNext[i];
                 }
@@ -191,8 +196,8 @@ namespace BRITETO.PrinterSetting
                 cmbHeatAdjust.Text = (-(255 - dataReceived[130] + 1)).ToString();
 
             // The stored speed value is offset by 2 from the list index, so a stored 2 selects the
-            // first entry.
-            if (dataReceived[132] < cmbPrintSpeed.Items.Count + 2)
+            // first entry; values outside the list fall back to it.
+            if (dataReceived[132] >= 2 && dataReceived[132] < cmbPrintSpeed.Items.Count + 2)
                 cmbPrintSpeed.SelectedIndex = dataReceived[132] - 2;
             else
                 cmbPrintSpeed.SelectedIndex = 0;

@@ -103,8 +103,12 @@ namespace BRITETO.PrinterSetting
             catch (System.TimeoutException)
             {
                 // A timeout on the first read gets exactly one retry; a second timeout leaves this
-                // handler uncaught.
+                // handler uncaught, with the port closed.
                 ReadSettings();
+            }
+            finally
+            {
+                if (printer.IsPortOpen) printer.ClosePort();
             }
         }
 
@@ -118,6 +122,7 @@ namespace BRITETO.PrinterSetting
             if (!printer.IsPortOpen)
             {
                 MessageBox.Show(PrinterConfigure.ResourceMine.connectFailure);
+                this.Close();
                 return;
             }
             // The model list is matched with commas on both sides, so a model name that is only
@@ -139,7 +144,7 @@ namespace BRITETO.PrinterSetting
             {
                 outSideBufer = new byte[256];
                 int ReadCounts = printer.ReadData(ref outSideBufer);
-                for (int i1 = 0; i1 < ReadCounts; i1++)
+                for (int i1 = 0; i1 < ReadCounts && count + i1 < dataReceived.Length; i1++)
                 {
                     dataReceived[count + i1] = outSideBufer[i1];
                 }
@@ -444,12 +449,12 @@ namespace BRITETO.PrinterSetting
         }
 
         /// <summary>
-        /// A box left empty gets "0", and the glue-prevention value is kept to 0 to 255 so that the
-        /// byte parse on write succeeds.
+        /// A box left empty or holding no whole number gets "0", and the glue-prevention value is
+        /// kept to 0 to 255 so that the byte parse on write succeeds.
         /// </summary>
         private void CheckValue(object sender, EventArgs e)
         {
-            if (((TextBox)sender).Text.Trim() == "")
+            if (!int.TryParse(((TextBox)sender).Text.Trim(), out _))
             {
                 ((TextBox)sender).Text = "0";
             }

@@ -473,6 +473,7 @@ namespace BRITETO.PrinterSetting
             if (!printer.IsPortOpen)
             {
                 MessageBox.Show(ResourceMine.connectFailure);
+                this.Close();
                 return;
             }
             // The TSPL read request is used when WhichProtocol is TSPL_PROTOCOL. Every other value
@@ -590,7 +591,7 @@ namespace BRITETO.PrinterSetting
                 cmbHeatAdjust.Text = (-(255 - dataReceived[0x0082] + 1)).ToString();
             // The stored speed is two above the combo index, so a stored 4 selects index 2. Values
             // outside the list fall back to the first entry.
-            if (dataReceived[0x0084] < cmbPrintSpeed.Items.Count + 2)
+            if (dataReceived[0x0084] >= 2 && dataReceived[0x0084] < cmbPrintSpeed.Items.Count + 2)
                 cmbPrintSpeed.SelectedIndex = dataReceived[0x0084] - 2;
             else
                 cmbPrintSpeed.SelectedIndex = 0;
@@ -626,14 +627,14 @@ namespace BRITETO.PrinterSetting
                 MessageBox.Show(ResourceMine.connectFailure);
                 return;
             }
-            ReplacePrintSetting();
-            // The checksum must be computed after ReplacePrintSetting has changed the block.
-            // Otherwise the printer receives a sum that does not match the new bytes.
-            int CkSum = CreateCKSum();
-            dataReceived[254] = (byte)(CkSum % 256);
-            dataReceived[255] = (byte)(CkSum / 256);
             try
             {
+                ReplacePrintSetting();
+                // The checksum must be computed after ReplacePrintSetting has changed the block.
+                // Otherwise the printer receives a sum that does not match the new bytes.
+                int CkSum = CreateCKSum();
+                dataReceived[254] = (byte)(CkSum % 256);
+                dataReceived[255] = (byte)(CkSum / 256);
                 // This buffer holds the longest frame: 6 header bytes, 256 block bytes and 2
                 // terminator bytes, which is 264 of its 270 bytes.
                 byte[] byteCommand = new byte[265 + 5];                
@@ -760,8 +761,9 @@ namespace BRITETO.PrinterSetting
         }
         private void CheckValue(object sender, EventArgs e)
         {
-            // An empty box becomes "0" so that later parsing always has a number.
-            if (((TextBox)sender).Text.Trim() == "")
+            // An empty box, or one that holds no whole number, becomes "0" so that later parsing
+            // always has a number.
+            if (!int.TryParse(((TextBox)sender).Text.Trim(), out _))
             {
                 ((TextBox)sender).Text = "0";
             }
@@ -781,10 +783,10 @@ namespace BRITETO.PrinterSetting
         /// </summary>
         private void EnableRePrint(object sender, EventArgs e)
         {
-            // The reprint hint can be changed only when reprint is on and small labels are off.
-            // The same condition sets rdoPrintReprintHintD's check state.
+            // The reprint hint can be changed only when reprint is on and small labels are off;
+            // otherwise it is cleared (rdoPrintReprintHintD).
             groupBox8.Enabled = (rdoReprintEnable.Checked && rdoSmallLabelDisable.Checked);
-            rdoPrintReprintHintD.Checked = (rdoReprintEnable.Checked && rdoSmallLabelDisable.Checked);
+            if (!groupBox8.Enabled) rdoPrintReprintHintD.Checked = true;
         }
         #endregion
     }

@@ -56,6 +56,7 @@ namespace BRITETO.PrinterSetting
             if (!printer.IsPortOpen)
             {
                 MessageBox.Show(ResourceMine.connectFailure);
+                this.Close();
                 return;
             }
             byte[] esc = new byte[6] { 0x5a, 0x5a, 0x5a, 0x43, 0x52, 0x0a };
@@ -76,7 +77,7 @@ namespace BRITETO.PrinterSetting
             {
                 byte[] readData2 = new byte[256];
                 int read1 = printer.ReadData(ref readData2, 0, 256, 5);
-                for (int i = 0; i < read1; i++)
+                for (int i = 0; i < read1 && read + i < dataReceived.Length; i++)
                 {
                     dataReceived[read + i] = readData2[i];
                 }
@@ -156,14 +157,14 @@ namespace BRITETO.PrinterSetting
                 MessageBox.Show(ResourceMine.connectFailure);
                 return;
             }
-            ReplacePrintSetting();
-            // The checksum must be recomputed after the edited fields are copied in, or the
-            // printer receives a block whose sum does not match.
-            int ckSum = this.CreateCKSum();
-            dataReceived[254] = (byte)(ckSum % 256);
-            dataReceived[255] = (byte)(ckSum / 256);
             try
             {
+                ReplacePrintSetting();
+                // The checksum must be recomputed after the edited fields are copied in, or the
+                // printer receives a block whose sum does not match.
+                int ckSum = this.CreateCKSum();
+                dataReceived[254] = (byte)(ckSum % 256);
+                dataReceived[255] = (byte)(ckSum / 256);
                 byte[] writeData = new byte[270];
 
                 // Only ESC and TSPL frames are built. With any other protocol value nothing is
@@ -264,8 +265,9 @@ namespace BRITETO.PrinterSetting
 
         private void CheckValue(object sender, EventArgs e)
         {
-            // An empty box is reset to "0" so that later parsing has a number.
-            if (((TextBox)sender).Text.Trim() == "")
+            // An empty box, or one that holds no whole number, is reset to "0" so that later
+            // parsing has a number.
+            if (!int.TryParse(((TextBox)sender).Text.Trim(), out _))
             {
                 ((TextBox)sender).Text = "0";
                 return;

@@ -73,7 +73,7 @@ namespace BRITETO.PrinterSetting
                 {
                     byte[] temp = new byte[256];
                     int jj = printer.ReadData(ref temp, 0, 256, 5);
-                    for (int i = 0; i < jj; i++)
+                    for (int i = 0; i < jj && num + i < dataReceived.Length; i++)
                     {
                         dataReceived[num + i] = temp[i];
                     }
@@ -382,8 +382,9 @@ namespace BRITETO.PrinterSetting
 
         private void CheckValue(object sender, EventArgs e)
         {
-            // Empty text becomes "0". Other text is clamped to 0–255 so it fits one byte.
-            if (((TextBox)sender).Text.Trim() == "")
+            // Empty text, or text that is no whole number, becomes "0". Other text is clamped to
+            // 0–255 so it fits one byte.
+            if (!int.TryParse(((TextBox)sender).Text.Trim(), out _))
                 ((TextBox)sender).Text = "0";
             else if (sender.Equals(this.txtPreventGluePaper))
             {

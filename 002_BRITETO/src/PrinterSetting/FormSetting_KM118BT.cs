@@ -123,6 +123,7 @@ namespace BRITETO.PrinterSetting
             if (!printer.IsPortOpen)
             {
                 MessageBox.Show(PrinterConfigure.ResourceMine.connectFailure);
+                this.Close();
                 return;
             }
 
@@ -154,7 +155,7 @@ namespace BRITETO.PrinterSetting
             {
                 byte[] dataReceived1 = new byte[256];
                 int sum1 = printer.ReadData(ref dataReceived1, 0, 256, 5);
-                for (int i = 0; i < sum1; i++)
+                for (int i = 0; i < sum1 && iPort + i < dataReceived.Length; i++)
                 {
                     dataReceived[iPort + i] = dataReceived1[i];
                 }
@@ -292,7 +293,7 @@ namespace BRITETO.PrinterSetting
 
             // Speed is stored offset by 2 from the list index, so a stored 2 selects the first
             // entry; values past the list fall back to index 0.
-            if (this.dataReceived[132] < this.cmbPrintSpeed.Items.Count + 0x02)
+            if (this.dataReceived[132] >= 0x02 && this.dataReceived[132] < this.cmbPrintSpeed.Items.Count + 0x02)
             {
                 this.cmbPrintSpeed.SelectedIndex = this.dataReceived[132] - 0x02;
             }
@@ -354,23 +355,23 @@ namespace BRITETO.PrinterSetting
             #endregion
 
             //更改設定を一時変数にセットする
-            ReplacePrintSetting();
-
-            //プリンターに送る情報にチェックサムデータを付加して送る
-
-            //チェックサム作成
-            int returnCode = CreateCKSum();
-
-            //チェックサムをストリームに追加
-            dataReceived[254] = (byte)(returnCode % 256);
-            dataReceived[255] = (byte)(returnCode / 256);
-
-            #endregion
-
-
-            //作成したストリームをプリンタに書き込む
             try
             {
+                ReplacePrintSetting();
+
+                //プリンターに送る情報にチェックサムデータを付加して送る
+
+                //チェックサム作成
+                int returnCode = CreateCKSum();
+
+                //チェックサムをストリームに追加
+                dataReceived[254] = (byte)(returnCode % 256);
+                dataReceived[255] = (byte)(returnCode / 256);
+
+                #endregion
+
+
+                //作成したストリームをプリンタに書き込む
                 bool successful = false;
                 byte[] writeByte1 = new byte[270];
                 if (ESC_PROTOCOL == WhichProtocol)
@@ -549,8 +550,9 @@ namespace BRITETO.PrinterSetting
         /// <param name="e"></param>
         void CheckValue(object sender, System.EventArgs e)
         {
-            // An empty box is set to "0" so later parsing does not fail on empty text.
-            if (((TextBox)sender).Text.Trim() == "")
+            // An empty box, or one that holds no whole number, is set to "0" so later parsing does
+            // not fail.
+            if (!int.TryParse(((TextBox)sender).Text.Trim(), out _))
             {
                 ((TextBox)sender).Text = "0";
                 return;
@@ -571,7 +573,7 @@ namespace BRITETO.PrinterSetting
             // The reprint hint is offered only when reprint is on and small labels are off; in any
             // other state the hint is cleared.
             this.groupBox8.Enabled = this.rdoReprintEnable.Checked && this.rdoSmallLabelDisable.Checked;
-            this.rdoPrintReprintHintD.Checked = this.rdoReprintEnable.Checked && this.rdoSmallLabelDisable.Checked;
+            if (!this.groupBox8.Enabled) this.rdoPrintReprintHintD.Checked = true;
         }
         void CheckImportNumber1(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {

@@ -114,6 +114,7 @@ namespace BRITETO.PrinterSetting
             if (!this.printer.IsPortOpen)
             {
                 MessageBox.Show(PrinterConfigure.ResourceMine.connectFailure);
+                Close();
             }
             else
             {
@@ -149,7 +150,7 @@ namespace BRITETO.PrinterSetting
                     Thread.Sleep(100);
                     byte[] dest = new byte[0x100];
                     int num3 = this.printer.ReadData(ref dest);
-                    for (int i = 0; i < num3; i++)
+                    for (int i = 0; i < num3 && num + i < this.dataReceived.Length; i++)
                     {
                         this.dataReceived[num + i] = dest[i];
                     }
@@ -175,8 +176,14 @@ namespace BRITETO.PrinterSetting
                 }
                 else
                 {
-                    this.SplitSetting();
-                    this.printer.ClosePort();
+                    try
+                    {
+                        this.SplitSetting();
+                    }
+                    finally
+                    {
+                        this.printer.ClosePort();
+                    }
                 }
             }
         }
@@ -274,11 +281,10 @@ namespace BRITETO.PrinterSetting
                 // value. For example, 0xFB gives -(255-251+1) = -5.
                 this.cmbHeatAdjust.Text = (-(0xff - this.dataReceived[0x54] + 1)).ToString();
             }
-            if (this.dataReceived[0x4e] < (this.cmbPrintSpeed.Items.Count + 2))
+            if (this.dataReceived[0x4e] >= 2 && this.dataReceived[0x4e] < (this.cmbPrintSpeed.Items.Count + 2))
             {
                 // The stored speed byte is the combo index plus 2. For example, byte 3 selects
-                // index 1. Bytes of 2 or less are not caught here: byte 2 gives index 0, and
-                // smaller bytes give a negative index.
+                // index 1; bytes outside the list select the first entry.
                 this.cmbPrintSpeed.SelectedIndex = this.dataReceived[0x4e] - 2;
             }
             else
@@ -323,15 +329,15 @@ namespace BRITETO.PrinterSetting
                 }
                 else
                 {
-                    this.ReplacePrintSetting();
-                    // The checksum must be computed after ReplacePrintSetting so it covers the
-                    // edited bytes. Computing it earlier would make the printer's copy fail the
-                    // read-back check.
-                    int num2 = this.CreateCKSum();
-                    this.dataReceived[0xfe] = (byte)(num2 % 0x100);
-                    this.dataReceived[0xff] = (byte)(num2 / 0x100);
                     try
                     {
+                        this.ReplacePrintSetting();
+                        // The checksum must be computed after ReplacePrintSetting so it covers the
+                        // edited bytes. Computing it earlier would make the printer's copy fail the
+                        // read-back check.
+                        int num2 = this.CreateCKSum();
+                        this.dataReceived[0xfe] = (byte)(num2 % 0x100);
+                        this.dataReceived[0xff] = (byte)(num2 / 0x100);
                         // 0x10E = 270 bytes, the largest frame: 6 header bytes + 256 block bytes +
                         // 2 trailer bytes. The protocol-0 frame uses only the first 258 bytes.
                         byte[] sourceArray = new byte[0x10e];
@@ -498,9 +504,9 @@ namespace BRITETO.PrinterSetting
 
         private void CheckValue(object sender, EventArgs e)
         {
-            // Empty text becomes "0" so the int.Parse calls here and in ReplacePrintSetting never
-            // see an empty string.
-            if (((TextBox)sender).Text.Trim() == "")
+            // Empty text, or text that is no whole number, becomes "0" so the int.Parse calls here
+            // and in ReplacePrintSetting never see it.
+            if (!int.TryParse(((TextBox)sender).Text.Trim(), out _))
             {
                 ((TextBox)sender).Text = "0";
             }
@@ -538,6 +544,18 @@ namespace BRITETO.PrinterSetting
                     this.txtVOrigin.Text = "0";
                 }
             }
+            else if (sender == this.txtPreventGluePaper)
+            {
+                // Glue prevention is one byte, 0..255.
+                if (int.Parse(this.txtPreventGluePaper.Text.Trim()) > 0xFF)
+                {
+                    this.txtPreventGluePaper.Text = "255";
+                }
+                if (int.Parse(this.txtPreventGluePaper.Text.Trim()) < 0)
+                {
+                    this.txtPreventGluePaper.Text = "0";
+                }
+            }
         }
 
         private void groupBox1_Enter(object sender, EventArgs e)
@@ -547,8 +565,11 @@ namespace BRITETO.PrinterSetting
         private void textBox1_Leave(object sender, EventArgs e)
         {
             // Hex text is normalized to at least four uppercase digits. For example, "1a" becomes
-            // "001A", which fills the 4-byte field at 0xED.
-            textBox1.Text = string.Format("{0:X4}", System.Convert.ToInt32(textBox1.Text.Trim(), 16));
+            // "001A", which fills the 4-byte field at 0xED; text that is no hex number becomes
+            // "0000".
+            int value;
+            int.TryParse(textBox1.Text.Trim(), System.Globalization.NumberStyles.HexNumber, null, out value);
+            textBox1.Text = string.Format("{0:X4}", value);
         }
 
         private void CheckImportNumberBTN(object sender, KeyPressEventArgs e)
@@ -869,6 +890,8 @@ namespace BRITETO.PrinterSetting
             this.label2.Name = "label2";
             manager.ApplyResources(this.txtPreventGluePaper, "txtPreventGluePaper");
             this.txtPreventGluePaper.Name = "txtPreventGluePaper";
+            this.txtPreventGluePaper.KeyPress += new KeyPressEventHandler(this.CheckImportNumber);
+            this.txtPreventGluePaper.Leave += new EventHandler(this.CheckValue);
             manager.ApplyResources(this.label9, "label9");
             this.label9.ImageKey = PrinterConfigure.ResourceMine.String1;
             this.label9.Name = "label9";

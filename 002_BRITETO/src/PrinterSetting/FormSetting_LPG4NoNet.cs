@@ -744,8 +744,8 @@ namespace BRITETO.PrinterSetting
 				groupBox3.Enabled = false;
 				groupBox5.Enabled = false;
 			}
-			//没有热感选项
-			groupBox1.Enabled = !GlobalConst.LPG4_NoHot.Contains("," + PrinterName + ",");		
+			//没有热感选项; the ribbon check made in Load stays
+			groupBox1.Enabled = groupBox1.Enabled && !GlobalConst.LPG4_NoHot.Contains("," + PrinterName + ",");		
 					
 			groupBox4.Text = ResourceMine.LPG4SeagullDensity15;
 			// The 0..15 list replaces the designer items, so a density index from byte 34 is valid
@@ -776,6 +776,7 @@ namespace BRITETO.PrinterSetting
 			if(!printer.IsPortOpen)
 			{
 				MessageBox.Show(ResourceMine.connectFailure);
+				Close();
 				return;
 			}
 			byte[] tsplCommand = new byte[] { 0x5A, 0x5A, 0x5A, 0x43, 0x52, 0x0A };     //打印机进入参数读取模式下判断方法
@@ -798,9 +799,9 @@ namespace BRITETO.PrinterSetting
 			{	
 				var buff = new byte[256];
 				var received1 = printer.ReadData(ref buff, 0, 256, 5);
-                // The appended bytes land at dataReceived[received + i], which stays inside the
-                // 256-byte buffer only while received + received1 is at most 256.
-                for (int i = 0; i < received1; i++)
+                // The appended bytes land at dataReceived[received + i], as far as the 256-byte
+                // buffer goes.
+                for (int i = 0; i < received1 && received + i < dataReceived.Length; i++)
                 {
                     dataReceived[received + i] = buff[i];
                 }            
@@ -827,9 +828,14 @@ namespace BRITETO.PrinterSetting
 			}	
 			else
 			{
-				SplitSetting();
-
-				printer.ClosePort();
+				try
+				{
+					SplitSetting();
+				}
+				finally
+				{
+					printer.ClosePort();
+				}
 			} 
 		}
 		private void SplitSetting()
@@ -941,15 +947,15 @@ namespace BRITETO.PrinterSetting
 				MessageBox.Show(ResourceMine.connectFailure);
 				return;
 			}
-		    ReplacePrintSetting();
-            // The checksum must be recomputed after ReplacePrintSetting, because every edited byte
-            // below index 254 changes the sum the printer compares against.
-            int ck = CreateCKSum();
-		    dataReceived[254] = (byte)(ck %256);
-		    dataReceived[255] = (byte)(ck/256);
-
             try
             {
+                ReplacePrintSetting();
+                // The checksum must be recomputed after ReplacePrintSetting, because every edited
+                // byte below index 254 changes the sum the printer compares against.
+                int ck = CreateCKSum();
+                dataReceived[254] = (byte)(ck %256);
+                dataReceived[255] = (byte)(ck/256);
+
                 var writeBuffer = new byte[270];
                 if (0 == WhichProtocol)
                 {
@@ -1085,8 +1091,7 @@ namespace BRITETO.PrinterSetting
 		}
 		private void CheckImportNumber(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			// Only digits, '/' and backspace are accepted. A '/' would make the int.Parse in
-			// CheckValue throw.
+			// Only digits, '/' and backspace are accepted; CheckValue turns a '/' into "0".
 			if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != '/' && e.KeyChar != (Char)8)
 			{
 				e.Handled=true;
@@ -1094,13 +1099,12 @@ namespace BRITETO.PrinterSetting
 		}
 		private void CheckValue(object sender, System.EventArgs e)
 		{
-			// An empty field becomes "0" before any range check, so an empty minimum label length
-			// stays 0 rather than being raised to 6.
-			if(((TextBox)sender).Text.Trim() == "")
+			// An empty field, or one that holds no whole number, becomes "0" before the range
+			// check, so an empty minimum label length is raised to 6 as a typed 0 is.
+			if(!int.TryParse(((TextBox)sender).Text.Trim(), out _))
 			{
 				((TextBox)sender).Text = "0";
 			}
-			else
 			{
 				if(sender == txtLabelLength)
 				{
@@ -1157,10 +1161,10 @@ namespace BRITETO.PrinterSetting
 		/// </summary>
 		private void EnableRePrint(object sender, EventArgs e)
 		{
-			// The reprint hint is available only when reprint is on and small-label is off. The
-			// hint is also forced to match that state, so enabling the group selects the D option.
+			// The reprint hint is available only when reprint is on and small-label is off;
+			// otherwise it is cleared, which selects the D option.
 			groupBox8.Enabled = rdoReprintEnable.Checked && rdoSmallLabelDisable.Checked;
-			rdoPrintReprintHintD.Checked = rdoReprintEnable.Checked && rdoSmallLabelDisable.Checked;
+			if (!groupBox8.Enabled) rdoPrintReprintHintD.Checked = true;
 		}
 	}
 }

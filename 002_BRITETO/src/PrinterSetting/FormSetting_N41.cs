@@ -70,6 +70,7 @@ namespace BRITETO.PrinterSetting
             if (!printer.IsPortOpen)
             {
                 MessageBox.Show(ResourceMine.connectFailure);
+                Close();
             }
             else
             {
@@ -90,7 +91,7 @@ namespace BRITETO.PrinterSetting
                     Thread.Sleep(100);
                     byte[] addBuf = new byte[256];
                     int addSize = printer.ReadData(ref addBuf);
-                    for (int i = 0; i < addSize; i++)
+                    for (int i = 0; i < addSize && readSize + i < dataReceived.Length; i++)
                     {
                         dataReceived[readSize + i] = addBuf[i];
                     }
@@ -177,7 +178,7 @@ namespace BRITETO.PrinterSetting
 
             // Byte 78 holds the speed value, and the combo index is that value minus 2. A stored
             // value below 2 would make the index negative.
-            if (dataReceived[78] < cmbPrintSpeed.Items.Count + 2)
+            if (dataReceived[78] >= 2 && dataReceived[78] < cmbPrintSpeed.Items.Count + 2)
                 cmbPrintSpeed.SelectedIndex = dataReceived[78] - 2;
             else cmbPrintSpeed.SelectedIndex = 0;
 
@@ -206,14 +207,14 @@ namespace BRITETO.PrinterSetting
                 // The edited fields must be copied into the block before the checksum is computed,
                 // because the checksum covers them; reversing these steps would send a checksum
                 // the printer rejects.
-                ReplacePrintSetting();
-                int iCKSUM;
-                iCKSUM = CreateCKSum();
-                dataReceived[254] = (byte)(iCKSUM % 0x100);
-                dataReceived[255] = (byte)(iCKSUM / 0x100);
-
                 try
                 {
+                    ReplacePrintSetting();
+                    int iCKSUM;
+                    iCKSUM = CreateCKSum();
+                    dataReceived[254] = (byte)(iCKSUM % 0x100);
+                    dataReceived[255] = (byte)(iCKSUM / 0x100);
+
                     // The buffer is 270 bytes, which is enough for the 6-byte TSPL header, the
                     // 256-byte block and CRLF (264 bytes). Only the bytes given in the length
                     // argument are sent.
@@ -367,14 +368,15 @@ namespace BRITETO.PrinterSetting
 
         private void CheckValue(object sender, EventArgs e)
         {
-            if (((TextBox)sender).Text == "")
+            if (!int.TryParse(((TextBox)sender).Text.Trim(), out _))
             {
                 ((TextBox)sender).Text = "0";
             }
             else
             {
-                // Margin fields are clamped to 0..89 on every text change. An empty field becomes
-                // "0" so that the later Convert.ToInt16 on write does not fail.
+                // Margin fields are clamped to 0..89 on every text change, glue prevention to
+                // 0..255 when it is left. An empty field, or one that holds no whole number,
+                // becomes "0" so that the later Convert.ToInt16 on write does not fail.
                 if (sender == txtPrintToStop)
                 {
                     if (int.Parse(txtPrintToStop.Text.Trim()) > 89) txtPrintToStop.Text = "89";
@@ -389,6 +391,11 @@ namespace BRITETO.PrinterSetting
                 {
                     if (int.Parse(txtVOrigin.Text.Trim()) > 89) txtVOrigin.Text = "89";
                     if (int.Parse(txtVOrigin.Text.Trim()) < 0) txtVOrigin.Text = "0";
+                }
+                else if (sender == txtPreventGluePaper)
+                {
+                    if (int.Parse(txtPreventGluePaper.Text.Trim()) > 255) txtPreventGluePaper.Text = "255";
+                    if (int.Parse(txtPreventGluePaper.Text.Trim()) < 0) txtPreventGluePaper.Text = "0";
                 }
             }
         }
@@ -644,6 +651,8 @@ namespace BRITETO.PrinterSetting
             // 
             resources.ApplyResources(this.txtPreventGluePaper, "txtPreventGluePaper");
             this.txtPreventGluePaper.Name = "txtPreventGluePaper";
+            this.txtPreventGluePaper.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CheckImportNumber);
+            this.txtPreventGluePaper.Leave += new System.EventHandler(this.CheckValue);
             // 
             // label9
             // 

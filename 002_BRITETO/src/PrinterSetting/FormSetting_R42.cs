@@ -143,6 +143,7 @@ namespace BRITETO.PrinterSetting
             if (printer.IsPortOpen == false)
             {
                 MessageBox.Show(PrinterConfigure.ResourceMine.connectFailure);
+                this.Close();
                 return;
             }
 
@@ -298,16 +299,16 @@ namespace BRITETO.PrinterSetting
 
             // The edited fields must be copied into the block before the checksum is computed, or
             // the stored checksum would not match the bytes sent.
-            ReplacePrintSetting();
-
-            //生成校验和
-            int cksum = CreateCKSum();
-            // The checksum is written into the last two bytes of the same buffer read from the
-            // device, so fields this form does not show are sent back unchanged.
-            dataReceived[254] = (byte)(cksum % 256);
-            dataReceived[255] = (byte)(cksum / 256);
             try
             {
+                ReplacePrintSetting();
+
+                //生成校验和
+                int cksum = CreateCKSum();
+                // The checksum is written into the last two bytes of the same buffer read from the
+                // device, so fields this form does not show are sent back unchanged.
+                dataReceived[254] = (byte)(cksum % 256);
+                dataReceived[255] = (byte)(cksum / 256);
                 // 270 bytes is enough for the longest frame: a 6-byte TSPL header, the 256-byte
                 // block and CR LF, which comes to 264.
                 byte[] writeBuffer = new byte[270];
@@ -395,8 +396,7 @@ namespace BRITETO.PrinterSetting
         //输入检查
         private void CheckImportNumber(object sender, KeyPressEventArgs e)
         {
-            // Digits, '.' and backspace are allowed; a '.' typed into a box makes Int32.Parse in
-            // CheckValue throw.
+            // Digits, '.' and backspace are allowed; CheckValue turns a box with a '.' into "0".
             if (((e.KeyChar < '0') || (e.KeyChar > '9')) && e.KeyChar != '.' && e.KeyChar != (char)8)
             {
                 e.Handled = true;
@@ -405,9 +405,9 @@ namespace BRITETO.PrinterSetting
 
         private void CheckValue(object sender, EventArgs e)
         {
-            // An empty box is reset to "0"; this assignment raises TextChanged again, and that
-            // second pass runs the range check.
-            if (((TextBox)sender).Text.Trim() == "")
+            // An empty box, or one that holds no whole number, is reset to "0"; this assignment
+            // raises TextChanged again, and that second pass runs the range check.
+            if (!int.TryParse(((TextBox)sender).Text.Trim(), out _))
             {
                 ((TextBox)sender).Text = "0";
                 return;

@@ -53,6 +53,7 @@ namespace BRITETO.PrinterSetting
             if (!printer.IsPortOpen)
             {///判断端口是否已连接
                 MessageBox.Show(ResourceMine.connectFailure);
+                this.Close();
                 return;
             }
             else
@@ -75,7 +76,7 @@ namespace BRITETO.PrinterSetting
                     byte[] byaTmpData = new byte[256];
                     int iTmpLength;
                     iTmpLength = printer.ReadData(ref byaTmpData);
-                    for (int i = 0; i < iTmpLength; i++)
+                    for (int i = 0; i < iTmpLength && iRevLength + i < dataReceived.Length; i++)
                     {
                         dataReceived[iRevLength + i] = byaTmpData[i];
                     }
@@ -167,7 +168,7 @@ namespace BRITETO.PrinterSetting
 
                 // Byte 78 holds the speed value offset by 2 from the list index, so a stored 2
                 // selects the first item.
-                if (dataReceived[78] < cmbPrintSpeed.Items.Count + 2)
+                if (dataReceived[78] >= 2 && dataReceived[78] < cmbPrintSpeed.Items.Count + 2)
                     cmbPrintSpeed.SelectedIndex = dataReceived[78] - 2;
                 else
                     cmbPrintSpeed.SelectedIndex = 0;
@@ -193,15 +194,15 @@ namespace BRITETO.PrinterSetting
             {
                 // Fields are copied into the received block before summing, so the new checksum
                 // covers the edited values and all untouched bytes read earlier.
-                ReplacePrintSetting();
-                int CheckSumWrite = CreateCKSum();
-                dataReceived[254] = (byte)(CheckSumWrite % 256);
-                dataReceived[255] = (byte)(CheckSumWrite / 256);
-
-
-
                 try
                 {
+                    ReplacePrintSetting();
+                    int CheckSumWrite = CreateCKSum();
+                    dataReceived[254] = (byte)(CheckSumWrite % 256);
+                    dataReceived[255] = (byte)(CheckSumWrite / 256);
+
+
+
                     // 270 bytes leaves room for the largest frame: 6 header bytes, 256 data bytes
                     // and a CR LF pair, 264 in all.
                     byte[] writedata = new byte[270];
@@ -321,8 +322,8 @@ namespace BRITETO.PrinterSetting
         /// <param name="e"></param>
         private void CheckImportNumber(object sender, KeyPressEventArgs e)
         {
-            // Allows digits, '.' and Backspace only; a '.' that gets through makes int.Parse throw
-            // on leave.
+            // Allows digits, '.' and Backspace only; CheckValue turns a box with a '.' into "0" on
+            // leave.
             if (((e.KeyChar < '0' || e.KeyChar > '9') && (e.KeyChar != '.')) && e.KeyChar != (char)8)
             {
                 e.Handled = true;
@@ -335,8 +336,9 @@ namespace BRITETO.PrinterSetting
         /// <param name="e"></param>
         private void CheckValue(object sender, EventArgs e)
         {
-            // An empty box is reset to "0" so the write path always has a number to convert.
-            if (((TextBox)sender).Text.Trim() == "")
+            // An empty box, or one that holds no whole number, is reset to "0" so the write path
+            // always has a number to convert.
+            if (!int.TryParse(((TextBox)sender).Text.Trim(), out _))
             {
                 ((TextBox)sender).Text = "0";
             }

@@ -195,11 +195,12 @@ namespace BRITETO.PrinterSetting
                 writeByte[0] = 0x12;
                 writeByte[1] = 0x62;
 
-                // If the port does not open, the form stays open with its fields left empty.
+                // If the port does not open, the form says so and closes.
                 printer.OpenPort(true);
                 if (!printer.IsPortOpen)
                 {
                     MessageBox.Show(ResourceMine.connectFailure);
+                    this.Close();
                     return;
                 }
 
@@ -218,7 +219,7 @@ namespace BRITETO.PrinterSetting
                     System.Threading.Thread.Sleep(200);
                     byte[] dataReceived2 = new byte[256];
                     int length2 = printer.ReadData(ref dataReceived2, 0, dataReceived2.Length,3);
-                    for (int i = 0; i < length2; i++)
+                    for (int i = 0; i < length2 && length + i < dataReceived.Length; i++)
                     {
                         dataReceived[length + i] = dataReceived2[i];
                     }
@@ -402,6 +403,7 @@ namespace BRITETO.PrinterSetting
                 printer.OpenPort(true);
                 if (!printer.IsPortOpen)
                 {
+                    intSettingCount = 0;
                     MessageBox.Show(ResourceMine.connectFailure);
                     return;
                 }
@@ -409,16 +411,16 @@ namespace BRITETO.PrinterSetting
                 // The edited fields are written into the block that was read back, so every byte
                 // this form does not edit goes back to the printer unchanged. The block therefore
                 // has to come from a successful ReadSettings.
-                ReplacePrintSetting();
-
-                // The checksum must be recomputed after ReplacePrintSetting. If it were computed
-                // before, the stored sum would not match the edited bytes.
-                int checksum = CreateCKSum();
-                this.dataReceived[254] = (byte)(checksum % 256);
-                this.dataReceived[255] = (byte)(checksum / 256);
-
                 try
                 {
+                    ReplacePrintSetting();
+
+                    // The checksum must be recomputed after ReplacePrintSetting. If it were computed
+                    // before, the stored sum would not match the edited bytes.
+                    int checksum = CreateCKSum();
+                    this.dataReceived[254] = (byte)(checksum % 256);
+                    this.dataReceived[255] = (byte)(checksum / 256);
+
                     boolSucess = printer.WriteData(writeByte, writeByte.Length);
                     if (!boolSucess)
                     {
@@ -534,8 +536,7 @@ namespace BRITETO.PrinterSetting
         }
         private void CheckImportNumber(object sender, KeyPressEventArgs e)
         {
-            // Digits, '.' and backspace are accepted. A '.' will later make int.Parse throw in
-            // CheckValue.
+            // Digits, '.' and backspace are accepted. CheckValue turns a box with a '.' into "0".
             if((e.KeyChar<'0'|| e.KeyChar >'9') && e.KeyChar!='.' && e.KeyChar!=0x08)
             {
                 e.Handled = true;
@@ -543,8 +544,8 @@ namespace BRITETO.PrinterSetting
         }
         private void CheckValue(object sender, EventArgs e)
         {
-            //范围约束
-            if (((TextBox)sender).Text.Trim() == "")
+            //范围约束; a box that holds no whole number becomes "0"
+            if (!int.TryParse(((TextBox)sender).Text.Trim(), out _))
             {
                 ((TextBox)sender).Text = "0";
             }

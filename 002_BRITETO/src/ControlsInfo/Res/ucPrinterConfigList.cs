@@ -150,7 +150,7 @@ namespace BRITETO.ControlsInfo.Res
         public string GetCurrentPrinterType()
         {
             if (cmbConfigList.SelectedIndex < 0)
-                MessageBox.Show(hasNoChoicePrinter);
+                throw new ExceptionData(new Exception(), hasNoChoicePrinter, ExceptionAction.Prompt);
 
             // Quotes are doubled so an ID containing an apostrophe stays a valid Select filter.
             // Taking [0] requires that the selected ID exists in dtPrinters.
@@ -211,14 +211,12 @@ namespace BRITETO.ControlsInfo.Res
         /// </summary>
         public IPortSettings GetCurrentPortSettings(string strPrinterInfo)
         {
-            // A blank or whitespace-only argument is refused before the combo's selection is
-            // looked up.
+            // A blank or whitespace-only argument is refused before the ID it names is looked up.
             if (strPrinterInfo.Trim().Length == 0)
                 throw new ExceptionData(new Exception(), hasNoChoicePrinter, ExceptionAction.Prompt);
 
-            // The doubled quotes keep the filter valid, and the selected ID must exist in the
-            // table.
-            DataRow row = dtPrinters.Select("ID='" + cmbConfigList.SelectedValue.ToString().Trim().Replace("'", "''") + "'")[0];
+            // The doubled quotes keep the filter valid, and the ID must exist in the table.
+            DataRow row = dtPrinters.Select("ID='" + strPrinterInfo.Trim().Replace("'", "''") + "'")[0];
 
             if (row["PortType"].ToString().ToUpper().Contains("COM"))
             {
@@ -296,6 +294,7 @@ namespace BRITETO.ControlsInfo.Res
             // The dialog is modal, so the list reloads only after the port manager closes and its
             // changes are saved.
             frmPrinterPortManage.ShowDialog();
+            frmPrinterPortManage.Dispose();
 
             // 重新初始化窗体
             initPrinterConfigList();

@@ -127,6 +127,7 @@ namespace BRITETO.Printer.Settings
         private void btnCancel_Click(object sender, EventArgs e)
         {
             SP1.Close();
+            FreeFile();
             this.btnDownload.Visible = true;
             this.btnCancel.Visible = false;
         }
@@ -219,6 +220,7 @@ namespace BRITETO.Printer.Settings
             }
             catch (System.Exception ex)
             {
+                FreeFile();
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }

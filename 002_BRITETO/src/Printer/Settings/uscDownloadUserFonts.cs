@@ -133,8 +133,9 @@ namespace BRITETO.Printer.Settings
 			Thread.CurrentThread.CurrentUICulture = new CultureInfo(GlobalConst.CurCulture);
 			printer.SetDownloadEvent(this.lblStatus, new DownloadNoticeEvent(ReceiveNotice));
 			ok = printer.DownloadUserFont(txtSelectedFile.Text,l1);
-			// Completion is run on the UI thread through the label's Invoke.
-			if (lblStatus != null)
+			// Completion is run on the UI thread through the label's Invoke; a failure has run it
+			// from its Error notice already, a cancel from btnCancel.
+			if (lblStatus != null && ok)
 				lblStatus.Invoke(new System.EventHandler(downloadCompleted), this, new EventArgs());
 		}
 

@@ -52,10 +52,11 @@ namespace BRITETO.Printer.PrinterConfigure.BRITETO.Printer.Utility
         #region
         /// <summary>
         /// Maps the chosen rate to the printer's code 0-5. 4800 gets 5 although it is the lowest
-        /// rate, e.g. 115200 gives 4.
+        /// rate, e.g. 115200 gives 4. With no rate chosen nothing is sent.
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
+            if (cmbBaudRate.SelectedItem == null) return;
             string dateLength = cmbBaudRate.SelectedItem.ToString();
             int baud;
             baud = System.Convert.ToInt32(dateLength);
