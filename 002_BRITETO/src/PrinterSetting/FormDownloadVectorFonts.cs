@@ -214,8 +214,8 @@ namespace BRITETO.PrinterSetting
             // iRemainSpace and iPosi are captured on the UI thread before the thread starts.
             // textBox1.Text is read here from the worker thread.
             ok = printer.Download_FileManage(textBox1.Text, "fonts", 0, iRemainSpace, iPosi, "");
-            //通知当前的线程已经执行完成; a failure has done so from its Error notice, a cancel from
-            //btnCancel
+            //通知当前的线程已经执行完成; a failure has done so from its Error notice, a cancel
+            //from btnCancel
             if (label4 != null && ok)
                 label4.Invoke(new EventHandler(downloadCompleted), this, new EventArgs());
 

@@ -325,8 +325,8 @@ namespace BRITETO.PrinterSetting
             try
             {
                 ReplacePrintSetting();
-                // The checksum has to be recomputed after ReplacePrintSetting has changed the block.
-                // Otherwise the printer would receive the old checksum with new data.
+                // The checksum has to be recomputed after ReplacePrintSetting has changed the
+                // block. Otherwise the printer would receive the old checksum with new data.
                 int iCheckSum = CreateCKSum();
 
                 dataReceived[254] = (byte)(iCheckSum % 256);

@@ -406,8 +406,8 @@ namespace BRITETO.PrinterSetting
                 {
                     ReplacePrintSetting();
 
-                    // The checksum is recomputed after ReplacePrintSetting has changed the block. If
-                    // the order is swapped, the stored checksum describes the old values.
+                    // The checksum is recomputed after ReplacePrintSetting has changed the block.
+                    // If the order is swapped, the stored checksum describes the old values.
                     int check = CreateCKSum();
 
                     dataReceived[254] = (byte)(check % 256);

@@ -292,8 +292,8 @@ namespace BRITETO.PrinterSetting
                     //计算校和
                     int ckSx = CreateCKSum();
                     // ReplacePrintSetting must run before this so the checksum covers the edited
-                    // values; a change to any of bytes 0..253 after this line would make the printer's
-                    // check fail.
+                    // values; a change to any of bytes 0..253 after this line would make the
+                    // printer's check fail.
                     dataReceived[254] = (byte)(ckSx % 256);
                     dataReceived[255] = (byte)(ckSx / 256);
 

@@ -502,8 +502,9 @@ namespace BRITETO.PrinterSetting
             }
         }
         /// <summary>
-        /// An empty box, or one that holds no whole number, becomes "0". Length boxes are clamped to the range 38 to 400, and the glue
-        /// value to 0 to 255. The network boxes are only capped at 255.
+        /// An empty box, or one that holds no whole number, becomes "0". Length boxes are clamped
+        /// to the range 38 to 400, and the glue value to 0 to 255. The network boxes are only
+        /// capped at 255.
         /// </summary>
         private void CheckValue(object sender, EventArgs e)
         {

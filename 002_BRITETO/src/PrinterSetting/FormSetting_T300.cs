@@ -415,8 +415,8 @@ namespace BRITETO.PrinterSetting
                 {
                     ReplacePrintSetting();
 
-                    // The checksum must be recomputed after ReplacePrintSetting. If it were computed
-                    // before, the stored sum would not match the edited bytes.
+                    // The checksum must be recomputed after ReplacePrintSetting. If it were
+                    // computed before, the stored sum would not match the edited bytes.
                     int checksum = CreateCKSum();
                     this.dataReceived[254] = (byte)(checksum % 256);
                     this.dataReceived[255] = (byte)(checksum / 256);
