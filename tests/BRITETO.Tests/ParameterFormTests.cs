@@ -3,8 +3,6 @@ namespace BRITETO.Tests
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using System.Net;
-    using System.Net.Sockets;
     using System.Reflection;
     using System.Windows.Forms;
     using BRITETO.EntLib.Ports;
@@ -136,12 +134,7 @@ namespace BRITETO.Tests
             using (StandIn standIn = new StandIn())
             {
                 BasePrinter printer = standIn.Tcp("LPG4");
-                Func<Form> build = () =>
-                {
-                    var f = new FormSetting_118_Seagull { WhichProtocol = TSPL, IsFactory = false };
-                    f.SetPrinter(printer);
-                    return f;
-                };
+                Func<Form> build = () => Build("LPG4", printer);
                 Expect(build(), form =>
                 {
                     Assert.Equal("2", Find<ComboBox>(form, "cmbPrintDensity").Text);
@@ -170,12 +163,7 @@ namespace BRITETO.Tests
             using (StandIn standIn = new StandIn())
             {
                 BasePrinter printer = standIn.Tcp("R42");
-                Func<Form> build = () =>
-                {
-                    var f = new FormSetting_R42_Seagull { WhichProtocol = TSPL, IsCustomer = true };
-                    f.SetPrinter(printer);
-                    return f;
-                };
+                Func<Form> build = () => Build("R42", printer);
                 Expect(build(), form =>
                 {
                     Assert.Equal("2", Find<ComboBox>(form, "cmbPrintDensity").Text);
@@ -207,13 +195,7 @@ namespace BRITETO.Tests
             using (StandIn standIn = new StandIn())
             {
                 BasePrinter printer = standIn.Tcp("HM-T300");
-                Func<Form> build = () =>
-                {
-                    var f = new FormSetting_T300();
-                    f.SetPrinter(printer);
-                    f.IsCustomer = true;
-                    return f;
-                };
+                Func<Form> build = () => Build("HM-T300", printer);
                 Expect(build(), form =>
                 {
                     Assert.Equal("BT", Find<TextBox>(form, "txtBluetoothName").Text);
@@ -360,8 +342,7 @@ namespace BRITETO.Tests
         }
 
         /// <summary>
-        /// The forms the tests below open: those of Others and four built as their branch builds
-        /// them.
+        /// The forms the tests open: those of Others and four built as their branch builds them.
         /// </summary>
         private static Form Build(string model, BasePrinter p)
         {
@@ -461,12 +442,8 @@ namespace BRITETO.Tests
         [InlineData("KM-118BT")]
         public void ModelFormClosesWhenThePortDoesNotOpen(string model)
         {
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int closed = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
             BasePrinter printer = PrinterUtility.CreatePrinterObject(model);
-            printer.SetPortsettings(new TCPIPSettings { IPAddress = "127.0.0.1", Port = closed });
+            printer.SetPortsettings(new TCPIPSettings { IPAddress = "127.0.0.1", Port = StandIn.ClosedPort() });
             UI ui = UI.Open(Build(model, printer), form => Assert.False(form.Visible));
             Assert.Empty(ui.Errors);
             Assert.Contains(ResourceMine.connectFailure, ui.Messages);

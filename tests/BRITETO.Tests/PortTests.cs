@@ -1,7 +1,5 @@
 namespace BRITETO.Tests
 {
-    using System.Net;
-    using System.Net.Sockets;
     using BRITETO.EntLib.Ports;
     using BRITETO.Printer;
     using BRITETO.ProvideBase;
@@ -46,10 +44,7 @@ namespace BRITETO.Tests
         [Fact]
         public void OpeningWhereNothingAnswersFails()
         {
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
+            int port = StandIn.ClosedPort();
             BasePrinter printer = PrinterUtility.CreatePrinterObject("TP80A");
             printer.SetPortsettings(new TCPIPSettings { IPAddress = "127.0.0.1", Port = port });
             printer.OpenPort(true);

@@ -5,8 +5,6 @@ namespace BRITETO.Tests
     using System.Data;
     using System.IO;
     using System.Linq;
-    using System.Net;
-    using System.Net.Sockets;
     using System.Reflection;
     using System.Windows.Forms;
     using BRITETO.ControlsInfo;
@@ -93,10 +91,7 @@ namespace BRITETO.Tests
                 string comSetting = list.lstPrinter.Text.Split('|')[2].Trim();
                 Assert.Equal(115200, int.Parse(comSetting.Split(',')[1].Split('_')[1].Trim()));
 
-                TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-                free.Start();
-                int closed = ((IPEndPoint)free.LocalEndpoint).Port;
-                free.Stop();
+                int closed = StandIn.ClosedPort();
                 Run(list.btnPortManage.PerformClick, form =>
                 {
                     Get<ListBox>(form, "lstConnections").SelectedIndex = 0;

@@ -6,6 +6,8 @@ namespace BRITETO.Tests
     using System.Data;
     using System.Diagnostics;
     using System.IO;
+    using System.Net;
+    using System.Net.Sockets;
     using System.Threading;
     using BRITETO.ControlsInfo;
     using BRITETO.EntLib.Ports;
@@ -22,6 +24,18 @@ namespace BRITETO.Tests
         public StandIn()
         {
             Printer.Start();
+        }
+
+        /// <summary>
+        /// A port on 127.0.0.1 where nothing listens.
+        /// </summary>
+        public static int ClosedPort()
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            return port;
         }
 
         public BasePrinter Tcp(string model = "TP80A")
