@@ -522,8 +522,7 @@ namespace BRITETO.Printer
                         // reads return the same instance.
                         if (Performax_Printers == null)
                         {
-                            string[] textArray1 = new string[] { "RP1000" };
-                            Performax_Printers = textArray1;
+                            Performax_Printers = new string[] { "RP1000" };
                         }
                         return Performax_Printers;
 
@@ -532,8 +531,7 @@ namespace BRITETO.Printer
                         // shared instance is returned.
                         if (Quatronic_Printers == null)
                         {
-                            string[] textArray2 = new string[] { "RP950" };
-                            Quatronic_Printers = textArray2;
+                            Quatronic_Printers = new string[] { "RP950" };
                         }
                         return Quatronic_Printers;
 
