@@ -558,126 +558,126 @@ namespace BRITETO.Printer
                         // This is the single write cursor across all loops. After the last loop it
                         // equals length. For example, the last three loops add 4 (BRITETO_G), 4
                         // (Star) and 11 (MKTHLP), so they fill the final 19 slots.
-                        int num3 = 0;
+                        int index = 0;
                         // The merged array follows the order of these loops, not the order of the
                         // sum above. ReferencePrinterList goes in after ZUMA, and MKTHLP goes in
                         // last. Duplicates are not removed. TP806 comes from both the BRITETO and
                         // RETSOL lists, and TP801 appears once per list that holds it.
                         for (int i = 0; i < BRITETOSupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = BRITETOSupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = BRITETOSupportPrinterList[i];
                         }
                         for (int i = 0; i < DTSupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = DTSupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = DTSupportPrinterList[i];
                         }
                         for (int i = 0; i < VLSupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = VLSupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = VLSupportPrinterList[i];
                         }
                         for (int i = 0; i < SMSupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = SMSupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = SMSupportPrinterList[i];
                         }
                         for (int i = 0; i < FiscatSupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = FiscatSupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = FiscatSupportPrinterList[i];
                         }
                         for (int i = 0; i < ZUMASupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = ZUMASupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = ZUMASupportPrinterList[i];
                         }
                         for (int i = 0; i < ReferencePrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = ReferencePrinterList[i];
+                            DemoSupportPrinterList[index++] = ReferencePrinterList[i];
                         }
                         for (int i = 0; i < ElginSupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = ElginSupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = ElginSupportPrinterList[i];
                         }
                         for (int i = 0; i < HKASupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = HKASupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = HKASupportPrinterList[i];
                         }
                         for (int i = 0; i < KMSupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = KMSupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = KMSupportPrinterList[i];
                         }
                         for (int i = 0; i < KM_ASupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = KM_ASupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = KM_ASupportPrinterList[i];
                         }
                         for (int i = 0; i < SyncrownSupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = SyncrownSupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = SyncrownSupportPrinterList[i];
                         }
                         for (int i = 0; i < PPOSSupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = PPOSSupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = PPOSSupportPrinterList[i];
                         }
                         for (int i = 0; i < DeliSupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = DeliSupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = DeliSupportPrinterList[i];
                         }
                         for (int i = 0; i < DeliPOSSupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = DeliPOSSupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = DeliPOSSupportPrinterList[i];
                         }
                         for (int i = 0; i < ELGIN_106SupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = ELGIN_106SupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = ELGIN_106SupportPrinterList[i];
                         }
                         for (int i = 0; i < YUNSUNSupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = YUNSUNSupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = YUNSUNSupportPrinterList[i];
                         }
                         for (int i = 0; i < YiBaoSupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = YiBaoSupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = YiBaoSupportPrinterList[i];
                         }
                         for (int i = 0; i < AIBAOSupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = AIBAOSupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = AIBAOSupportPrinterList[i];
                         }
                         for (int i = 0; i < FlytechSupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = FlytechSupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = FlytechSupportPrinterList[i];
                         }
                         for (int i = 0; i < TengenSupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = TengenSupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = TengenSupportPrinterList[i];
                         }
                         for (int i = 0; i < AOKIASupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = AOKIASupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = AOKIASupportPrinterList[i];
                         }
                         for (int i = 0; i < ADLERSupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = ADLERSupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = ADLERSupportPrinterList[i];
                         }
                         for (int i = 0; i < PakindaSupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = PakindaSupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = PakindaSupportPrinterList[i];
                         }
                         for (int i = 0; i < Unnion_TSupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = Unnion_TSupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = Unnion_TSupportPrinterList[i];
                         }
                         for (int i = 0; i < RETSOLSupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = RETSOLSupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = RETSOLSupportPrinterList[i];
                         }
                         for (int i = 0; i < BRITETO_GSupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = BRITETO_GSupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = BRITETO_GSupportPrinterList[i];
                         }
                         for (int i = 0; i < StarSupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = StarSupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = StarSupportPrinterList[i];
                         }
                         for (int i = 0; i < MKTHLPSupportPrinterList.Length; i++)
                         {
-                            DemoSupportPrinterList[num3++] = MKTHLPSupportPrinterList[i];
+                            DemoSupportPrinterList[index++] = MKTHLPSupportPrinterList[i];
                         }
                         return DemoSupportPrinterList;
                     }
