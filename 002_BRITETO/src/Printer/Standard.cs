@@ -180,7 +180,7 @@ namespace BRITETO.Printer
         {
             get
             {
-                string text;
+                string line;
                 List<string> list;
                 // Demo loading happens only while this marker file exists. It runs before the
                 // edition switch on every read, whatever company is set to.
@@ -194,12 +194,12 @@ namespace BRITETO.Printer
                         // The using block closes the reader even if ReadLine throws.
                         using (StreamReader reader = new StreamReader(@"C:\xx20190807083000\briteto20190807083000_txt"))
                         {
-                            text = null;
+                            line = null;
                             list = new List<string>();
                             while (true)
                             {
-                                text = reader.ReadLine();
-                                if (text == null)
+                                line = reader.ReadLine();
+                                if (line == null)
                                 {
                                     break;
                                 }
@@ -207,9 +207,9 @@ namespace BRITETO.Printer
                                 // lines are skipped as comments. An empty line gives -1, so blank
                                 // lines are kept as entries. A ';' later in the line does not
                                 // exclude it.
-                                if (text.IndexOf(";") != 0)
+                                if (line.IndexOf(";") != 0)
                                 {
-                                    list.Add(text);
+                                    list.Add(line);
                                 }
                             }
                             // This copies into an array sized exactly to the lines kept. A file
