@@ -11,7 +11,7 @@ namespace BRITETO.Printer
         public DevData()
         {
             // Handshaking defaults to CTS.
-            Handshaking = (byte)GlobalConstVar.Value_Handshaking_CTS;
+            Handshaking = GlobalConstVar.Value_Handshaking_CTS;
         }
     }
 }
