@@ -209,14 +209,14 @@ namespace BRITETO.ControlsInfo.Res
         /// <summary>
         /// 获取选择的端口设置
         /// </summary>
-        public IPortSettings GetCurrentPortSettings(string strPrinterInfo)
+        public IPortSettings GetCurrentPortSettings(string strPrinterID)
         {
             // A blank or whitespace-only argument is refused before the ID it names is looked up.
-            if (strPrinterInfo.Trim().Length == 0)
+            if (strPrinterID.Trim().Length == 0)
                 throw new ExceptionData(new Exception(), hasNoChoicePrinter, ExceptionAction.Prompt);
 
             // The doubled quotes keep the filter valid, and the ID must exist in the table.
-            DataRow row = dtPrinters.Select("ID='" + strPrinterInfo.Trim().Replace("'", "''") + "'")[0];
+            DataRow row = dtPrinters.Select("ID='" + strPrinterID.Trim().Replace("'", "''") + "'")[0];
 
             if (row["PortType"].ToString().ToUpper().Contains("COM"))
             {
