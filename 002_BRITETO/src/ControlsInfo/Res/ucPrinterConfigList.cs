@@ -381,8 +381,6 @@ namespace BRITETO.ControlsInfo.Res
             // A ComboBox with a DataSource cannot be sorted, so this must stay false and the rows
             // keep their table order.
             cmbConfigList.Sorted = false;
-
-            string _value = cmbConfigList.ValueMember.ToString();
         }
 
         /// <summary>
@@ -391,7 +389,6 @@ namespace BRITETO.ControlsInfo.Res
         private void cmbConfigList_SelectedIndexChanged(object sender, EventArgs e)
         {
             cmbConfigList.ValueMember = "ID";
-            string _value = cmbConfigList.ValueMember.ToString();
 
             cmbConfigList.Refresh();
 
