@@ -62,15 +62,15 @@ namespace BRITETO.Printer.Settings
             this.printer = tmpfBriteto;
         }
 
-        public void SetPrinter(string pr)
+        public void SetPrinter(string comSetting)
         {
-            this.ComSetting = pr;
+            this.ComSetting = comSetting;
         }
         #endregion
 
         #region Private Field Varialbe
-        private string sP;
-        private string sF;
+        private string sFilePath;
+        private string sFileName;
 
         /// <summary>
         /// lFileSize is the whole length and is sent in the header. fileLength counts the bytes not
@@ -119,8 +119,8 @@ namespace BRITETO.Printer.Settings
             if (this.openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 this.txtSelectedFile.Text = openFileDialog1.FileName;
-                this.sP = openFileDialog1.FileName;
-                this.sF = Path.GetFileName(sP);
+                this.sFilePath = openFileDialog1.FileName;
+                this.sFileName = Path.GetFileName(sFilePath);
             }
         }
 
@@ -159,11 +159,11 @@ namespace BRITETO.Printer.Settings
                 this.RetryTime = 0;
                 this.HaveDate = false;
                 // The file is the one the path box names, whether picked or typed.
-                this.sP = this.txtSelectedFile.Text;
-                this.sF = Path.GetFileName(this.sP);
+                this.sFilePath = this.txtSelectedFile.Text;
+                this.sFileName = Path.GetFileName(this.sFilePath);
                 // The stream stays open across DataReceived calls. The end and failure paths close
                 // it through FreeFile.
-                this.Fs = new FileStream(this.sP, FileMode.Open, FileAccess.Read);
+                this.Fs = new FileStream(this.sFilePath, FileMode.Open, FileAccess.Read);
                 lFileSize = Fs.Length;
                 fileLength = lFileSize;
                 // Example: a 2500-byte file gives 2500 / 1024 = 2.44, which rounds up to 3
@@ -275,10 +275,10 @@ namespace BRITETO.Printer.Settings
                             // For "fw.bin" of 2500 bytes: name in bytes 0-5, NUL at 6, "2500" at
                             // 7-10. The name and size must fit in 128 bytes or the copy throws and
                             // the transfer aborts.
-                            bTmp = System.Text.Encoding.GetEncoding("ASCII").GetBytes(this.sF);
+                            bTmp = System.Text.Encoding.GetEncoding("ASCII").GetBytes(this.sFileName);
                             for (int i = 0; i < bTmp.Length; i++) this.bCMD[i] = bTmp[i];
                             bTmp = System.Text.Encoding.GetEncoding("ASCII").GetBytes(lFileSize.ToString());
-                            for (int i = 0; i < bTmp.Length; i++) this.bCMD[sF.Length + 1 + i] = bTmp[i];
+                            for (int i = 0; i < bTmp.Length; i++) this.bCMD[sFileName.Length + 1 + i] = bTmp[i];
                             for (int i = 0; i < this.bCMD.Length; i++) this.bCMDT[3 + i] = this.bCMD[i];
 
                             // The CRC covers only the 128 payload bytes and goes into bytes
@@ -445,7 +445,7 @@ namespace BRITETO.Printer.Settings
         /// </summary>
         private void CreateFileDate(ref byte[] bDataT)
         {
-            byte[] bTmpbDataTi = new byte[1024];
+            byte[] bData = new byte[1024];
             int k;
             ushort usCrc16 = 0;
             if (fileLength >= this.PacketSize)
@@ -468,10 +468,10 @@ namespace BRITETO.Printer.Settings
             this.bDataT[1] = (byte)(this.CurPacketIdx += 1);
             this.bDataT[2] = (byte)(255 - this.CurPacketIdx);
             if (k > 0)
-                this.Fs.Read(bTmpbDataTi, 0, k);
-            for (ushort i = 0; i < bTmpbDataTi.Length; i++) this.bDataT[3 + i] = bTmpbDataTi[i];
+                this.Fs.Read(bData, 0, k);
+            for (ushort i = 0; i < bData.Length; i++) this.bDataT[3 + i] = bData[i];
 
-            usCrc16 = this.swap16(this.crc16(bTmpbDataTi, (ushort)bTmpbDataTi.Length));
+            usCrc16 = this.swap16(this.crc16(bData, (ushort)bData.Length));
             BRITETO.ProvideBase.ByteArrayUtility.UInt16ToByteArray(usCrc16, this.bDataT, 1027);
         }
 
@@ -537,7 +537,7 @@ namespace BRITETO.Printer.Settings
         {
             if (!this.IsFinish)
             {
-                this.lblStatus.Text = string.Format(ResourceMine.DownloadFile, this.sF, this.CurPacketIdx.ToString().Trim(), this.PacketCnt.ToString().Trim());
+                this.lblStatus.Text = string.Format(ResourceMine.DownloadFile, this.sFileName, this.CurPacketIdx.ToString().Trim(), this.PacketCnt.ToString().Trim());
                 this.lblStatus.Refresh();
                 this.pbDownload.Value = this.CurPacketIdx;
                 this.pbDownload.Refresh();
