@@ -332,7 +332,7 @@ namespace BRITETO.Printer.Settings
                         }
                         else if (readBuffer[0] == 'C' && this.RetryTime < 5)
                         {
-                            this.RetryTime += this.NumInByteCnt(readBuffer, (int)'C');
+                            this.RetryTime += this.NumInByteCnt(readBuffer, 'C');
                             this.SP1.Write(this.bDataT, 0, this.bDataT.Length);
 
                         }
@@ -461,7 +461,7 @@ namespace BRITETO.Printer.Settings
                 this.iStep = 4;
             }
 
-            for (ushort i = 0; i < this.bDataT.Length; i++) bDataT[i] = (byte)0xFF;
+            for (ushort i = 0; i < this.bDataT.Length; i++) bDataT[i] = 0xFF;
             this.bDataT[0] = 0x02;
             // Block numbers start at 1 and wrap through the byte cast. Byte 2 holds the
             // complement, e.g. block 3 gives 252.
@@ -490,7 +490,7 @@ namespace BRITETO.Printer.Settings
                 crc_out++;
 
             if (bit16 > 0)
-                crc_out ^= (ushort)0x1021;
+                crc_out ^= 0x1021;
 
             return crc_out;
         }
@@ -511,13 +511,13 @@ namespace BRITETO.Printer.Settings
             {
                 da = 0x80;
                 for (; da > 0; da >>= 1)
-                    crc = (ushort)crc_update(crc, (int)(data[j] & da));
+                    crc = crc_update(crc, data[j] & da);
             }
 
             i = 0;
             while (i < 16)
             {
-                crc = (ushort)crc_update(crc, 0);
+                crc = crc_update(crc, 0);
                 i++;
             }
 
