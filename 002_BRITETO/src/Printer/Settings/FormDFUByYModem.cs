@@ -186,8 +186,7 @@ namespace BRITETO.Printer.Settings
                 // controls by this UI timer.
                 this.timer1.Enabled = true;
 
-                byte[] arrDFU;
-                arrDFU = new byte[4];
+                byte[] arrDFU = new byte[4];
                 arrDFU[0] = 0x1D;
                 arrDFU[1] = 0x75;
                 arrDFU[2] = (byte)'U';
@@ -236,9 +235,7 @@ namespace BRITETO.Printer.Settings
             try
             {
                 ushort usCrc16;
-                int bytes = 0;
-
-                bytes = this.SP1.BytesToRead;
+                int bytes = this.SP1.BytesToRead;
                 if (bytes > 0)
                 {
                     this.readBuffer = new byte[bytes];
