@@ -32,14 +32,14 @@ namespace BRITETO.Printer
         public void SetPrinter(BasePrinter print)
         {
             this.printer = print;
-            this.kc = new Command_Key(print);
+            this.cmdKey = new Command_Key(print);
             p_gds = new PrinterGDS(print);
             // Model lists are comma-delimited strings, so the name is wrapped in commas to match a
             // whole entry rather than a substring of a longer model name.
             IsKeyCMD = GlobalConst.KeyCMD.Contains("," + printer.ModelName + ",");
         }
 
-        Command_Key kc;
+        Command_Key cmdKey;
         PrinterGDS p_gds;
         bool IsKeyCMD;
         private void btnSetting_Click(object sender, EventArgs e)
@@ -55,7 +55,7 @@ namespace BRITETO.Printer
                     // Takes the three characters after "58mm(" or "80mm(" as the dot count. For
                     // example, "80mm(576dot)" gives 576. The item text must keep this layout.
                     short BitNum = short.Parse(cmbPaperWidth.Text.Substring(5,3));
-                    kc.SetVal(1, Command_Key.PARA_print_width, BitNum);
+                    cmdKey.SetVal(1, Command_Key.PARA_print_width, BitNum);
                 }else{
                     if (printer.ModelName.Contains("K144HS0"))//58mm(360dot)　58mm(384dot)　58mm(416dot)　80mm(492dot)　80mm(512dot)　80mm(576dot)　80mm(528dot)
                     {
@@ -146,14 +146,14 @@ namespace BRITETO.Printer
 
                 if (IsKeyCMD)
                 {
-                    short hh = 0x00;
-                    kc.GetVal(1, Command_Key.PARA_print_width, ref hh);
+                    short BitNum = 0x00;
+                    cmdKey.GetVal(1, Command_Key.PARA_print_width, ref BitNum);
                     int selectidx = 0;
                     for (selectidx=0; selectidx<cmbPaperWidth.Items.Count;selectidx ++ )
                     {
                         // Matches on a substring of the item text, so the first item containing
                         // the reported digits is selected.
-                        if(cmbPaperWidth.Items[selectidx].ToString().Contains(hh.ToString()))
+                        if(cmbPaperWidth.Items[selectidx].ToString().Contains(BitNum.ToString()))
                         {
                             break;
                         }
