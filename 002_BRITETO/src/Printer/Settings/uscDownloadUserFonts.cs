@@ -72,10 +72,10 @@ namespace BRITETO.Printer.Settings
 			if (this.openFileDialog1.ShowDialog() == DialogResult.OK)
 			{
 				String newfile = this.openFileDialog1.FileName;
-				System.IO.FileInfo sourcefile1 = new System.IO.FileInfo(newfile);
+				System.IO.FileInfo sourceFile = new System.IO.FileInfo(newfile);
 				// Files over 3133440 bytes (3060 KB) are refused, and the path box keeps whatever
 				// it held before.
-				if (sourcefile1.Length > 3133440L)
+				if (sourceFile.Length > 3133440L)
 				{
 					MessageBox.Show(ResourceMine.FileTooBig);
 				}
@@ -84,7 +84,7 @@ namespace BRITETO.Printer.Settings
 			}
 		}
 
-		string l1;
+		string fontSize;
 
 		/// <summary>
 		/// 下载字体
@@ -99,7 +99,7 @@ namespace BRITETO.Printer.Settings
 			}
 			// The font size is read here on the UI thread before the worker starts, and the combo
 			// is then disabled, so the value sent cannot change mid-download.
-			l1 = this.comboBox1.Text.ToLower();
+			fontSize = this.comboBox1.Text.ToLower();
 			this.comboBox1.Enabled = false;
 			this.txtSelectedFile.Enabled = false;
 			this.btnSelectFile.Enabled = false;
@@ -132,7 +132,7 @@ namespace BRITETO.Printer.Settings
 			Thread.CurrentThread.CurrentCulture = new CultureInfo(GlobalConst.CurCulture);
 			Thread.CurrentThread.CurrentUICulture = new CultureInfo(GlobalConst.CurCulture);
 			printer.SetDownloadEvent(this.lblStatus, new DownloadNoticeEvent(ReceiveNotice));
-			ok = printer.DownloadUserFont(txtSelectedFile.Text,l1);
+			ok = printer.DownloadUserFont(txtSelectedFile.Text,fontSize);
 			// Completion is run on the UI thread through the label's Invoke; a failure has run it
 			// from its Error notice already, a cancel from btnCancel.
 			if (lblStatus != null && ok)
