@@ -57,9 +57,9 @@ namespace BRITETO.Printer.PrinterConfigure.BRITETO.Printer.Utility
         private void btnOK_Click(object sender, EventArgs e)
         {
             if (cmbBaudRate.SelectedItem == null) return;
-            string dateLength = cmbBaudRate.SelectedItem.ToString();
+            string baudText = cmbBaudRate.SelectedItem.ToString();
             int baud;
-            baud = System.Convert.ToInt32(dateLength);
+            baud = System.Convert.ToInt32(baudText);
             switch (baud)
             {
                 case 9600:
