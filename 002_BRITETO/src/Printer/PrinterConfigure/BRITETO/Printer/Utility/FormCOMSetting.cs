@@ -58,8 +58,7 @@ namespace BRITETO.Printer.PrinterConfigure.BRITETO.Printer.Utility
         {
             if (cmbBaudRate.SelectedItem == null) return;
             string baudText = cmbBaudRate.SelectedItem.ToString();
-            int baud;
-            baud = System.Convert.ToInt32(baudText);
+            int baud = System.Convert.ToInt32(baudText);
             switch (baud)
             {
                 case 9600:
