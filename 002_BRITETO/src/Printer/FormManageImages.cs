@@ -239,15 +239,15 @@ namespace BRITETO.Printer
             ListImages();
         }
 
-        private void SetCtlStatus(bool bE)
+        private void SetCtlStatus(bool enabled)
         {
-            txtFile.Enabled = bE;
-            btnSelectFile.Enabled = bE;
-            btnDownload.Visible = bE;
-            btnRefresh.Enabled = bE;
-            btnPrint.Enabled = bE;
-            btnDelete.Enabled = bE;
-            btnCancel.Visible = !bE;
+            txtFile.Enabled = enabled;
+            btnSelectFile.Enabled = enabled;
+            btnDownload.Visible = enabled;
+            btnRefresh.Enabled = enabled;
+            btnPrint.Enabled = enabled;
+            btnDelete.Enabled = enabled;
+            btnCancel.Visible = !enabled;
         }
 
         /// <summary>

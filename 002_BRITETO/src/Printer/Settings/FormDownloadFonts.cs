@@ -173,12 +173,12 @@ namespace BRITETO.Printer.Settings
             MessageBox.Show(ok ? success : ResourceMine.fontAsFileDownloadFailureAndRestartPrinter + (error != "" ? ResourceMine.errorCause + error : ""));
         }
 
-        private void SetCtlStatus(bool bE)
+        private void SetCtlStatus(bool enabled)
         {
-            txtFile.Enabled = bE;
-            btnSelectFile.Enabled = bE;
-            btnDownload.Visible = bE;
-            btnCancel.Visible = !bE;
+            txtFile.Enabled = enabled;
+            btnSelectFile.Enabled = enabled;
+            btnDownload.Visible = enabled;
+            btnCancel.Visible = !enabled;
         }
     }
 }
