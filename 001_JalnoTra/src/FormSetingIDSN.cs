@@ -522,8 +522,8 @@ namespace JalnoTra
             f.IniSection = cmbFactoryInfo.Text;
             f.IniKey = "PL";
             f.ShowDialog();
-            // The list is reloaded only when the edit dialog reports a change through IsC.
-            if (f.IsC)
+            // The list is reloaded only when the edit dialog reports a change through IsSaved.
+            if (f.IsSaved)
                 PublicFunction.ReadTextToCtlByLine(Path2, cmbFactoryInfo.Text,"PL", cmbPrinterName);
         }
 
@@ -546,7 +546,7 @@ namespace JalnoTra
             f.ItemName = MyResources.MN;
             f.FilePath = Path1;
             f.ShowDialog();
-            if (f.IsC)
+            if (f.IsSaved)
                 PublicFunction.ReadTextToCtlByLine(Path1, cmbFactoryInfo);
         }
       

@@ -9,7 +9,7 @@ namespace BRITETO.Printer
     /// <summary>
     /// Dialog that edits a list kept in a file: one item a line, or, with IniKey set, a
     /// comma-separated list under IniKey in [IniSection] of an INI file. OK saves the list and
-    /// sets IsC.
+    /// sets IsSaved.
     /// </summary>
     public class FormEditList : Form
     {
@@ -20,7 +20,7 @@ namespace BRITETO.Printer
         public string IniKey = "";
 
         /// <summary>Set when OK saved the list: the caller reloads it.</summary>
-        public bool IsC = false;
+        public bool IsSaved = false;
 
         private ListBox lstItems = new ListBox();
         private TextBox txtItem = new TextBox();
@@ -112,7 +112,7 @@ namespace BRITETO.Printer
             {
                 File.WriteAllLines(FilePath, items.ToArray(), Encoding.UTF8);
             }
-            IsC = true;
+            IsSaved = true;
             Close();
         }
     }
