@@ -14,7 +14,7 @@ namespace BRITETO.PrinterSetting
         private const int STAR_PROTOCOL = 2;
 
         private byte[] dataReceived = new byte[256];
-        public int WhichProtocol = 0;
+        public int WhichProtocol = ESC_PROTOCOL;
         public bool IsFactory = false;  //是否为工厂模式
         static byte[] writeByte = new byte[5];   //缓存数据
         private BRITETO.Printer.BasePrinter printer;
@@ -67,7 +67,7 @@ namespace BRITETO.PrinterSetting
             }
             else
             {
-                if (0 == this.WhichProtocol) 
+                if (ESC_PROTOCOL == this.WhichProtocol) 
                 {
                     byte[] dataSend = new byte[3];		
                     dataSend[0] = 0x1d; 
@@ -88,7 +88,7 @@ namespace BRITETO.PrinterSetting
                         + ((Convert.ToByte(dataReceived[3]) - 48) * 10 + (Convert.ToByte(dataReceived[4]) - 48)) * 10 
                         + (Convert.ToByte(dataReceived[6]) - 48) * 10 + (Convert.ToByte(dataReceived[7]) - 48);
                 }
-                if (1 == this.WhichProtocol)
+                if (TSPL_PROTOCOL == this.WhichProtocol)
                 {
                     iVersionValue = this.printer.CheckVersionTSPL();
                 }
@@ -128,7 +128,7 @@ namespace BRITETO.PrinterSetting
                 byte[] bCmdRead = { 0x5a, 0x5a, 0x5a, (byte)'C', (byte)'R', 0x0a };
                 byte[] bCmdR = { 0x12, (byte)'b' }; //esc cmd
 
-                if (1 == WhichProtocol)
+                if (TSPL_PROTOCOL == WhichProtocol)
                     this.printer.WriteData(bCmdRead, 6);
                 else
                     this.printer.WriteData(bCmdR, 2);
@@ -302,7 +302,7 @@ namespace BRITETO.PrinterSetting
                     // the unused tail never goes out.
                     byte[] sendData = new byte[270];
 
-                    if (0 == WhichProtocol)
+                    if (ESC_PROTOCOL == WhichProtocol)
                     {
                         sendData[0] = bCmdWrite[0];
                         sendData[1] = bCmdWrite[1];
@@ -310,7 +310,7 @@ namespace BRITETO.PrinterSetting
                             sendData[i + 2] = dataReceived[i];
                         bWriteSuccess = this.printer.WriteData(sendData, dataReceived.Length + bCmdWrite.Length);
                     }
-                    if (1 == WhichProtocol)
+                    if (TSPL_PROTOCOL == WhichProtocol)
                     {
                         sendData[0] = bCmdW[0];
                         sendData[1] = bCmdW[1];

@@ -109,7 +109,7 @@ namespace BRITETO.PrinterSetting
             }
             // The version is only queried for TSPL. Otherwise iVersionValue stays 0, which always
             // takes the disabling branch.
-            if(1==WhichProtocol) iVersionValue = printer.CheckVersionTSPL();
+            if(TSPL_PROTOCOL==WhichProtocol) iVersionValue = printer.CheckVersionTSPL();
             if (iVersionValue >= iPreventGluePaperVer)
             {
                 label5.Enabled = true;
@@ -148,7 +148,7 @@ namespace BRITETO.PrinterSetting
             byte[] writeReadCMD1 = new byte[2] { 0x12, (byte)'b' };
             // TSPL and the other protocols use different read requests. The reply block has the
             // same layout either way.
-            if(1==WhichProtocol) printer.WriteData(writeReadCMD, 6);
+            if(TSPL_PROTOCOL==WhichProtocol) printer.WriteData(writeReadCMD, 6);
             else printer.WriteData(writeReadCMD1, 2);
             // Gives the printer time to answer before reading. TCP/IP gets a longer wait than
             // other ports.
