@@ -424,13 +424,13 @@ namespace BRITETO.PrinterSetting
             switch (cmbJudgePaperMode.SelectedIndex)
             {
                 case 0:
-                    dataReceived[58] = (byte)(0x01);
+                    dataReceived[58] = 0x01;
                     break;
                 case 1:
-                    dataReceived[58] = (byte)(0x00);
+                    dataReceived[58] = 0x00;
                     break;
                 case 2:
-                    dataReceived[58] = (byte)(0x02);
+                    dataReceived[58] = 0x02;
                     break;
             }
 

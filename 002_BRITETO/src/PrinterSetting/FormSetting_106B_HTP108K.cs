@@ -108,9 +108,9 @@ namespace BRITETO.PrinterSetting
                 printer.ReadData(ref strTemp);
                 // The version reply is read as ASCII digits: byte 1 is the major number and bytes 3
                 // and 4 the minor, so a reply "1.50.00" gives 100 + 50 = 150.
-                iVersionValue = (((int)strTemp[1]) - '0') * 100 +
-                                   (((int)strTemp[3]) - '0') * 10 +
-                                   (((int)strTemp[4]) - '0');
+                iVersionValue = (strTemp[1] - '0') * 100 +
+                                   (strTemp[3] - '0') * 10 +
+                                   (strTemp[4] - '0');
             }
            
             if (TSPL_PROTOCOL == WhichProtocol)

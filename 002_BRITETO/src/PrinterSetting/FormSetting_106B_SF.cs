@@ -350,7 +350,7 @@ namespace BRITETO.PrinterSetting
 
             //DHCP
             if (dataReceived[84] < this.cmbDHCP.Items.Count)
-                this.cmbDHCP.SelectedIndex = (int)dataReceived[84];
+                this.cmbDHCP.SelectedIndex = dataReceived[84];
             else
                 this.cmbDHCP.SelectedIndex = 0;
 

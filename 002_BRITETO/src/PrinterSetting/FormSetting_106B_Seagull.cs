@@ -159,7 +159,7 @@ namespace BRITETO.PrinterSetting
                 int ckSum = CreateCKSum();
                 // Byte 0 must be 0x78 for the block to be accepted. On a bad header or checksum
                 // the form closes, so SplitSetting never runs on unchecked data.
-                if (dataReceived[0] != (byte)(0x78))
+                if (dataReceived[0] != 0x78)
                 {
                     MessageBox.Show(PrinterConfigure.ResourceMine.ReadDataNotSucess);
                     printer.ClosePort();
@@ -184,7 +184,7 @@ namespace BRITETO.PrinterSetting
         {
             //Print Density
             if (dataReceived[34] < cmbPrintDensity.Items.Count)
-                cmbPrintDensity.SelectedIndex = (int)dataReceived[34];
+                cmbPrintDensity.SelectedIndex = dataReceived[34];
             else
                 cmbPrintDensity.SelectedIndex = 0;
             //Print Type
@@ -235,7 +235,7 @@ namespace BRITETO.PrinterSetting
             }
             //IP
             if (dataReceived[84] < cmbDHCP.Items.Count)
-                cmbDHCP.SelectedIndex = (int)dataReceived[84];
+                cmbDHCP.SelectedIndex = dataReceived[84];
             else
                 cmbDHCP.SelectedIndex = 0;
             txtIP4.Text = dataReceived[91].ToString();

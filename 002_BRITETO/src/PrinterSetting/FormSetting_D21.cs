@@ -345,7 +345,7 @@ namespace BRITETO.PrinterSetting
         {
             // Allows only digits, backspace (8) and delete (127). Pasted text bypasses this
             // filter, so CheckValue enforces the range when focus leaves the box.
-            if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != (char)127 && e.KeyChar != (char)8)
+            if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != 127 && e.KeyChar != 8)
             {
                 e.Handled = true;
             }
@@ -357,7 +357,7 @@ namespace BRITETO.PrinterSetting
         /// <param name="e"></param>
         private void CheckImportNumberBTN(object sender, KeyPressEventArgs e)
         {
-            if ((e.KeyChar < Convert.ToChar("!") || e.KeyChar > Convert.ToChar("~")) && e.KeyChar != (char)127 && e.KeyChar != (char)8)
+            if ((e.KeyChar < Convert.ToChar("!") || e.KeyChar > Convert.ToChar("~")) && e.KeyChar != 127 && e.KeyChar != 8)
             {
                 e.Handled = true;
             }
@@ -393,7 +393,7 @@ namespace BRITETO.PrinterSetting
         /// <param name="e"></param>
         private void CheckImportNumber1(object sender, KeyPressEventArgs e)
         {
-            if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != (char)127 && e.KeyChar != (char)8)
+            if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != 127 && e.KeyChar != 8)
             {
                 e.Handled = true;
             }
