@@ -100,11 +100,10 @@ namespace BRITETO.PrinterSetting
 
             if (ESC_PROTOCOL == WhichProtocol)
             {
-                Byte[] strTemp = new Byte[20];
                 Byte[] strSend = new Byte[] { 0x1D, 0x49, 0x41 };
                 printer.WriteData(strSend, strSend.Length);
                 Thread.Sleep(200);
-                strTemp = new Byte[20];
+                Byte[] strTemp = new Byte[20];
                 printer.ReadData(ref strTemp);
                 // The version reply is read as ASCII digits: byte 1 is the major number and bytes 3
                 // and 4 the minor, so a reply "1.50.00" gives 100 + 50 = 150.

@@ -453,10 +453,9 @@ namespace BRITETO.PrinterSetting
             dataReceived[98] = Byte.Parse(txtGateway3.Text);
             dataReceived[99] = Byte.Parse(txtGateway4.Text);
             //最少标签长度
-            int intTemp = 0;
             // The minimum label length is stored in units of 1/16, since 10000 / 625 = 16. A shown
             // value of 40 becomes 640, stored as bytes 134 = 128 and 135 = 2.
-            intTemp = (int.Parse(txtMinLabelLength.Text.Trim()) * 10000) / 625;
+            int intTemp = (int.Parse(txtMinLabelLength.Text.Trim()) * 10000) / 625;
             dataReceived[134] = (byte)(intTemp % 256);
             dataReceived[135] = (byte)(intTemp / 256);
         }
