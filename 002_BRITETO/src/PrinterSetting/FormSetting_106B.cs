@@ -80,13 +80,13 @@ namespace BRITETO.PrinterSetting
                 printer.WriteData(check_command, check_command.Length);
                 System.Threading.Thread.Sleep(200);
 
-                byte[] array = new byte[20];
-                printer.ReadData(ref array);
+                byte[] versionReceived = new byte[20];
+                printer.ReadData(ref versionReceived);
 
                 // Builds the version number from reply bytes 1, 3 and 4, taking each as an ASCII
                 // digit minus 48: major * 100 + minor, so "1.57.00" gives 157. The value is
                 // compared against 150 and 157 later.
-                iVersionValue = (array[1] - 48) * 100 + ((array[3] - 48) * 10) + (array[4] - 48);
+                iVersionValue = (versionReceived[1] - 48) * 100 + ((versionReceived[3] - 48) * 10) + (versionReceived[4] - 48);
 
 
             }
