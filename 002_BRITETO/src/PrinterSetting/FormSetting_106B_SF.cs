@@ -159,8 +159,8 @@ namespace BRITETO.PrinterSetting
                 if (ESC_PROTOCOL == WhichProtocol)
                 {
                     //Operate Action
-                    byte[] hdResult = new byte[3] { 0X1D, 0X49, 0X41 };
-                    printer.WriteData(hdResult, hdResult.Length);
+                    byte[] versionCommand = new byte[3] { 0X1D, 0X49, 0X41 };
+                    printer.WriteData(versionCommand, versionCommand.Length);
 
                     //Get the data
                     System.Threading.Thread.Sleep(200);
@@ -204,7 +204,7 @@ namespace BRITETO.PrinterSetting
         private void ReadSettings()
         {
             int reclength = 0;
-            byte[] hdResult = new byte[] { 0X12, 0X62 };
+            byte[] readCommandESC = new byte[] { 0X12, 0X62 };
 
             printer.OpenPort(true);
 
@@ -215,12 +215,12 @@ namespace BRITETO.PrinterSetting
             }
             else
             {
-                byte[] hdResultTSP = new byte[6] { 0x5A, 0x5A, 0x5A, 0x43, 0x52, 0x0A };
+                byte[] readCommandTSPL = new byte[6] { 0x5A, 0x5A, 0x5A, 0x43, 0x52, 0x0A };
 
                 if (TSPL_PROTOCOL == WhichProtocol)
-                    printer.WriteData(hdResultTSP, 6);
+                    printer.WriteData(readCommandTSPL, 6);
                 else
-                    printer.WriteData(hdResult, 2);
+                    printer.WriteData(readCommandESC, 2);
                 
                 //Get the data
                 System.Threading.Thread.Sleep((printer.PortType == "TCPIP" ? 1000 : 200));
@@ -269,19 +269,19 @@ namespace BRITETO.PrinterSetting
 
         private void SplitSetting()
         {
-            byte[] ssid = new byte[10];
+            byte[] bluetoothName = new byte[10];
             for (int i = 0; i < 10; i++)
             {
-                ssid[i] = dataReceived[10 + i];
+                bluetoothName[i] = dataReceived[10 + i];
             }
-            txtBluetoothName.Text = System.Text.Encoding.Default.GetString(ssid);
+            txtBluetoothName.Text = System.Text.Encoding.Default.GetString(bluetoothName);
 
-            byte[] pws = new byte[4];
+            byte[] password = new byte[4];
             for (int i = 0; i < 4; i++)
             {
-                pws[i] = dataReceived[116 + i];
+                password[i] = dataReceived[116 + i];
             }
-            txtPassword.Text = System.Text.Encoding.Default.GetString(pws);
+            txtPassword.Text = System.Text.Encoding.Default.GetString(password);
              
             //Print Density
             if (dataReceived[34] == 0x00) rdoPrintDes1.Checked = true;
@@ -415,41 +415,41 @@ namespace BRITETO.PrinterSetting
 
                     // The buffer is large enough for either frame. The ESC frame is 2 + 256 = 258
                     // bytes, and the TSPL frame is 6 + 256 + 2 = 264 bytes including CR LF.
-                    byte[] ESCWriteBuffer = new byte[270];
+                    byte[] writeBuffer = new byte[270];
 
                     if (ESC_PROTOCOL == WhichProtocol)
                     {
-                        ESCWriteBuffer[0] = bufferESCHead[0];
-                        ESCWriteBuffer[1] = bufferESCHead[1];
+                        writeBuffer[0] = bufferESCHead[0];
+                        writeBuffer[1] = bufferESCHead[1];
 
                         for (int i = 0; i < 256; i++)
                         {
-                            ESCWriteBuffer[i + 2] = dataReceived[i];
+                            writeBuffer[i + 2] = dataReceived[i];
                         }
 
                         // The ESC frame is the 2-byte head followed by the whole block, checksum
                         // included.
-                        bRet = printer.WriteData(ESCWriteBuffer, (dataReceived.Length + bufferESCHead.Length));
+                        bRet = printer.WriteData(writeBuffer, (dataReceived.Length + bufferESCHead.Length));
                     }
 
                     if (TSPL_PROTOCOL == WhichProtocol)
                     {
-                        ESCWriteBuffer[0] = bufferTSPLHead[0];
-                        ESCWriteBuffer[1] = bufferTSPLHead[1];
-                        ESCWriteBuffer[2] = bufferTSPLHead[2];
-                        ESCWriteBuffer[3] = bufferTSPLHead[3];
-                        ESCWriteBuffer[4] = bufferTSPLHead[4];
-                        ESCWriteBuffer[5] = bufferTSPLHead[5];
+                        writeBuffer[0] = bufferTSPLHead[0];
+                        writeBuffer[1] = bufferTSPLHead[1];
+                        writeBuffer[2] = bufferTSPLHead[2];
+                        writeBuffer[3] = bufferTSPLHead[3];
+                        writeBuffer[4] = bufferTSPLHead[4];
+                        writeBuffer[5] = bufferTSPLHead[5];
 
                         for (int i = 0; i < 256; i++)
                         {
-                            ESCWriteBuffer[i + 6] = dataReceived[i];
+                            writeBuffer[i + 6] = dataReceived[i];
                         }
                         byte[] bufferTSPLEndCode = new byte[] { 0X0D, 0X0A };
                         // The TSPL frame ends with CR LF right after the 256 data bytes.
-                        Array.Copy(bufferTSPLEndCode, 0, ESCWriteBuffer, (dataReceived.Length + bufferTSPLHead.Length), bufferTSPLEndCode.Length);
+                        Array.Copy(bufferTSPLEndCode, 0, writeBuffer, (dataReceived.Length + bufferTSPLHead.Length), bufferTSPLEndCode.Length);
 
-                        bRet = printer.WriteData(ESCWriteBuffer, (dataReceived.Length + bufferTSPLHead.Length + bufferTSPLEndCode.Length));
+                        bRet = printer.WriteData(writeBuffer, (dataReceived.Length + bufferTSPLHead.Length + bufferTSPLEndCode.Length));
                     }
 
                     if (!bRet)
@@ -474,14 +474,14 @@ namespace BRITETO.PrinterSetting
         private void ReplacePrintSetting()
         {
             //SSID
-            byte[] WLANNAME = System.Text.Encoding.Default.GetBytes(txtBluetoothName.Text);
+            byte[] bluetoothName = System.Text.Encoding.Default.GetBytes(txtBluetoothName.Text);
             // The name field is a fixed 10 bytes starting at 10. Longer text is cut off, and
             // shorter text is padded with zero bytes.
             for (int i = 0; i < 10; i++)
             {
-                if (i < WLANNAME.Length)
+                if (i < bluetoothName.Length)
                 {
-                    dataReceived[10 + i] = WLANNAME[i];
+                    dataReceived[10 + i] = bluetoothName[i];
                 }
                 else
                 {
@@ -490,13 +490,13 @@ namespace BRITETO.PrinterSetting
             }
 
             //PASSWORD
-            byte[] WLANPASSWORD = System.Text.Encoding.Default.GetBytes(txtPassword.Text);
+            byte[] password = System.Text.Encoding.Default.GetBytes(txtPassword.Text);
             // The PIN field is a fixed 4 bytes starting at 116, padded with zeros when shorter.
             for (int i = 0; i < 4; i++)
             {
-                if (i < WLANPASSWORD.Length)
+                if (i < password.Length)
                 {
-                    dataReceived[116 + i] = WLANPASSWORD[i];
+                    dataReceived[116 + i] = password[i];
                 }
                 else
                 {
