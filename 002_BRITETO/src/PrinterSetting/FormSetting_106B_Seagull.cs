@@ -125,13 +125,13 @@ namespace BRITETO.PrinterSetting
             }
             else
             {
-                byte[] bCmdRead = { 0x5a, 0x5a, 0x5a, (byte)'C', (byte)'R', 0x0a };
-                byte[] bCmdR = { 0x12, (byte)'b' }; //esc cmd
+                byte[] bCmdReadTSPL = { 0x5a, 0x5a, 0x5a, (byte)'C', (byte)'R', 0x0a };
+                byte[] bCmdReadESC = { 0x12, (byte)'b' }; //esc cmd
 
                 if (TSPL_PROTOCOL == WhichProtocol)
-                    this.printer.WriteData(bCmdRead, 6);
+                    this.printer.WriteData(bCmdReadTSPL, 6);
                 else
-                    this.printer.WriteData(bCmdR, 2);
+                    this.printer.WriteData(bCmdReadESC, 2);
 
                 System.Threading.Thread.Sleep(this.printer.PortType == "TCPIP" ? 1000 : 200);
                 bytesRead = this.printer.ReadData(ref dataReceived);
@@ -274,8 +274,8 @@ namespace BRITETO.PrinterSetting
             if (this.intSettingCount > 1)
                 this.WhichProtocol = this.printer.IsESCProtocol();  //最低会有一个ESC的协议
 
-            byte[] bCmdWrite = { 0x12, (byte)'c' }; //esc cmd
-            byte[] bCmdW = { 0x5a, 0x5a, 0x5a, (byte)'C', (byte)'W', 0x20 };
+            byte[] bCmdWriteESC = { 0x12, (byte)'c' }; //esc cmd
+            byte[] bCmdWriteTSPL = { 0x5a, 0x5a, 0x5a, (byte)'C', (byte)'W', 0x20 };
 
             this.printer.OpenPort(true);
             if (this.printer.IsPortOpen == false)
@@ -290,12 +290,12 @@ namespace BRITETO.PrinterSetting
                     this.ReplacePrintSetting();
 
                     //计算校和
-                    int ckSx = CreateCKSum();
+                    int ckSum = CreateCKSum();
                     // ReplacePrintSetting must run before this so the checksum covers the edited
                     // values; a change to any of bytes 0..253 after this line would make the
                     // printer's check fail.
-                    dataReceived[254] = (byte)(ckSx % 256);
-                    dataReceived[255] = (byte)(ckSx / 256);
+                    dataReceived[254] = (byte)(ckSum % 256);
+                    dataReceived[255] = (byte)(ckSum / 256);
 
                     // 270 bytes leaves room for the largest frame: 6 header + 256 block + 2 CR LF
                     // = 264. The ESC frame is 2 + 256 = 258. Only the counted length is sent, so
@@ -304,28 +304,28 @@ namespace BRITETO.PrinterSetting
 
                     if (ESC_PROTOCOL == WhichProtocol)
                     {
-                        sendData[0] = bCmdWrite[0];
-                        sendData[1] = bCmdWrite[1];
+                        sendData[0] = bCmdWriteESC[0];
+                        sendData[1] = bCmdWriteESC[1];
                         for (int i = 0; i < 256; i++)
                             sendData[i + 2] = dataReceived[i];
-                        bWriteSuccess = this.printer.WriteData(sendData, dataReceived.Length + bCmdWrite.Length);
+                        bWriteSuccess = this.printer.WriteData(sendData, dataReceived.Length + bCmdWriteESC.Length);
                     }
                     if (TSPL_PROTOCOL == WhichProtocol)
                     {
-                        sendData[0] = bCmdW[0];
-                        sendData[1] = bCmdW[1];
-                        sendData[2] = bCmdW[2];
-                        sendData[3] = bCmdW[3];
-                        sendData[4] = bCmdW[4];
-                        sendData[5] = bCmdW[5];
+                        sendData[0] = bCmdWriteTSPL[0];
+                        sendData[1] = bCmdWriteTSPL[1];
+                        sendData[2] = bCmdWriteTSPL[2];
+                        sendData[3] = bCmdWriteTSPL[3];
+                        sendData[4] = bCmdWriteTSPL[4];
+                        sendData[5] = bCmdWriteTSPL[5];
                         for (int i = 0; i < 256; i++)
                             sendData[i + 6] = dataReceived[i];
 
                         byte[] endData = new byte[2];
                         endData[0] = 0x0d;
                         endData[1] = 0x0a;
-                        Array.Copy(endData, 0, sendData, dataReceived.Length + bCmdW.Length, endData.Length);
-                        bWriteSuccess = this.printer.WriteData(sendData, dataReceived.Length + bCmdW.Length + endData.Length);
+                        Array.Copy(endData, 0, sendData, dataReceived.Length + bCmdWriteTSPL.Length, endData.Length);
+                        bWriteSuccess = this.printer.WriteData(sendData, dataReceived.Length + bCmdWriteTSPL.Length + endData.Length);
                     }
 
                     if (!bWriteSuccess)
@@ -439,11 +439,11 @@ namespace BRITETO.PrinterSetting
         //在將值寫入Printer時，要計算校驗和（最後兩byte）
         private int CreateCKSum()
         {
-            int ckSx = 0;
+            int ckSum = 0;
             for (int i = 0; i < 254; i++)
-                ckSx = ckSx + dataReceived[i];
+                ckSum = ckSum + dataReceived[i];
 
-            return ckSx;
+            return ckSum;
         }
 
         //只允許輸入大於零的整數
