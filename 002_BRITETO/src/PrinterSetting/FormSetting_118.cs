@@ -118,15 +118,15 @@ namespace BRITETO.PrinterSetting
             }
             else
             {
-                byte[] ucCommView = new byte[6] { 0x5A, 0x5A, 0x5A, 0x43, 0x52, 0x0A };
-                byte[] ucCommView1 = new byte[2] { 0x12, 0x62 };
+                byte[] readCommand_TSPL = new byte[6] { 0x5A, 0x5A, 0x5A, 0x43, 0x52, 0x0A };
+                byte[] readCommand_ESC = new byte[2] { 0x12, 0x62 };
 
                 // The command that asks for the settings block depends on the protocol: TSPL uses
                 // the six-byte form and every other protocol uses the two-byte form.
                 if (TSPL_PROTOCOL == WhichProtocol)  //when TSPL protocol
-                    printer.WriteData(ucCommView, 6);
+                    printer.WriteData(readCommand_TSPL, 6);
                 else // others
-                    printer.WriteData(ucCommView1, 2);
+                    printer.WriteData(readCommand_ESC, 2);
 
                 // A network connection gets a longer wait than other ports before the reply is
                 // read.
@@ -455,9 +455,9 @@ namespace BRITETO.PrinterSetting
             //最少标签长度
             // The minimum label length is stored in units of 1/16, since 10000 / 625 = 16. A shown
             // value of 40 becomes 640, stored as bytes 134 = 128 and 135 = 2.
-            int intTemp = (int.Parse(txtMinLabelLength.Text.Trim()) * 10000) / 625;
-            dataReceived[134] = (byte)(intTemp % 256);
-            dataReceived[135] = (byte)(intTemp / 256);
+            int intMinLabelLength = (int.Parse(txtMinLabelLength.Text.Trim()) * 10000) / 625;
+            dataReceived[134] = (byte)(intMinLabelLength % 256);
+            dataReceived[135] = (byte)(intMinLabelLength / 256);
         }
 
         /// <summary>
@@ -469,12 +469,12 @@ namespace BRITETO.PrinterSetting
             // Bytes 254 and 255 hold the checksum itself, so the loop stops before them. The same
             // routine is used both to check the block that was read and to sign the block being
             // written.
-            int tcheck = 0;
+            int checkSum = 0;
             for (int i = 0; i < 254; i++)
             {
-                tcheck += dataReceived[i];
+                checkSum += dataReceived[i];
             }
-            return tcheck;
+            return checkSum;
         }
 
         #region 设置事件
