@@ -144,12 +144,12 @@ namespace BRITETO.PrinterSetting
                 this.Close();
                 return;
             }
-            byte[] writeReadCMD = new byte[6] { (byte)'Z', (byte)'Z', (byte)'Z', (byte)'C', (byte)'R', (byte)'\n' };
-            byte[] writeReadCMD1 = new byte[2] { 0x12, (byte)'b' };
+            byte[] writeReadCMD_TSPL = new byte[6] { (byte)'Z', (byte)'Z', (byte)'Z', (byte)'C', (byte)'R', (byte)'\n' };
+            byte[] writeReadCMD_ESC = new byte[2] { 0x12, (byte)'b' };
             // TSPL and the other protocols use different read requests. The reply block has the
             // same layout either way.
-            if(TSPL_PROTOCOL==WhichProtocol) printer.WriteData(writeReadCMD, 6);
-            else printer.WriteData(writeReadCMD1, 2);
+            if(TSPL_PROTOCOL==WhichProtocol) printer.WriteData(writeReadCMD_TSPL, 6);
+            else printer.WriteData(writeReadCMD_ESC, 2);
             // Gives the printer time to answer before reading. TCP/IP gets a longer wait than
             // other ports.
             Thread.Sleep(printer.PortType == "TCPIP" ? 1000 : 200);
@@ -250,8 +250,8 @@ namespace BRITETO.PrinterSetting
             // From the second write onward, the protocol is asked from the printer again instead
             // of trusting the field.
             if(intSettingCount>1) WhichProtocol = printer.IsESCProtocol();
-            byte[] GSb = new byte[2] { 0x12, (byte)'c' };
-            byte[] csWrite = new byte[] { (byte)'Z', (byte)'Z', (byte)'Z', (byte)'C', (byte)'W', (byte)' ' };
+            byte[] escWrite = new byte[2] { 0x12, (byte)'c' };
+            byte[] tsplWrite = new byte[] { (byte)'Z', (byte)'Z', (byte)'Z', (byte)'C', (byte)'W', (byte)' ' };
 
             printer.OpenPort(true);
             if (!printer.IsPortOpen)
@@ -275,31 +275,31 @@ namespace BRITETO.PrinterSetting
                 // ESC frame is a 2-byte prefix plus the 256-byte block, 258 bytes in all.
                 if (ESC_PROTOCOL==WhichProtocol)
                 {
-                    aWrite[0] = GSb[0];
-                    aWrite[1] = GSb[1];
+                    aWrite[0] = escWrite[0];
+                    aWrite[1] = escWrite[1];
                     for (int i = 0; i < 256; i++)
                     {
                         aWrite[i + 2] = dataReceived[i];
                     }
-                    bRet = printer.WriteData(aWrite, dataReceived.Length + GSb.Length);
+                    bRet = printer.WriteData(aWrite, dataReceived.Length + escWrite.Length);
                 }
                 // TSPL frame is a 6-byte prefix, the block and CR LF, 264 bytes in all, within the
                 // 270-byte buffer.
                 if (TSPL_PROTOCOL==WhichProtocol)
                 {
-                    aWrite[0] = csWrite[0];
-                    aWrite[1] = csWrite[1];
-                    aWrite[2] = csWrite[2];
-                    aWrite[3] = csWrite[3];
-                    aWrite[4] = csWrite[4];
-                    aWrite[5] = csWrite[5];
+                    aWrite[0] = tsplWrite[0];
+                    aWrite[1] = tsplWrite[1];
+                    aWrite[2] = tsplWrite[2];
+                    aWrite[3] = tsplWrite[3];
+                    aWrite[4] = tsplWrite[4];
+                    aWrite[5] = tsplWrite[5];
                     for (int i = 0; i < 256; i++)
                     {
                         aWrite[i + 6] = dataReceived[i];
                     }
                     byte[] CRLFcs = new byte[2] {0x0D,0x0A};
-                    Array.Copy(CRLFcs, 0, aWrite, dataReceived.Length + csWrite.Length , CRLFcs.Length);
-                    bRet = printer.WriteData(aWrite, dataReceived.Length + csWrite.Length+CRLFcs.Length);
+                    Array.Copy(CRLFcs, 0, aWrite, dataReceived.Length + tsplWrite.Length , CRLFcs.Length);
+                    bRet = printer.WriteData(aWrite, dataReceived.Length + tsplWrite.Length+CRLFcs.Length);
                 }
                 if (!bRet)
                     MessageBox.Show(PrinterConfigure.ResourceMine.SettingsFailure);
