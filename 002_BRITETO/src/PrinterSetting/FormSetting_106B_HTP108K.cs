@@ -100,16 +100,16 @@ namespace BRITETO.PrinterSetting
 
             if (ESC_PROTOCOL == WhichProtocol)
             {
-                Byte[] strSend = new Byte[] { 0x1D, 0x49, 0x41 };
-                printer.WriteData(strSend, strSend.Length);
+                Byte[] versionRequest = new Byte[] { 0x1D, 0x49, 0x41 };
+                printer.WriteData(versionRequest, versionRequest.Length);
                 Thread.Sleep(200);
-                Byte[] strTemp = new Byte[20];
-                printer.ReadData(ref strTemp);
+                Byte[] versionReply = new Byte[20];
+                printer.ReadData(ref versionReply);
                 // The version reply is read as ASCII digits: byte 1 is the major number and bytes 3
                 // and 4 the minor, so a reply "1.50.00" gives 100 + 50 = 150.
-                iVersionValue = (strTemp[1] - '0') * 100 +
-                                   (strTemp[3] - '0') * 10 +
-                                   (strTemp[4] - '0');
+                iVersionValue = (versionReply[1] - '0') * 100 +
+                                   (versionReply[3] - '0') * 10 +
+                                   (versionReply[4] - '0');
             }
            
             if (TSPL_PROTOCOL == WhichProtocol)
@@ -175,11 +175,11 @@ namespace BRITETO.PrinterSetting
             if (dataReceived[254] == 0x00 && dataReceived[255] == 0x00 && ReadLen != 256)
             {
                 Thread.Sleep(100);
-                byte[] strTemp = new byte[256];
-                int iTempLen = printer.ReadData(ref strTemp);
-                for (int i = 0; i < iTempLen && ReadLen + i < dataReceived.Length; i++)
+                byte[] restOfBlock = new byte[256];
+                int iRestLen = printer.ReadData(ref restOfBlock);
+                for (int i = 0; i < iRestLen && ReadLen + i < dataReceived.Length; i++)
                 {
-                    dataReceived[ReadLen + i] = strTemp[i];
+                    dataReceived[ReadLen + i] = restOfBlock[i];
                 }
             }            
             // The checksum is the plain sum of bytes 0 to 253, stored little-endian in bytes 254
@@ -314,9 +314,9 @@ namespace BRITETO.PrinterSetting
                     {
                         byData[i + 6] = dataReceived[i];
                     }
-                    Byte[] strEnd = new Byte[] { 0X0D, 0X0A };
-                    Array.Copy(strEnd, 0, byData, dataReceived.Length + TSPL.Length, strEnd.Length);
-                    bSucess = printer.WriteData(byData, dataReceived.Length + TSPL.Length + strEnd.Length);
+                    Byte[] byEnd = new Byte[] { 0X0D, 0X0A };
+                    Array.Copy(byEnd, 0, byData, dataReceived.Length + TSPL.Length, byEnd.Length);
+                    bSucess = printer.WriteData(byData, dataReceived.Length + TSPL.Length + byEnd.Length);
                     
                 }               
                 if (!bSucess) MessageBox.Show(PrinterConfigure.ResourceMine.SettingsFailure);
