@@ -60,22 +60,22 @@ namespace BRITETO.PrinterSetting
             {
                 if (!isOpen)
                     printer.OpenPort();
-                int num = 0;
+                int readCount = 0;
                 byte[] buf = new byte[256];
                 byte[] sendBuf = { 90, 90, 90, 67, 82, 10 };
                 printer.WriteData(sendBuf, 6);
                 System.Threading.Thread.Sleep(100);
-                num = printer.ReadData(ref dataReceived, 0, 256, 5);
+                readCount = printer.ReadData(ref dataReceived, 0, 256, 5);
                 System.Threading.Thread.Sleep(100);
                 // A 256-byte block can arrive in two reads. If the first read came up short and
-                // the checksum bytes are still zero, a second read is appended at offset num.
-                if (dataReceived[254] == 0x00 && dataReceived[255] == 0x00 && num != 256)
+                // the checksum bytes are still zero, a second read is appended at offset readCount.
+                if (dataReceived[254] == 0x00 && dataReceived[255] == 0x00 && readCount != 256)
                 {
                     byte[] temp = new byte[256];
-                    int jj = printer.ReadData(ref temp, 0, 256, 5);
-                    for (int i = 0; i < jj && num + i < dataReceived.Length; i++)
+                    int moreCount = printer.ReadData(ref temp, 0, 256, 5);
+                    for (int i = 0; i < moreCount && readCount + i < dataReceived.Length; i++)
                     {
-                        dataReceived[num + i] = temp[i];
+                        dataReceived[readCount + i] = temp[i];
                     }
                 }
 
