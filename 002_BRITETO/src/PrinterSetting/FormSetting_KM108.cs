@@ -62,7 +62,7 @@ namespace BRITETO.PrinterSetting
             byte[] esc = new byte[6] { 0x5a, 0x5a, 0x5a, 0x43, 0x52, 0x0a };
 
             byte[] esc2 = new byte[2] { 0x12, 0x62 };
-            if ((1 == WhichProtocol))
+            if ((TSPL_PROTOCOL == WhichProtocol))
                 printer.WriteData(esc, 6);
             else
                 printer.WriteData(esc2, 2);
