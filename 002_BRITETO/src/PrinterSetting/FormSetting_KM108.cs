@@ -85,7 +85,7 @@ namespace BRITETO.PrinterSetting
             int ckSum = this.CreateCKSum();
             // A valid block always begins with 0x78, and any other first byte aborts the dialog
             // before the checksum is checked.
-            if (((byte)dataReceived[0]) != 0x78/*'x'*/)
+            if (dataReceived[0] != 0x78/*'x'*/)
             {
                 MessageBox.Show(ResourceMine.ReadDataNotSucess);
                 printer.ClosePort();
@@ -107,38 +107,38 @@ namespace BRITETO.PrinterSetting
         }
         private void SplitSetting()
         {
-            if (((byte)dataReceived[58]) < this.cmbPaperType.Items.Count)
-                this.cmbPaperType.SelectedIndex = (int)dataReceived[58];
+            if (dataReceived[58] < this.cmbPaperType.Items.Count)
+                this.cmbPaperType.SelectedIndex = dataReceived[58];
             else
                 this.cmbPaperType.SelectedIndex = 0;
 
             // Values above 1 mean the printer does not support auto feed. The group is then
             // disabled, and ReplacePrintSetting leaves byte 83 unchanged.
-            if (((byte)dataReceived[83]) > 1)
+            if (dataReceived[83] > 1)
                 this.grpAutoFeedLabel.Enabled = false;
             else
             {
                 this.grpAutoFeedLabel.Enabled = true;
-                if (((byte)dataReceived[83]) == 0) this.rdoAutoFeedLabelDisable.Checked = true;
-                else if (((byte)dataReceived[83]) == 1) this.rdoAutoFeedLabelEnable.Checked = true;
+                if (dataReceived[83] == 0) this.rdoAutoFeedLabelDisable.Checked = true;
+                else if (dataReceived[83] == 1) this.rdoAutoFeedLabelEnable.Checked = true;
             }
 
-            if (((byte)dataReceived[100]) == 0) this.rdoReprintDisable.Checked = true;
-            else if (((byte)dataReceived[100]) == 1) this.rdoReprintEnable.Checked = true;
+            if (dataReceived[100] == 0) this.rdoReprintDisable.Checked = true;
+            else if (dataReceived[100] == 1) this.rdoReprintEnable.Checked = true;
 
-            if (((byte)dataReceived[113]) == 1) this.rdoPrintReprintHintE.Checked = true;
-            else if (((byte)dataReceived[113]) == 0) this.rdoPrintReprintHintD.Checked = true;
+            if (dataReceived[113] == 1) this.rdoPrintReprintHintE.Checked = true;
+            else if (dataReceived[113] == 0) this.rdoPrintReprintHintD.Checked = true;
             this.txtPreventGluePaper.Text = dataReceived[114].ToString();
-            this.cmbPrintDensity.SelectedIndex = (int)dataReceived[34];
-            if (((byte)dataReceived[131]) == 0)
-                this.cmbHeatAdjust.Text = ((byte)dataReceived[130]).ToString();
+            this.cmbPrintDensity.SelectedIndex = dataReceived[34];
+            if (dataReceived[131] == 0)
+                this.cmbHeatAdjust.Text = dataReceived[130].ToString();
             else
-                this.cmbHeatAdjust.Text = (-(255 - (byte)dataReceived[130] + 1)).ToString();
+                this.cmbHeatAdjust.Text = (-(255 - dataReceived[130] + 1)).ToString();
 
             // Byte 132 stores speed with an offset of 2, so list index 0 maps to 2. Out-of-range
             // values fall back to the first entry.
-            if ((((byte)dataReceived[132])) >= 2 && (((byte)dataReceived[132])) < (this.cmbPrintSpeed.Items.Count+2))
-                this.cmbPrintSpeed.SelectedIndex = (int)dataReceived[132]-2;
+            if ((dataReceived[132]) >= 2 && (dataReceived[132]) < (this.cmbPrintSpeed.Items.Count+2))
+                this.cmbPrintSpeed.SelectedIndex = dataReceived[132]-2;
             else
                 this.cmbPrintSpeed.SelectedIndex = 0;
         }
@@ -175,7 +175,7 @@ namespace BRITETO.PrinterSetting
                     writeData[1] = esc[1];
                     for (int i = 0; i < 256; i++)
                     {
-                        writeData[i + 2] = (byte)dataReceived[i];
+                        writeData[i + 2] = dataReceived[i];
                     }
                     // The frame is the 2-byte command followed by the full 256-byte block, 258
                     // bytes in all.
@@ -191,7 +191,7 @@ namespace BRITETO.PrinterSetting
                     writeData[5] = esc1[5];
                     for (int i = 0; i < 256; i++)
                     {
-                        writeData[i + 6] = (byte)dataReceived[i];
+                        writeData[i + 6] = dataReceived[i];
                     }
                     byte[] r = { 0x0D, 0x0A };
                     Array.Copy(r, 0, writeData, dataReceived.Length + esc1.Length, r.Length);
@@ -218,10 +218,10 @@ namespace BRITETO.PrinterSetting
 
             if (this.grpAutoFeedLabel.Enabled)
                 dataReceived[83] = this.rdoAutoFeedLabelDisable.Checked == true ? (byte)0 : (byte)1;
-            if (this.rdoReprintDisable.Checked) dataReceived[100] = (byte)0;
-            if (this.rdoReprintEnable.Checked) dataReceived[100] = (byte)1;
-            if (this.rdoPrintReprintHintE.Checked) dataReceived[113] = (byte)1;
-            if (this.rdoPrintReprintHintD.Checked) dataReceived[113] = (byte)0;
+            if (this.rdoReprintDisable.Checked) dataReceived[100] = 0;
+            if (this.rdoReprintEnable.Checked) dataReceived[100] = 1;
+            if (this.rdoPrintReprintHintE.Checked) dataReceived[113] = 1;
+            if (this.rdoPrintReprintHintD.Checked) dataReceived[113] = 0;
             // The text is kept within 0..255 by CheckValue on leave, so the cast does not wrap for
             // values in that range.
             dataReceived[114] = (byte)Convert.ToInt16(this.txtPreventGluePaper.Text);
