@@ -59,13 +59,13 @@ namespace BRITETO.PrinterSetting
                 this.Close();
                 return;
             }
-            byte[] esc = new byte[6] { 0x5a, 0x5a, 0x5a, 0x43, 0x52, 0x0a };
+            byte[] tspl = new byte[6] { 0x5a, 0x5a, 0x5a, 0x43, 0x52, 0x0a };
 
-            byte[] esc2 = new byte[2] { 0x12, 0x62 };
+            byte[] esc = new byte[2] { 0x12, 0x62 };
             if ((TSPL_PROTOCOL == WhichProtocol))
-                printer.WriteData(esc, 6);
+                printer.WriteData(tspl, 6);
             else
-                printer.WriteData(esc2, 2);
+                printer.WriteData(esc, 2);
             // TCP/IP connections get a longer wait before the reply is read.
             Thread.Sleep(printer.PortType == "TCPIP" ? 1000 : 200);
 
@@ -150,7 +150,7 @@ namespace BRITETO.PrinterSetting
             // using the value set by the caller.
             if (intSettingCount > 1) WhichProtocol = printer.IsESCProtocol();
             byte[] esc = new byte[2] { 0x12, 0x63 };
-            byte[] esc1 = new byte[6] { 0x5a, 0x5a, 0x5a, 0x43, 0x57, 0x20 };
+            byte[] tspl = new byte[6] { 0x5a, 0x5a, 0x5a, 0x43, 0x57, 0x20 };
             printer.OpenPort(true);
             if (!printer.IsPortOpen)
             {
@@ -183,21 +183,21 @@ namespace BRITETO.PrinterSetting
                 }
                 if (TSPL_PROTOCOL == WhichProtocol)
                 {
-                    writeData[0] = esc1[0];
-                    writeData[1] = esc1[1];
-                    writeData[2] = esc1[2];
-                    writeData[3] = esc1[3];
-                    writeData[4] = esc1[4];
-                    writeData[5] = esc1[5];
+                    writeData[0] = tspl[0];
+                    writeData[1] = tspl[1];
+                    writeData[2] = tspl[2];
+                    writeData[3] = tspl[3];
+                    writeData[4] = tspl[4];
+                    writeData[5] = tspl[5];
                     for (int i = 0; i < 256; i++)
                     {
                         writeData[i + 6] = dataReceived[i];
                     }
-                    byte[] r = { 0x0D, 0x0A };
-                    Array.Copy(r, 0, writeData, dataReceived.Length + esc1.Length, r.Length);
+                    byte[] crlf = { 0x0D, 0x0A };
+                    Array.Copy(crlf, 0, writeData, dataReceived.Length + tspl.Length, crlf.Length);
                     // The TSPL frame is the 6-byte command, the 256-byte block and CR LF, 264
                     // bytes, which fits the 270-byte buffer.
-                    isWriteSuccess = printer.WriteData(writeData, dataReceived.Length + esc1.Length + r.Length);
+                    isWriteSuccess = printer.WriteData(writeData, dataReceived.Length + tspl.Length + crlf.Length);
                 }
                 if (!isWriteSuccess)
                     MessageBox.Show(ResourceMine.SettingsFailure);
