@@ -112,7 +112,7 @@ namespace BRITETO.PrinterSetting
         void ReadSettings()
         {
             #region 変数
-            int iPort = 0;
+            int readCount = 0;
             #endregion
 
             #region プリンターから設定を読み込む
@@ -127,37 +127,37 @@ namespace BRITETO.PrinterSetting
                 return;
             }
 
-            byte[] writeByte1 = new byte[6];
-            writeByte1[0] = 0x5A;
-            writeByte1[1] = 0x5A;
-            writeByte1[2] = 0x5A;
-            writeByte1[3] = 0x43;
-            writeByte1[4] = 0x52;
-            writeByte1[5] = 0x0A;
-            byte[] writeByte2 = new byte[2];
-            writeByte2[0] = 0x12;
-            writeByte2[1] = 0x62;
+            byte[] tspl = new byte[6];
+            tspl[0] = 0x5A;
+            tspl[1] = 0x5A;
+            tspl[2] = 0x5A;
+            tspl[3] = 0x43;
+            tspl[4] = 0x52;
+            tspl[5] = 0x0A;
+            byte[] esc = new byte[2];
+            esc[0] = 0x12;
+            esc[1] = 0x62;
             // TSPL printers get a text read command; every other protocol gets the two-byte
             // command.
             if (WhichProtocol == TSPL_PROTOCOL)
-                printer.WriteData(writeByte1, 6);
+                printer.WriteData(tspl, 6);
             else
-                printer.WriteData(writeByte2, 2);
+                printer.WriteData(esc, 2);
 
             // A network port gets a longer wait before reading than other port types.
             Thread.Sleep(printer.PortType == "TCPIP" ? 1000 : 200);
-            iPort = printer.ReadData(ref dataReceived, 0, 256, 5);
+            readCount = printer.ReadData(ref dataReceived, 0, 256, 5);
             Thread.Sleep(100);
             // When the first read came back short and the checksum bytes are still zero, a second
-            // read appends the rest; the appended bytes land at iPort onward, so iPort plus the
-            // second count must stay within 256.
-            if (dataReceived[254] == 0 && dataReceived[255] == 0 && iPort != 256)
+            // read appends the rest; the appended bytes land at readCount onward, so readCount plus
+            // the second count must stay within 256.
+            if (dataReceived[254] == 0 && dataReceived[255] == 0 && readCount != 256)
             {
                 byte[] dataReceived1 = new byte[256];
-                int sum1 = printer.ReadData(ref dataReceived1, 0, 256, 5);
-                for (int i = 0; i < sum1 && iPort + i < dataReceived.Length; i++)
+                int moreCount = printer.ReadData(ref dataReceived1, 0, 256, 5);
+                for (int i = 0; i < moreCount && readCount + i < dataReceived.Length; i++)
                 {
-                    dataReceived[iPort + i] = dataReceived1[i];
+                    dataReceived[readCount + i] = dataReceived1[i];
                 }
             }
             // The checksum is taken before the header check so both checks use the same buffer as
@@ -198,20 +198,20 @@ namespace BRITETO.PrinterSetting
         /// </summary>
         private void SplitSetting()
         {
-            byte[] writeByte1 = new byte[16];
+            byte[] bufName = new byte[16];
             for (int i = 0; i < 16; i++)
             {
-                writeByte1[i] = dataReceived[203 + i];
+                bufName[i] = dataReceived[203 + i];
             }
             // The 16-byte name field is decoded whole, so trailing zero padding stays in the text.
-            this.txtBluetoothName.Text = Encoding.Default.GetString(writeByte1);
+            this.txtBluetoothName.Text = Encoding.Default.GetString(bufName);
 
-            byte[] writeByte = new byte[4];
+            byte[] bufPWD = new byte[4];
             for (int i = 0; i < 4; i++)
             {
-                writeByte[i] = dataReceived[20 + i];
+                bufPWD[i] = dataReceived[20 + i];
             }
-            this.txtPassword.Text = Encoding.Default.GetString(writeByte);
+            this.txtPassword.Text = Encoding.Default.GetString(bufPWD);
 
             this.chkSimplePairing.Checked = dataReceived[158] == 0x01;
 
@@ -327,17 +327,17 @@ namespace BRITETO.PrinterSetting
             if (intSettingCount > 1) WhichProtocol = printer.IsESCProtocol();
             #endregion
 
-            byte[] b = new byte[2];
-            b[0] = 0x12;
-            b[1] = 0x63;
+            byte[] esc = new byte[2];
+            esc[0] = 0x12;
+            esc[1] = 0x63;
 
-            byte[] tb = new byte[6];
-            tb[0] = 0x5A;
-            tb[1] = 0x5A;
-            tb[2] = 0x5A;
-            tb[3] = 0x43;
-            tb[4] = 0x57;
-            tb[5] = 0x20;
+            byte[] tspl = new byte[6];
+            tspl[0] = 0x5A;
+            tspl[1] = 0x5A;
+            tspl[2] = 0x5A;
+            tspl[3] = 0x43;
+            tspl[4] = 0x57;
+            tspl[5] = 0x20;
             #endregion
 
             #region プリンタに書き込む
@@ -373,37 +373,37 @@ namespace BRITETO.PrinterSetting
 
                 //作成したストリームをプリンタに書き込む
                 bool successful = false;
-                byte[] writeByte1 = new byte[270];
+                byte[] writeData = new byte[270];
                 if (ESC_PROTOCOL == WhichProtocol)
                 {
-                    writeByte1[0] = b[0];
-                    writeByte1[1] = b[1];
+                    writeData[0] = esc[0];
+                    writeData[1] = esc[1];
 
                     for (int i = 0; i < 256; i++)
                     {
-                        writeByte1[i + 2] = dataReceived[i];
+                        writeData[i + 2] = dataReceived[i];
                     }
                     // The length sent is the 2-byte command plus the 256-byte block, 258 bytes of
                     // the 270-byte buffer.
-                    successful = printer.WriteData(writeByte1, dataReceived.Length + b.Length);
+                    successful = printer.WriteData(writeData, dataReceived.Length + esc.Length);
                 }
                 if (TSPL_PROTOCOL == WhichProtocol)
                 {
-                    writeByte1[0] = tb[0];
-                    writeByte1[1] = tb[1];
-                    writeByte1[2] = tb[2];
-                    writeByte1[3] = tb[3];
-                    writeByte1[4] = tb[4];
-                    writeByte1[5] = tb[5];
+                    writeData[0] = tspl[0];
+                    writeData[1] = tspl[1];
+                    writeData[2] = tspl[2];
+                    writeData[3] = tspl[3];
+                    writeData[4] = tspl[4];
+                    writeData[5] = tspl[5];
                     for (int i = 0; i < 256; i++)
                     {
-                        writeByte1[i + 6] = dataReceived[i];
+                        writeData[i + 6] = dataReceived[i];
                     }
-                    byte[] backspace = new byte[] { 0x0D, 0x0A };
-                    System.Array.Copy(backspace, 0, writeByte1, dataReceived.Length + tb.Length, backspace.Length);
+                    byte[] crlf = new byte[] { 0x0D, 0x0A };
+                    System.Array.Copy(crlf, 0, writeData, dataReceived.Length + tspl.Length, crlf.Length);
                     // The TSPL frame is the 6-byte command, the 256-byte block and a CR LF, 264
                     // bytes in all.
-                    successful = printer.WriteData(writeByte1, dataReceived.Length + tb.Length + backspace.Length);
+                    successful = printer.WriteData(writeData, dataReceived.Length + tspl.Length + crlf.Length);
                 }
                 // A protocol other than ESC or TSPL sends nothing, leaves successful false and
                 // reports failure.
