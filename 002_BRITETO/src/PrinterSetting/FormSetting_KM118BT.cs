@@ -162,7 +162,7 @@ namespace BRITETO.PrinterSetting
             }
             // The checksum is taken before the header check so both checks use the same buffer as
             // received.
-            int returnCode = CreateCKSum();
+            int ckSum = CreateCKSum();
             // A first byte other than 0x78 means the block is not a configuration block, so
             // nothing is parsed and the dialog closes.
             if (dataReceived[0] != 0x78)
@@ -174,7 +174,7 @@ namespace BRITETO.PrinterSetting
             }
             // The checksum is the plain sum of bytes 0 to 253, stored little-endian in bytes 254
             // and 255; for example a sum of 0x1234 is stored as 0x34 then 0x12.
-            if (dataReceived[254] != (byte)(returnCode % 256) || dataReceived[255] != (byte)(returnCode / 256))
+            if (dataReceived[254] != (byte)(ckSum % 256) || dataReceived[255] != (byte)(ckSum / 256))
             {
                 MessageBox.Show(PrinterConfigure.ResourceMine.CheckCodeMismatched);
                 printer.ClosePort();
@@ -362,11 +362,11 @@ namespace BRITETO.PrinterSetting
                 //プリンターに送る情報にチェックサムデータを付加して送る
 
                 //チェックサム作成
-                int returnCode = CreateCKSum();
+                int ckSum = CreateCKSum();
 
                 //チェックサムをストリームに追加
-                dataReceived[254] = (byte)(returnCode % 256);
-                dataReceived[255] = (byte)(returnCode / 256);
+                dataReceived[254] = (byte)(ckSum % 256);
+                dataReceived[255] = (byte)(ckSum / 256);
 
                 #endregion
 
@@ -519,12 +519,12 @@ namespace BRITETO.PrinterSetting
         /// <returns></returns>
         int CreateCKSum()
         {
-            int returnCode = 0;
+            int ckSum = 0;
             for (int i = 0; i < 254; i++)
             {
-                returnCode = returnCode + dataReceived[i];
+                ckSum = ckSum + dataReceived[i];
             }
-            return returnCode;
+            return ckSum;
         }
 
 
