@@ -216,7 +216,7 @@ namespace BRITETO.PrinterSetting
             this.chkSimplePairing.Checked = dataReceived[158] == 0x01;
 
             // An out-of-range paper type falls back to the first entry instead of throwing.
-            if ((int)dataReceived[58] < this.cmbPaperType.Items.Count) this.cmbPaperType.SelectedIndex = (int)dataReceived[58]; else this.cmbPaperType.SelectedIndex = 0;
+            if (dataReceived[58] < this.cmbPaperType.Items.Count) this.cmbPaperType.SelectedIndex = dataReceived[58]; else this.cmbPaperType.SelectedIndex = 0;
 
 
             // Values above 1 mean the printer has no auto-feed choice, so the group is disabled
