@@ -180,22 +180,22 @@ namespace BRITETO.PrinterSetting
         {
 /***************蓝牙部分开始*****************/
             //蓝牙名称
-            byte[] dataReceViewViewesBluetoothName = new byte[16];
+            byte[] BluetoothName = new byte[16];
             for (int i = 0; i < 16; i++)
             {
-                dataReceViewViewesBluetoothName[i] = dataReceived[199 + i];
+                BluetoothName[i] = dataReceived[199 + i];
             }
             // The Bluetooth name takes all 16 bytes at offset 199, so trailing zero padding is
             // kept in the text.
-            txtBluetoothName.Text = Encoding.Default.GetString(dataReceViewViewesBluetoothName);
+            txtBluetoothName.Text = Encoding.Default.GetString(BluetoothName);
 
             //蓝牙密码
-            byte[] myByte = new byte[4];
+            byte[] BT_PIN = new byte[4];
             for (int i = 0; i < 4; i++)
             {
-                myByte[i] = dataReceived[20 + i];
+                BT_PIN[i] = dataReceived[20 + i];
             }
-            txtPassword.Text = Encoding.Default.GetString(myByte);
+            txtPassword.Text = Encoding.Default.GetString(BT_PIN);
 
             //配对超时按钮
             chkSimplePairing.Checked = dataReceived[162] == 0x01;
