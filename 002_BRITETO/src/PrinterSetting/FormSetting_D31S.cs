@@ -416,7 +416,7 @@ namespace BRITETO.PrinterSetting
             if (int.Parse(this.cmbHeatAdjust.Text) < 0)
             {
                 dataReceived[130] = (byte)(int.Parse(this.cmbHeatAdjust.Text) & 0xff);
-                dataReceived[131] =(byte) 0xff;
+                dataReceived[131] = 0xff;
             }
             else
             {
