@@ -543,7 +543,7 @@ namespace BRITETO.PrinterSetting
         {
             // An out-of-range paper type falls back to the first entry rather than failing.
             if (dataReceived[0x003A] < cmbPaperType.Items.Count)
-                cmbPaperType.SelectedIndex = (int)dataReceived[0x003A];
+                cmbPaperType.SelectedIndex = dataReceived[0x003A];
             else
                 cmbPaperType.SelectedIndex = 0x00;
 
@@ -584,7 +584,7 @@ namespace BRITETO.PrinterSetting
             }
             txtPreventGluePaper.Text = dataReceived[0x0072].ToString();
             //学了D8308G
-            cmbPrintDensity.SelectedIndex = (int)dataReceived[0x0022];
+            cmbPrintDensity.SelectedIndex = dataReceived[0x0022];
             if (dataReceived[0x0083] == 0x00)
                 cmbHeatAdjust.Text = dataReceived[0x0082].ToString();
             else
