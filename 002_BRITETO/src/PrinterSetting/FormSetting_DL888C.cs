@@ -485,13 +485,13 @@ namespace BRITETO.PrinterSetting
             tsplCommand[3] = 67;
             tsplCommand[4] = 82;
             tsplCommand[5] = 10;
-            byte[] byteCommand = new byte[2];
-            byteCommand[0] = 18;
-            byteCommand[1] = 98;
+            byte[] escCommand = new byte[2];
+            escCommand[0] = 18;
+            escCommand[1] = 98;
             if (TSPL_PROTOCOL == WhichProtocol)
                 printer.WriteData(tsplCommand, tsplCommand.Length);
             else
-                printer.WriteData(byteCommand, byteCommand.Length);
+                printer.WriteData(escCommand, escCommand.Length);
             // TCP/IP gets a longer wait before reading, because data often was not yet available
             // after the shorter delay.
             Thread.Sleep((printer.PortType == "TCPIP") ? 1000 : 200);//TCPIP因为老读不到数据，加了1秒函数
@@ -611,16 +611,16 @@ namespace BRITETO.PrinterSetting
             if (intSettingCount > 1)
                 WhichProtocol = printer.IsESCProtocol();
 
-            byte[] pbyteCommand = new byte[2];
-            pbyteCommand[0] = 18;
-            pbyteCommand[1] = 99;
-            byte[] sbyteCommand = new byte[6];
-            sbyteCommand[0] = 90;
-            sbyteCommand[1] = 90;
-            sbyteCommand[2] = 90;
-            sbyteCommand[3] = 67;
-            sbyteCommand[4] = 87;
-            sbyteCommand[5] = 32;
+            byte[] escCommand = new byte[2];
+            escCommand[0] = 18;
+            escCommand[1] = 99;
+            byte[] tsplCommand = new byte[6];
+            tsplCommand[0] = 90;
+            tsplCommand[1] = 90;
+            tsplCommand[2] = 90;
+            tsplCommand[3] = 67;
+            tsplCommand[4] = 87;
+            tsplCommand[5] = 32;
             printer.OpenPort(true);
             if (!printer.IsPortOpen)
             {
@@ -640,35 +640,35 @@ namespace BRITETO.PrinterSetting
                 byte[] byteCommand = new byte[265 + 5];                
                 if (ESC_PROTOCOL == WhichProtocol)
                 {
-                    byteCommand[0] = pbyteCommand[0];
-                    byteCommand[1] = pbyteCommand[1];
+                    byteCommand[0] = escCommand[0];
+                    byteCommand[1] = escCommand[1];
                     for (uint i = 0; i < 256; i++)
                     {
                         byteCommand[i + 2] = dataReceived[i];
                     }
                     // The ESC frame is the 2-byte command followed by the full 256-byte block, 258
                     // bytes in all.
-                    result = printer.WriteData(byteCommand, (dataReceived.Length + pbyteCommand.Length));
+                    result = printer.WriteData(byteCommand, (dataReceived.Length + escCommand.Length));
                 }
                 if (TSPL_PROTOCOL == WhichProtocol)
                 {
-                    byteCommand[0] = sbyteCommand[0];
-                    byteCommand[1] = sbyteCommand[1];
-                    byteCommand[2] = sbyteCommand[2];
-                    byteCommand[3] = sbyteCommand[3];
-                    byteCommand[4] = sbyteCommand[4];
-                    byteCommand[5] = sbyteCommand[5];
+                    byteCommand[0] = tsplCommand[0];
+                    byteCommand[1] = tsplCommand[1];
+                    byteCommand[2] = tsplCommand[2];
+                    byteCommand[3] = tsplCommand[3];
+                    byteCommand[4] = tsplCommand[4];
+                    byteCommand[5] = tsplCommand[5];
 
                     for (uint i = 0; i < 256; i++)
                     {
                         byteCommand[i + 6] = dataReceived[i];
                     }
-                    byte[] tag = new byte[2];
-                    tag[0] = 0x0D;
-                    tag[1] = 0x0A;
+                    byte[] crlf = new byte[2];
+                    crlf[0] = 0x0D;
+                    crlf[1] = 0x0A;
                     // The TSPL frame ends with CR LF, placed right after the block at offset 262.
-                    System.Array.Copy(tag, 0, byteCommand, (dataReceived.Length + sbyteCommand.Length), tag.Length);
-                    result = printer.WriteData(byteCommand, (dataReceived.Length + sbyteCommand.Length + tag.Length));
+                    System.Array.Copy(crlf, 0, byteCommand, (dataReceived.Length + tsplCommand.Length), crlf.Length);
+                    result = printer.WriteData(byteCommand, (dataReceived.Length + tsplCommand.Length + crlf.Length));
                 }
                 if (result == false)
                     MessageBox.Show(ResourceMine.SettingsFailure);
