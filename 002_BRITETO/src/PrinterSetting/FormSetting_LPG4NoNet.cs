@@ -717,7 +717,7 @@ namespace BRITETO.PrinterSetting
 			}
 			// iVersionValue is only set for protocol 1. Otherwise it stays 0 and falls below the
 			// version threshold, so the version-gated controls stay disabled.
-			if(1==WhichProtocol)
+			if(TSPL_PROTOCOL==WhichProtocol)
 				iVersionValue=printer.CheckVersionTSPL();
 
 			if (iVersionValue < iPreventGluePaperVer)
@@ -781,7 +781,7 @@ namespace BRITETO.PrinterSetting
 			}
 			byte[] tsplCommand = new byte[] { 0x5A, 0x5A, 0x5A, 0x43, 0x52, 0x0A };     //打印机进入参数读取模式下判断方法
 			byte[] escCommand = new byte[] { 0x12, 0x62 };//打印机进入参数读取模式下判断方法0x12,0x62
-			if(1==WhichProtocol)
+			if(TSPL_PROTOCOL==WhichProtocol)
 				printer.WriteData(tsplCommand, tsplCommand.Length);
 			else
 				printer.WriteData(escCommand, escCommand.Length);
@@ -957,7 +957,7 @@ namespace BRITETO.PrinterSetting
                 dataReceived[255] = (byte)(ck/256);
 
                 var writeBuffer = new byte[270];
-                if (0 == WhichProtocol)
+                if (ESC_PROTOCOL == WhichProtocol)
                 {
                     writeBuffer[0] = writeTestPage[0];
                     writeBuffer[1] = writeTestPage[1];
@@ -969,7 +969,7 @@ namespace BRITETO.PrinterSetting
                     // so 258 of the 270 buffer bytes are sent.
                     result = printer.WriteData(writeBuffer, dataReceived.Length + writeTestPage.Length);
                 }
-                if (1 == WhichProtocol)
+                if (TSPL_PROTOCOL == WhichProtocol)
                 {
                     writeBuffer[0] = tsplSetting[0];
                     writeBuffer[1] = tsplSetting[1];
