@@ -937,7 +937,7 @@ namespace BRITETO.PrinterSetting
 			if (intSettingCount > 1)
 				WhichProtocol = printer.IsESCProtocol();
 			//ESC写入
-			byte[] writeTestPage = new byte[2] {18,99};
+			byte[] escSetting = new byte[2] {18,99};
 			//TSPL写入
 			byte[] tsplSetting = new byte[6] {0x5A, 0x5A, 0x5A, 0x43, 0x57, 0x20};
 
@@ -959,15 +959,15 @@ namespace BRITETO.PrinterSetting
                 var writeBuffer = new byte[270];
                 if (ESC_PROTOCOL == WhichProtocol)
                 {
-                    writeBuffer[0] = writeTestPage[0];
-                    writeBuffer[1] = writeTestPage[1];
+                    writeBuffer[0] = escSetting[0];
+                    writeBuffer[1] = escSetting[1];
                     for (int i = 0; i < 256; i++)
                     {
                         writeBuffer[i + 2] = dataReceived[i];
                     }                
                     // The ESC frame is the 2-byte prefix followed by the 256 configuration bytes,
                     // so 258 of the 270 buffer bytes are sent.
-                    result = printer.WriteData(writeBuffer, dataReceived.Length + writeTestPage.Length);
+                    result = printer.WriteData(writeBuffer, dataReceived.Length + escSetting.Length);
                 }
                 if (TSPL_PROTOCOL == WhichProtocol)
                 {
@@ -981,11 +981,11 @@ namespace BRITETO.PrinterSetting
                     {
                         writeBuffer[i + 6] = dataReceived[i];
                     }
-                    var cl = new byte[2] { 0x0d, 0x0a };
+                    var crlf = new byte[2] { 0x0d, 0x0a };
                     // The TSPL frame is the 6-byte prefix, the 256 configuration bytes, then CR
                     // LF, for 264 bytes in total.
-                    Array.Copy(cl, 0, writeBuffer, dataReceived.Length + tsplSetting.Length, cl.Length);
-                    result = printer.WriteData(writeBuffer, dataReceived.Length + tsplSetting.Length + cl.Length);
+                    Array.Copy(crlf, 0, writeBuffer, dataReceived.Length + tsplSetting.Length, crlf.Length);
+                    result = printer.WriteData(writeBuffer, dataReceived.Length + tsplSetting.Length + crlf.Length);
                 }
                 if (!result)
                     MessageBox.Show(ResourceMine.SettingsFailure);
