@@ -1072,10 +1072,9 @@ namespace BRITETO.PrinterSetting
 				dataReceived[131] = 0xff;
 			}
 
-			int lenth = 0;
 			// This is the inverse of the read scaling. Example: 6 * 10000 / 625 = 96, and 300
 			// gives 4800, which is split into 192 (byte 134) and 18 (byte 135).
-			lenth = int.Parse(txtMinLabelLength.Text.Trim()) * 10000 / 625;
+			int lenth = int.Parse(txtMinLabelLength.Text.Trim()) * 10000 / 625;
 			dataReceived[134] = (byte)(lenth % 256);
 			dataReceived[135] = (byte)(lenth / 256);
 
