@@ -23,7 +23,7 @@ namespace BRITETO.PrinterSetting
         public bool IsCustomer = true;
         private static byte[] writeByte = new byte[5];
         private byte[] dataReceived = new byte[0x100];
-        public int WhichProtocol = 0;
+        public int WhichProtocol = ESC_PROTOCOL;
         private int intSettingCount = 0;
         private IContainer components = null;
 
@@ -130,7 +130,7 @@ namespace BRITETO.PrinterSetting
                 buffer4[1] = 0x62;
                 // Protocol 1 sends the 6-byte read request, and every other protocol value sends
                 // the 2-byte one.
-                if (1 == this.WhichProtocol)
+                if (TSPL_PROTOCOL == this.WhichProtocol)
                 {
                     this.printer.WriteData(buffer2, 6);
                 }
@@ -341,7 +341,7 @@ namespace BRITETO.PrinterSetting
                         // 0x10E = 270 bytes, the largest frame: 6 header bytes + 256 block bytes +
                         // 2 trailer bytes. The protocol-0 frame uses only the first 258 bytes.
                         byte[] sourceArray = new byte[0x10e];
-                        if (0 == this.WhichProtocol)
+                        if (ESC_PROTOCOL == this.WhichProtocol)
                         {
                             sourceArray[0] = buffer1[0];
                             sourceArray[1] = buffer1[1];
@@ -353,7 +353,7 @@ namespace BRITETO.PrinterSetting
                             // by the full block, including the checksum bytes.
                             flag = this.printer.WriteData(sourceArray, this.dataReceived.Length + buffer1.Length);
                         }
-                        if (1 == this.WhichProtocol)
+                        if (TSPL_PROTOCOL == this.WhichProtocol)
                         {
                             sourceArray[0] = buffer4[0];
                             sourceArray[1] = buffer4[1];
