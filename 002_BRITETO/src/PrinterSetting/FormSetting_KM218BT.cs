@@ -235,7 +235,7 @@ namespace BRITETO.PrinterSetting
             // throwing.
             if (this.dataReceived[0x39] < cmbPrintDensity.Items.Count)
             {
-                this.cmbPrintDensity.SelectedIndex = (int)this.dataReceived[0x39];
+                this.cmbPrintDensity.SelectedIndex = this.dataReceived[0x39];
             }
             else
             {
@@ -244,7 +244,7 @@ namespace BRITETO.PrinterSetting
 
             if (this.dataReceived[60] < cmbDetectMode.Items.Count)
             {
-                this.cmbDetectMode.SelectedIndex = (int)this.dataReceived[60];
+                this.cmbDetectMode.SelectedIndex = this.dataReceived[60];
             }
             else
             {
