@@ -108,7 +108,7 @@ namespace BRITETO.PrinterSetting
 
         private void ReadSettings()
         {
-            int num = 0;
+            int readCount = 0;
             byte[] buffer = new byte[0x100];
             this.printer.OpenPort(true);
             if (!this.printer.IsPortOpen)
@@ -118,48 +118,48 @@ namespace BRITETO.PrinterSetting
             }
             else
             {
-                byte[] buffer2 = new byte[6];
-                buffer2[0] = 90;
-                buffer2[1] = 90;
-                buffer2[2] = 90;
-                buffer2[3] = 0x43;
-                buffer2[4] = 0x52;
-                buffer2[5] = 10;
-                byte[] buffer4 = new byte[2];
-                buffer4[0] = 0x12;
-                buffer4[1] = 0x62;
+                byte[] tsplCommand = new byte[6];
+                tsplCommand[0] = 90;
+                tsplCommand[1] = 90;
+                tsplCommand[2] = 90;
+                tsplCommand[3] = 0x43;
+                tsplCommand[4] = 0x52;
+                tsplCommand[5] = 10;
+                byte[] escCommand = new byte[2];
+                escCommand[0] = 0x12;
+                escCommand[1] = 0x62;
                 // Protocol 1 sends the 6-byte read request, and every other protocol value sends
                 // the 2-byte one.
                 if (TSPL_PROTOCOL == this.WhichProtocol)
                 {
-                    this.printer.WriteData(buffer2, 6);
+                    this.printer.WriteData(tsplCommand, 6);
                 }
                 else
                 {
-                    this.printer.WriteData(buffer4, 2);
+                    this.printer.WriteData(escCommand, 2);
                 }
                 // TCPIP connections get a 1000 ms wait before reading, and other port types get
                 // 200 ms.
                 Thread.Sleep(this.printer.PortType == "TCPIP" ? 1000 : 200);
-                num = this.printer.ReadData(ref this.dataReceived);
+                readCount = this.printer.ReadData(ref this.dataReceived);
                 // If the first read came back short and the checksum bytes are still zero, one
-                // more read is made after 100 ms. Its bytes are appended at offset num so the
-                // block is contiguous. Only this one extra read is attempted.
-                if (this.dataReceived[0xfe] == 0 && this.dataReceived[0xff] == 0 && num != 0x100)
+                // more read is made after 100 ms. Its bytes are appended at offset readCount so
+                // the block is contiguous. Only this one extra read is attempted.
+                if (this.dataReceived[0xfe] == 0 && this.dataReceived[0xff] == 0 && readCount != 0x100)
                 {
                     Thread.Sleep(100);
-                    byte[] dest = new byte[0x100];
-                    int num3 = this.printer.ReadData(ref dest);
-                    for (int i = 0; i < num3 && num + i < this.dataReceived.Length; i++)
+                    byte[] moreData = new byte[0x100];
+                    int moreCount = this.printer.ReadData(ref moreData);
+                    for (int i = 0; i < moreCount && readCount + i < this.dataReceived.Length; i++)
                     {
-                        this.dataReceived[num + i] = dest[i];
+                        this.dataReceived[readCount + i] = moreData[i];
                     }
                 }
                 // The checksum is the sum of bytes 0x00..0xFD. It is compared with byte 0xFE as
                 // the low byte and byte 0xFF as the high byte. For example, a sum of 0x1234 must
                 // appear as 0xFE=0x34 and 0xFF=0x12. The largest possible sum is 254*255 = 64770,
                 // so it always fits in two bytes.
-                int num4 = this.CreateCKSum();
+                int ckSum = this.CreateCKSum();
                 // A block whose first byte is not 0x78 is rejected before the checksum is checked,
                 // and the dialog closes.
                 if (this.dataReceived[0] != 0x78)
@@ -168,7 +168,7 @@ namespace BRITETO.PrinterSetting
                     this.printer.ClosePort();
                     base.Close();
                 }
-                else if (this.dataReceived[0xfe] != (byte)(num4 % 0x100) || this.dataReceived[0xff] != (byte)(num4 / 0x100))
+                else if (this.dataReceived[0xfe] != (byte)(ckSum % 0x100) || this.dataReceived[0xff] != (byte)(ckSum / 0x100))
                 {
                     MessageBox.Show(PrinterConfigure.ResourceMine.CheckCodeMismatched);
                     this.printer.ClosePort();
@@ -190,28 +190,28 @@ namespace BRITETO.PrinterSetting
 
         private void SplitSetting()
         {           
-            byte[] dest = new byte[0x10];
+            byte[] nameBytes = new byte[0x10];
             for (int i = 0; i < 0x10; i++)
             {
-                dest[i] = this.dataReceived[0xd7 + i];
+                nameBytes[i] = this.dataReceived[0xd7 + i];
             }
             // The name field is 16 bytes at 0xD7..0xE6. Trailing zero bytes are decoded as
             // characters too.
-            this.txtBluetoothName.Text = Encoding.Default.GetString(dest);
-            byte[] buffer2 = new byte[4];
+            this.txtBluetoothName.Text = Encoding.Default.GetString(nameBytes);
+            byte[] pinBytes = new byte[4];
             for (int j = 0; j < 4; j++)
             {
-                buffer2[j] = this.dataReceived[0xe7 + j];
+                pinBytes[j] = this.dataReceived[0xe7 + j];
             }
-            this.txtPassword.Text = Encoding.Default.GetString(buffer2);
+            this.txtPassword.Text = Encoding.Default.GetString(pinBytes);
             // 0xEC is 1 for simple pairing on, and any other value shows it as off.
             this.chkSimplePairing.Checked = this.dataReceived[0xec] == 1;
-            byte[] buffer3 = new byte[4];
+            byte[] deviceIdBytes = new byte[4];
             for (int j = 0; j < 4; j++)
             {
-                buffer3[j] = this.dataReceived[0xed + j];
+                deviceIdBytes[j] = this.dataReceived[0xed + j];
             }
-            textBox1.Text = Encoding.Default.GetString(buffer3);
+            textBox1.Text = Encoding.Default.GetString(deviceIdBytes);
 
             // For 0xF2 and 0xF3, zero selects the first radio button and any nonzero value selects
             // the second.
@@ -304,10 +304,10 @@ namespace BRITETO.PrinterSetting
             }
             else
             {
-                bool flag = false;
-                byte[] buffer1 = new byte[2];
-                buffer1[0] = 0x12;
-                buffer1[1] = 0x63;
+                bool success = false;
+                byte[] escCommand = new byte[2];
+                escCommand[0] = 0x12;
+                escCommand[1] = 0x63;
                 // The first write uses the WhichProtocol value set by the caller. Later writes
                 // from the same dialog ask the printer again.
                 this.intSettingCount++;
@@ -315,13 +315,13 @@ namespace BRITETO.PrinterSetting
                 {
                     this.WhichProtocol = this.printer.IsESCProtocol();
                 }
-                byte[] buffer4 = new byte[6];
-                buffer4[0] = 90;
-                buffer4[1] = 90;
-                buffer4[2] = 90;
-                buffer4[3] = 0x43;
-                buffer4[4] = 0x57;
-                buffer4[5] = 0x20;
+                byte[] tsplCommand = new byte[6];
+                tsplCommand[0] = 90;
+                tsplCommand[1] = 90;
+                tsplCommand[2] = 90;
+                tsplCommand[3] = 0x43;
+                tsplCommand[4] = 0x57;
+                tsplCommand[5] = 0x20;
                 this.printer.OpenPort(true);
                 if (!this.printer.IsPortOpen)
                 {
@@ -335,46 +335,46 @@ namespace BRITETO.PrinterSetting
                         // The checksum must be computed after ReplacePrintSetting so it covers the
                         // edited bytes. Computing it earlier would make the printer's copy fail the
                         // read-back check.
-                        int num2 = this.CreateCKSum();
-                        this.dataReceived[0xfe] = (byte)(num2 % 0x100);
-                        this.dataReceived[0xff] = (byte)(num2 / 0x100);
+                        int ckSum = this.CreateCKSum();
+                        this.dataReceived[0xfe] = (byte)(ckSum % 0x100);
+                        this.dataReceived[0xff] = (byte)(ckSum / 0x100);
                         // 0x10E = 270 bytes, the largest frame: 6 header bytes + 256 block bytes +
                         // 2 trailer bytes. The protocol-0 frame uses only the first 258 bytes.
-                        byte[] sourceArray = new byte[0x10e];
+                        byte[] writeData = new byte[0x10e];
                         if (ESC_PROTOCOL == this.WhichProtocol)
                         {
-                            sourceArray[0] = buffer1[0];
-                            sourceArray[1] = buffer1[1];
+                            writeData[0] = escCommand[0];
+                            writeData[1] = escCommand[1];
                             for (int i = 0; i < 0x100; i++)
                             {
-                                sourceArray[i + 2] = this.dataReceived[i];
+                                writeData[i + 2] = this.dataReceived[i];
                             }
                             // The length sent is 256 + 2 = 258 bytes: the 2-byte command followed
                             // by the full block, including the checksum bytes.
-                            flag = this.printer.WriteData(sourceArray, this.dataReceived.Length + buffer1.Length);
+                            success = this.printer.WriteData(writeData, this.dataReceived.Length + escCommand.Length);
                         }
                         if (TSPL_PROTOCOL == this.WhichProtocol)
                         {
-                            sourceArray[0] = buffer4[0];
-                            sourceArray[1] = buffer4[1];
-                            sourceArray[2] = buffer4[2];
-                            sourceArray[3] = buffer4[3];
-                            sourceArray[4] = buffer4[4];
-                            sourceArray[5] = buffer4[5];
+                            writeData[0] = tsplCommand[0];
+                            writeData[1] = tsplCommand[1];
+                            writeData[2] = tsplCommand[2];
+                            writeData[3] = tsplCommand[3];
+                            writeData[4] = tsplCommand[4];
+                            writeData[5] = tsplCommand[5];
                             for (int i = 0; i < 0x100; i++)
                             {
-                                sourceArray[i + 6] = this.dataReceived[i];
+                                writeData[i + 6] = this.dataReceived[i];
                             }
-                            byte[] sourceArray2 = new byte[2];
-                            sourceArray2[0] = 13;
-                            sourceArray2[1] = 10;
-                            Array.Copy(sourceArray2, 0, sourceArray, this.dataReceived.Length + buffer4.Length, sourceArray2.Length);
+                            byte[] crlf = new byte[2];
+                            crlf[0] = 13;
+                            crlf[1] = 10;
+                            Array.Copy(crlf, 0, writeData, this.dataReceived.Length + tsplCommand.Length, crlf.Length);
                             // The length sent is 256 + 6 + 2 = 264 bytes: header, block, then the
                             // 13,10 trailer copied at offset 262.
-                            flag = this.printer.WriteData(sourceArray, this.dataReceived.Length + buffer4.Length + sourceArray2.Length);
+                            success = this.printer.WriteData(writeData, this.dataReceived.Length + tsplCommand.Length + crlf.Length);
                         }
 
-                        if (!flag)
+                        if (!success)
                         {
                             MessageBox.Show(PrinterConfigure.ResourceMine.SettingsFailure);
                         }
@@ -399,12 +399,12 @@ namespace BRITETO.PrinterSetting
         {
             // Text is cut to 16 bytes. A shorter name is zero-padded so no bytes from the previous
             // name remain.
-            byte[] bytes = Encoding.Default.GetBytes(this.txtBluetoothName.Text);
+            byte[] nameBytes = Encoding.Default.GetBytes(this.txtBluetoothName.Text);
             for (int i = 0; i < 0x10; i++)
             {
-                if (i < bytes.Length)
+                if (i < nameBytes.Length)
                 {
-                    this.dataReceived[0xd7 + i] = bytes[i];
+                    this.dataReceived[0xd7 + i] = nameBytes[i];
                 }
                 else
                 {
@@ -412,12 +412,12 @@ namespace BRITETO.PrinterSetting
                 }
             }
             // The PIN is cut or zero-padded to 4 bytes in the same way.
-            byte[] buffer2 = Encoding.Default.GetBytes(this.txtPassword.Text);
+            byte[] pinBytes = Encoding.Default.GetBytes(this.txtPassword.Text);
             for (int j = 0; j < 4; j++)
             {
-                if (j < buffer2.Length)
+                if (j < pinBytes.Length)
                 {
-                    this.dataReceived[0xe7 + j] = buffer2[j];
+                    this.dataReceived[0xe7 + j] = pinBytes[j];
                 }
                 else
                 {
@@ -425,12 +425,12 @@ namespace BRITETO.PrinterSetting
                 }
             }
             this.dataReceived[0xec] = (byte)(this.chkSimplePairing.Checked ? 1 : 0);
-            byte[] buffer3 = Encoding.Default.GetBytes(this.textBox1.Text);
+            byte[] deviceIdBytes = Encoding.Default.GetBytes(this.textBox1.Text);
             for (int j = 0; j < 4; j++)
             {
-                if (j < buffer3.Length)
+                if (j < deviceIdBytes.Length)
                 {
-                    this.dataReceived[0xed + j] = buffer3[j];
+                    this.dataReceived[0xed + j] = deviceIdBytes[j];
                 }
                 else
                 {
@@ -484,12 +484,12 @@ namespace BRITETO.PrinterSetting
 
         private int CreateCKSum()
         {
-            int num = 0;
+            int ckSum = 0;
             for (int i = 0; i < 0xfe; i++)
             {
-                num += this.dataReceived[i];
+                ckSum += this.dataReceived[i];
             }
-            return num;
+            return ckSum;
         }
 
         private void CheckImportNumber(object sender, KeyPressEventArgs e)
