@@ -317,14 +317,14 @@ namespace BRITETO.PrinterSetting
             if (int.Parse(cmbHeatAdjust.Text) >= 0)
             {
                 dataReceived[84] = byte.Parse(cmbHeatAdjust.Text);
-                dataReceived[85] = (byte)0x00;
+                dataReceived[85] = 0x00;
             }
             else
             {
                 // Negative values keep only their low byte, as two's complement. Example: -2 &
                 // 0xff = 0xFE, and byte 85 is set to 0xFF to mark the sign.
                 dataReceived[84] = (byte)((int.Parse(cmbHeatAdjust.Text)) & 0xff);
-                dataReceived[85] = (byte)0xff;
+                dataReceived[85] = 0xff;
             }
             dataReceived[82] = (byte)Convert.ToInt16(txtPreventGluePaper.Text);
         }
