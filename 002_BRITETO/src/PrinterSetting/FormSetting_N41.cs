@@ -96,8 +96,7 @@ namespace BRITETO.PrinterSetting
                         dataReceived[readSize + i] = addBuf[i];
                     }
                 }
-                int iCKSUM;
-                iCKSUM = CreateCKSum();
+                int iCKSUM = CreateCKSum();
                 // A valid block always starts with 0x78. Any other first byte is treated as a
                 // failed read before the checksum is checked.
                 if (dataReceived[0] != 0x78) //x
@@ -210,8 +209,7 @@ namespace BRITETO.PrinterSetting
                 try
                 {
                     ReplacePrintSetting();
-                    int iCKSUM;
-                    iCKSUM = CreateCKSum();
+                    int iCKSUM = CreateCKSum();
                     dataReceived[254] = (byte)(iCKSUM % 0x100);
                     dataReceived[255] = (byte)(iCKSUM / 0x100);
 
