@@ -126,19 +126,19 @@ namespace BRITETO.PrinterSetting
                 // The Bluetooth name takes a fixed 16 bytes at offset 215 and the PIN takes 4
                 // bytes at 231. Byte 236 is the flag shown by checkBox1. These fields are only
                 // touched when HasBT is set.
-                byte[] tempByte = new byte[16];
+                byte[] nameBytes = new byte[16];
                 for (int i = 0; i < 16; i++)
                 {
-                    tempByte[i] = dataReceived[215 + i];
+                    nameBytes[i] = dataReceived[215 + i];
                 }
-                txtBluetoothName.Text = System.Text.Encoding.Default.GetString(tempByte);
+                txtBluetoothName.Text = System.Text.Encoding.Default.GetString(nameBytes);
 
-                byte[] tempByte2 = new byte[4];
+                byte[] passwordBytes = new byte[4];
                 for (int i = 0; i < 4; i++)
                 {
-                    tempByte2[i] = dataReceived[231 + i];
+                    passwordBytes[i] = dataReceived[231 + i];
                 }
-                txtPassword.Text = System.Text.Encoding.Default.GetString(tempByte2);
+                txtPassword.Text = System.Text.Encoding.Default.GetString(passwordBytes);
 
                 checkBox1.Checked = dataReceived[236] == 0x01;
             }
@@ -265,14 +265,14 @@ namespace BRITETO.PrinterSetting
         {
             if (HasBT)
             {
-                byte[] tempByte = System.Text.Encoding.Default.GetBytes(txtBluetoothName.Text);
+                byte[] nameBytes = System.Text.Encoding.Default.GetBytes(txtBluetoothName.Text);
                 // Longer names are truncated to 16 bytes and shorter ones are zero-padded, so no
                 // stale bytes from an earlier name remain in the block.
                 for (int i = 0; i < 16; i++)
                 {
-                    if (i < tempByte.Length)
+                    if (i < nameBytes.Length)
                     {
-                        dataReceived[215 + i] = tempByte[i];
+                        dataReceived[215 + i] = nameBytes[i];
                     }
                     else
                     {
@@ -280,12 +280,12 @@ namespace BRITETO.PrinterSetting
                     }
                 }
 
-                byte[] tempByte2 = System.Text.Encoding.Default.GetBytes(txtPassword.Text);
+                byte[] passwordBytes = System.Text.Encoding.Default.GetBytes(txtPassword.Text);
                 for (int i = 0; i < 4; i++)
                 {
-                    if (i < tempByte2.Length)
+                    if (i < passwordBytes.Length)
                     {
-                        dataReceived[231 + i] = tempByte2[i];
+                        dataReceived[231 + i] = passwordBytes[i];
                     }
                     else
                     {
