@@ -100,18 +100,18 @@ namespace BRITETO.PrinterSetting
                 byte[] cmd = new byte[] { 0x12, 0x22, 0x47 };
                 byte[] data = new byte[1];
                 
-                string tmp=pg.GetVal(PrinterGDS.PARA_code_page);
+                string codePage=pg.GetVal(PrinterGDS.PARA_code_page);
                 // The checks run in order and the first match wins. The "code_page" case selects
                 // item 4, which the write path treats as "leave the code page unchanged".
-                if (tmp.Contains("950"))
+                if (codePage.Contains("950"))
                     comboBox1.SelectedIndex = 0;
-                else if (tmp.Contains("936"))
+                else if (codePage.Contains("936"))
                     comboBox1.SelectedIndex = 1;
-                else if (tmp.Contains("949"))
+                else if (codePage.Contains("949"))
                     comboBox1.SelectedIndex = 2;
-                else if (tmp.Contains("932"))
+                else if (codePage.Contains("932"))
                     comboBox1.SelectedIndex = 3;
-                else if (tmp.Contains("code_page"))
+                else if (codePage.Contains("code_page"))
                     comboBox1.SelectedIndex = 4;
 
                 cmd = new byte[] { 0x12, 0x13 };
