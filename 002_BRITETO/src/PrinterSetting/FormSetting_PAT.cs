@@ -604,9 +604,8 @@ namespace BRITETO.PrinterSetting
         {
             // Returns 1 if the bit at pos (0 = most significant) is set, otherwise 0.
             int returnValue = 0;
-            bool boolValue = false;
             //按位与运算符 –-结果为真 （中间元素）的first二进制位为1且second二进制位也为1
-            boolValue = (((data & bitsHelper[pos]) > 0)? true : false);
+            bool boolValue = (((data & bitsHelper[pos]) > 0)? true : false);
             if (boolValue)
             {
                 returnValue = 1;
