@@ -210,7 +210,7 @@ namespace BRITETO.PrinterSetting
             {
                 // Offset 0x34 is the same byte as 52 in the bounds check; each combo stores its
                 // option index directly, and an out-of-range value falls back to the first item.
-                cmbBaudRate.SelectedIndex = (int)dataReceived[0x34];
+                cmbBaudRate.SelectedIndex = dataReceived[0x34];
             }
             else cmbBaudRate.SelectedIndex = 0;
 
@@ -236,19 +236,19 @@ namespace BRITETO.PrinterSetting
 
             if (dataReceived[68] < cmbBuzzerFrequency.Items.Count)  // 蜂鸣器频率
             {
-                cmbBuzzerFrequency.SelectedIndex = (int)dataReceived[0x44];
+                cmbBuzzerFrequency.SelectedIndex = dataReceived[0x44];
             }
             else cmbBuzzerFrequency.SelectedIndex = 0;
 
             if (dataReceived[69] < cmbBackLight.Items.Count)   // 背光亮度
             {
-                cmbBackLight.SelectedIndex = (int)dataReceived[0x45];
+                cmbBackLight.SelectedIndex = dataReceived[0x45];
             }
             else cmbBackLight.SelectedIndex = 0;
 
             if (dataReceived[79] < cmbSenserLocation.Items.Count)   // 传感器位置
             {
-                cmbSenserLocation.SelectedIndex = (int)dataReceived[0x4f];
+                cmbSenserLocation.SelectedIndex = dataReceived[0x4f];
             }
             else cmbSenserLocation.SelectedIndex = 0;
 
