@@ -147,20 +147,20 @@ namespace BRITETO.PrinterSetting
                 return;
             }
 
-            byte[] write = new byte[6];
-            write[0] = (byte)'Z';
-            write[1] = (byte)'Z';
-            write[2] = (byte)'Z';
-            write[3] = (byte)'C';
-            write[4] = (byte)'R';
-            write[5] = 10;
+            byte[] writeTSPL = new byte[6];
+            writeTSPL[0] = (byte)'Z';
+            writeTSPL[1] = (byte)'Z';
+            writeTSPL[2] = (byte)'Z';
+            writeTSPL[3] = (byte)'C';
+            writeTSPL[4] = (byte)'R';
+            writeTSPL[5] = 10;
 
             byte[] writeESC = new byte[2];
             writeESC[0] = 0x12;
             writeESC[1] = 0x62;
 
             if (WhichProtocol == TSPL_PROTOCOL)
-                printer.WriteData(write, 6);
+                printer.WriteData(writeTSPL, 6);
             else printer.WriteData(writeESC, 2);
             // A TCP/IP connection is given 1000 ms before the reply is read, and other ports 200
             // ms.
@@ -168,13 +168,13 @@ namespace BRITETO.PrinterSetting
             numReceiveBytes = printer.ReadData(ref dataReceived);
             // If the first read returned fewer than 256 bytes and the checksum slots are still
             // zero, a second read after 100 ms appends the rest at offset numReceiveBytes; the
-            // loop assumes numReceiveBytes plus tnum stays within 256.
+            // loop assumes numReceiveBytes plus numTempBytes stays within 256.
             if (dataReceived[254] == 0 && dataReceived[255] == 0 && numReceiveBytes != 256)
             {
                 System.Threading.Thread.Sleep(100);
                 byte[] dataTemp = new byte[256];
-                int tnum = printer.ReadData(ref dataTemp);
-                for (int iTemp = 0; iTemp < tnum; iTemp++)
+                int numTempBytes = printer.ReadData(ref dataTemp);
+                for (int iTemp = 0; iTemp < numTempBytes; iTemp++)
                 {
                     dataReceived[numReceiveBytes + iTemp] = dataTemp[iTemp];
                 }
@@ -337,14 +337,14 @@ namespace BRITETO.PrinterSetting
                     }
 
                     // 结尾
-                    byte[] temp = new byte[2];
-                    temp[0] = 13;
-                    temp[1] = 10;
+                    byte[] linebreak = new byte[2];
+                    linebreak[0] = 13;
+                    linebreak[1] = 10;
                     // The TSPL frame ends with CR LF at offset 262, right after the header and the
                     // block.
-                    Array.Copy(temp, 0, writeBuffer, dataReceived.Length + writeTSPL.Length, temp.Length);
+                    Array.Copy(linebreak, 0, writeBuffer, dataReceived.Length + writeTSPL.Length, linebreak.Length);
 
-                    isSuccess = printer.WriteData(writeBuffer, dataReceived.Length + writeTSPL.Length + temp.Length);
+                    isSuccess = printer.WriteData(writeBuffer, dataReceived.Length + writeTSPL.Length + linebreak.Length);
                 }
 
                 if (isSuccess == false) MessageBox.Show(PrinterConfigure.ResourceMine.SettingsFailure);
