@@ -58,7 +58,7 @@ namespace BRITETO.PrinterSetting
             }
             else
             {
-                byte[] Esc_Data = { (byte)18, (byte)98 };
+                byte[] Esc_Data = { 18, 98 };
                 byte[] T_S_PL ={90,90,90,67,82,10};
                 if (WhichProtocol == TSPL_PROTOCOL) //如果是TSPL协议
                     printer.WriteData(T_S_PL, 6);
@@ -117,29 +117,29 @@ namespace BRITETO.PrinterSetting
         private void SplitSetting()
         {
             if (dataReceived[52] < cmbBaudRate.Items.Count)
-                cmbBaudRate.SelectedIndex = (int)dataReceived[52];
+                cmbBaudRate.SelectedIndex = dataReceived[52];
             else
                 cmbBaudRate.SelectedIndex = 0;
 
             cmbCodepage.Text = printer.GetCodeTableIndex("", dataReceived[58].ToString());
             if (dataReceived[57] < cmbPrintDensity.Items.Count)
-                cmbPrintDensity.SelectedIndex = (int)dataReceived[57];
+                cmbPrintDensity.SelectedIndex = dataReceived[57];
             else
                 cmbPrintDensity.SelectedIndex = 0;
 
             if (dataReceived[68] < cmbBuzzerFrequency.Items.Count)
-                cmbBuzzerFrequency.SelectedIndex = (int)dataReceived[68];
+                cmbBuzzerFrequency.SelectedIndex = dataReceived[68];
             else
                 cmbBuzzerFrequency.SelectedIndex = 0;
 
             if (dataReceived[69] < cmbBackLight.Items.Count)
-                cmbBackLight.SelectedIndex = (int)dataReceived[69];
+                cmbBackLight.SelectedIndex = dataReceived[69];
             else
                 cmbBackLight.SelectedIndex = 0;
 
 
             if (dataReceived[79] < cmbSenserLocation.Items.Count)
-                cmbSenserLocation.SelectedIndex = (int)dataReceived[79];
+                cmbSenserLocation.SelectedIndex = dataReceived[79];
             else
                 cmbSenserLocation.SelectedIndex = 0;
 
@@ -183,7 +183,7 @@ namespace BRITETO.PrinterSetting
             if (intSettingCount > 1)
                 WhichProtocol = printer.IsESCProtocol();
 
-            byte[] Esc_Data = { (byte)18, (byte)99 };
+            byte[] Esc_Data = { 18, 99 };
             byte[] T_S_PL ={90,90,90,67,87,32};
             printer.OpenPort(true);
             if (!printer.IsPortOpen)
@@ -233,8 +233,8 @@ namespace BRITETO.PrinterSetting
                             writedata[i + 6] = dataReceived[i];
                         }
                         byte[] tmpData = new byte[2];
-                        tmpData[0] = (byte)0x0D;
-                        tmpData[1] = (byte)0x0A;
+                        tmpData[0] = 0x0D;
+                        tmpData[1] = 0x0A;
                         // The TSPL frame ends with CR LF after the block, 264 bytes in total.
                         Array.Copy(tmpData, 0, writedata, dataReceived.Length + T_S_PL.Length, tmpData.Length);
                         bFlag = printer.WriteData(writedata, dataReceived.Length + T_S_PL.Length + tmpData.Length);
