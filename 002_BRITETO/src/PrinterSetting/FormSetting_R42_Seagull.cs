@@ -74,8 +74,7 @@ namespace BRITETO.PrinterSetting
                 {
                     System.Threading.Thread.Sleep(100);
                     byte[] byaTmpData = new byte[256];
-                    int iTmpLength;
-                    iTmpLength = printer.ReadData(ref byaTmpData);
+                    int iTmpLength = printer.ReadData(ref byaTmpData);
                     for (int i = 0; i < iTmpLength && iRevLength + i < dataReceived.Length; i++)
                     {
                         dataReceived[iRevLength + i] = byaTmpData[i];
