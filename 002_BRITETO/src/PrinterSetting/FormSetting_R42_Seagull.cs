@@ -83,7 +83,7 @@ namespace BRITETO.PrinterSetting
                 }
                 // Checksum is the plain sum of bytes 0..253, stored low byte at 254 and high byte
                 // at 255. Example: a sum of 1000 gives 254 = 232 and 255 = 3.
-                int CheckSumWrite = CreateCKSum();
+                int CheckSum = CreateCKSum();
 
                 // Byte 0 must be 0x78 for the block to be accepted; otherwise nothing is shown and
                 // the form closes.
@@ -94,7 +94,7 @@ namespace BRITETO.PrinterSetting
                     this.Close();
                 }
 
-                else if ((dataReceived[254] != (byte)(CheckSumWrite % 256)) || (dataReceived[255] != (byte)(CheckSumWrite / 256)))
+                else if ((dataReceived[254] != (byte)(CheckSum % 256)) || (dataReceived[255] != (byte)(CheckSum / 256)))
                 {
                     MessageBox.Show(ResourceMine.CheckCodeMismatched);
                     printer.ClosePort();
@@ -175,7 +175,7 @@ namespace BRITETO.PrinterSetting
 
         private void btnWrite_Click(object sender, EventArgs e)
         {
-            bool bFlag = false;
+            bool isSuccess = false;
             // The first write uses the protocol set before the form opened; later writes ask the
             // printer again.
             intSettingCount++;
@@ -216,7 +216,7 @@ namespace BRITETO.PrinterSetting
 
                         // ESC frame is the 2-byte header followed by the 256-byte block, 258
                         // bytes.
-                        bFlag = printer.WriteData(writedata, dataReceived.Length + Esc_Data.Length);
+                        isSuccess = printer.WriteData(writedata, dataReceived.Length + Esc_Data.Length);
                     }
                     if (TSPL_PROTOCOL == WhichProtocol)
                     {
@@ -231,15 +231,15 @@ namespace BRITETO.PrinterSetting
                         {
                             writedata[i + 6] = dataReceived[i];
                         }
-                        byte[] tmpData = new byte[2];
-                        tmpData[0] = 0x0D;
-                        tmpData[1] = 0x0A;
+                        byte[] linebreak = new byte[2];
+                        linebreak[0] = 0x0D;
+                        linebreak[1] = 0x0A;
                         // The TSPL frame ends with CR LF after the block, 264 bytes in total.
-                        Array.Copy(tmpData, 0, writedata, dataReceived.Length + T_S_PL.Length, tmpData.Length);
-                        bFlag = printer.WriteData(writedata, dataReceived.Length + T_S_PL.Length + tmpData.Length);
+                        Array.Copy(linebreak, 0, writedata, dataReceived.Length + T_S_PL.Length, linebreak.Length);
+                        isSuccess = printer.WriteData(writedata, dataReceived.Length + T_S_PL.Length + linebreak.Length);
                     }
 
-                    if (!bFlag)
+                    if (!isSuccess)
                         MessageBox.Show(ResourceMine.SettingsFailure);
                     else
                     {
