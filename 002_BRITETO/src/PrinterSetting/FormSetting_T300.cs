@@ -142,27 +142,27 @@ namespace BRITETO.PrinterSetting
                     if (!isOpen)
                         printer.OpenPort();
 
-                    txtPassword.Text = kicd.GetVal((byte) 1, Command_Key.PARA_bt_pwd, 4);
-                    kicd.GetVal((byte) 1, Command_Key.PARA_bt_need_pwd, ref bI);
-                    kicd.GetVal((byte) 1, Command_Key.PARA_print_density, ref bI);
+                    txtPassword.Text = kicd.GetVal(1, Command_Key.PARA_bt_pwd, 4);
+                    kicd.GetVal(1, Command_Key.PARA_bt_need_pwd, ref bI);
+                    kicd.GetVal(1, Command_Key.PARA_print_density, ref bI);
                     this.comboBox1.Text = bI.ToString();
 
-                    kicd.GetVal((byte) 1, Command_Key.PARA_character_code_page, ref bI);
+                    kicd.GetVal(1, Command_Key.PARA_character_code_page, ref bI);
                     this.cmbCodepage.Text = printer.GetCodeTableIndex("", bI.ToString());
 
-                    kicd.GetVal((byte) 1, Command_Key.PARA_international_character, ref bI);
+                    kicd.GetVal(1, Command_Key.PARA_international_character, ref bI);
                     this.cmbInternatCharSet.SelectedIndex = bI;
-                    kicd.GetVal((byte) 1, Command_Key.PARA_paper_mode, ref bI);
+                    kicd.GetVal(1, Command_Key.PARA_paper_mode, ref bI);
                     // The first GetVal into bI is overwritten straight away by the density read.
                     // Only the density value reaches the form.
                     this.cmbPaperType.SelectedIndex = (bI == 0 ? 0 : 1);
 
-                    kicd.GetVal((byte) 1, Command_Key.PARA_suspend_time, ref iI);
+                    kicd.GetVal(1, Command_Key.PARA_suspend_time, ref iI);
                     this.txtStandBy.Text = iI.ToString();
-                    kicd.GetVal((byte) 1, Command_Key.PARA_power_off_time, ref iI);
+                    kicd.GetVal(1, Command_Key.PARA_power_off_time, ref iI);
                     this.txtPowerDown.Text = iI.ToString();
 
-                    kicd.GetVal((byte) 1, Command_Key.PARA_position_to_cut, ref sI);
+                    kicd.GetVal(1, Command_Key.PARA_position_to_cut, ref sI);
                     // The device holds the cut position in eighths of the displayed unit, so this
                     // division must be matched by the *8 when writing.
                     this.txtFeedAfterLocation.Text = (sI/8).ToString();
@@ -353,18 +353,18 @@ namespace BRITETO.PrinterSetting
                 {
                     if (!isOpen)
                         printer.OpenPort();
-                    kicd.SetVal((byte) 1, Command_Key.PARA_bt_pwd, txtPassword.Text.Trim(), false, 4);
-                    kicd.SetVal((byte)1, Command_Key.PARA_character_code_page, byte.Parse( printer.GetCodeTableIndex(cmbCodepage.Text,"")));
-                    kicd.SetVal((byte)1, Command_Key.PARA_international_character, (byte)cmbInternatCharSet.SelectedIndex);
-                    kicd.SetVal((byte)1, Command_Key.PARA_print_density,byte.Parse(comboBox1.Text));
+                    kicd.SetVal(1, Command_Key.PARA_bt_pwd, txtPassword.Text.Trim(), false, 4);
+                    kicd.SetVal(1, Command_Key.PARA_character_code_page, byte.Parse( printer.GetCodeTableIndex(cmbCodepage.Text,"")));
+                    kicd.SetVal(1, Command_Key.PARA_international_character, (byte)cmbInternatCharSet.SelectedIndex);
+                    kicd.SetVal(1, Command_Key.PARA_print_density,byte.Parse(comboBox1.Text));
                     // The PRO paper mode is read as zero or nonzero but written as 0 or 2. Only
                     // the first two combo entries are distinguished.
-                    kicd.SetVal((byte)1, Command_Key.PARA_paper_mode, (byte)(cmbPaperType.SelectedIndex == 0 ? 0 : 2));
-                    kicd.SetVal((byte)1, Command_Key.PARA_suspend_time,int.Parse(txtStandBy.Text)); 
-                    kicd.SetVal((byte)1, Command_Key.PARA_power_off_time,int.Parse(txtPowerDown.Text));
+                    kicd.SetVal(1, Command_Key.PARA_paper_mode, (byte)(cmbPaperType.SelectedIndex == 0 ? 0 : 2));
+                    kicd.SetVal(1, Command_Key.PARA_suspend_time,int.Parse(txtStandBy.Text)); 
+                    kicd.SetVal(1, Command_Key.PARA_power_off_time,int.Parse(txtPowerDown.Text));
                     // A displayed value above 4095 multiplied by 8 no longer fits in a short. With
                     // CheckValue's limit of 8191, such a value wraps when cast.
-                    kicd.SetVal((byte)1,Command_Key.PARA_position_to_cut,(short)(short.Parse(txtFeedAfterLocation.Text) * 8));
+                    kicd.SetVal(1,Command_Key.PARA_position_to_cut,(short)(short.Parse(txtFeedAfterLocation.Text) * 8));
                     
                     /*
                      * 下面3个参数未读写
