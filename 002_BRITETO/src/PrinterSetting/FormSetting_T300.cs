@@ -257,8 +257,7 @@ namespace BRITETO.PrinterSetting
         private void SplitSetting()
         {
             // 蓝牙名称
-            byte[] tmp;
-            tmp = new byte[17];
+            byte[] tmp = new byte[17];
             for (int i = 0; i < 16; i++)
             {
                 tmp[i] = dataReceived[10 + i];
@@ -316,8 +315,7 @@ namespace BRITETO.PrinterSetting
         /// <returns></returns>
         private bool CheckValid()
         {
-            string s=txtBluetoothName.Text;
-            byte[] b=System.Text.Encoding.Default.GetBytes(s);
+            byte[] b=System.Text.Encoding.Default.GetBytes(txtBluetoothName.Text);
             for (int i=0;i<b.Length ;i++)
             {
                 // A byte is never below 0, so in practice only bytes above 128 are rejected. Under
@@ -328,8 +326,7 @@ namespace BRITETO.PrinterSetting
                     return false;
                 }
             }
-            s = txtPassword.Text;
-            b = System.Text.Encoding.Default.GetBytes(s);
+            b = System.Text.Encoding.Default.GetBytes(txtPassword.Text);
             for (int i = 0; i < b.Length; i++)
             {
                 if (b[i] < 0 || b[i] > 128)
