@@ -30,7 +30,7 @@ namespace BRITETO.PrinterSetting
 
         // T300 PRO用的KEY值
         private bool IsT300Pro;
-        private Command_Key kicd;
+        private Command_Key commandKey;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -81,7 +81,7 @@ namespace BRITETO.PrinterSetting
         {
             printer = print;
 
-            kicd = new Command_Key(print);
+            commandKey = new Command_Key(print);
         }
 
 
@@ -133,39 +133,39 @@ namespace BRITETO.PrinterSetting
             if (IsT300Pro)
             {
                 // PRO
-                short sI = 0;
-                byte bI = 0;
-                int iI = 0;
+                short sValue = 0;
+                byte bValue = 0;
+                int iValue = 0;
                 bool isOpen = printer.IsPortOpen;//之前的连接状态
                 try
                 {
                     if (!isOpen)
                         printer.OpenPort();
 
-                    txtPassword.Text = kicd.GetVal(1, Command_Key.PARA_bt_pwd, 4);
-                    kicd.GetVal(1, Command_Key.PARA_bt_need_pwd, ref bI);
-                    kicd.GetVal(1, Command_Key.PARA_print_density, ref bI);
-                    this.comboBox1.Text = bI.ToString();
+                    txtPassword.Text = commandKey.GetVal(1, Command_Key.PARA_bt_pwd, 4);
+                    commandKey.GetVal(1, Command_Key.PARA_bt_need_pwd, ref bValue);
+                    commandKey.GetVal(1, Command_Key.PARA_print_density, ref bValue);
+                    this.comboBox1.Text = bValue.ToString();
 
-                    kicd.GetVal(1, Command_Key.PARA_character_code_page, ref bI);
-                    this.cmbCodepage.Text = printer.GetCodeTableIndex("", bI.ToString());
+                    commandKey.GetVal(1, Command_Key.PARA_character_code_page, ref bValue);
+                    this.cmbCodepage.Text = printer.GetCodeTableIndex("", bValue.ToString());
 
-                    kicd.GetVal(1, Command_Key.PARA_international_character, ref bI);
-                    this.cmbInternatCharSet.SelectedIndex = bI;
-                    kicd.GetVal(1, Command_Key.PARA_paper_mode, ref bI);
-                    // The first GetVal into bI is overwritten straight away by the density read.
-                    // Only the density value reaches the form.
-                    this.cmbPaperType.SelectedIndex = (bI == 0 ? 0 : 1);
+                    commandKey.GetVal(1, Command_Key.PARA_international_character, ref bValue);
+                    this.cmbInternatCharSet.SelectedIndex = bValue;
+                    commandKey.GetVal(1, Command_Key.PARA_paper_mode, ref bValue);
+                    // The first GetVal into bValue is overwritten straight away by the density
+                    // read. Only the density value reaches the form.
+                    this.cmbPaperType.SelectedIndex = (bValue == 0 ? 0 : 1);
 
-                    kicd.GetVal(1, Command_Key.PARA_suspend_time, ref iI);
-                    this.txtStandBy.Text = iI.ToString();
-                    kicd.GetVal(1, Command_Key.PARA_power_off_time, ref iI);
-                    this.txtPowerDown.Text = iI.ToString();
+                    commandKey.GetVal(1, Command_Key.PARA_suspend_time, ref iValue);
+                    this.txtStandBy.Text = iValue.ToString();
+                    commandKey.GetVal(1, Command_Key.PARA_power_off_time, ref iValue);
+                    this.txtPowerDown.Text = iValue.ToString();
 
-                    kicd.GetVal(1, Command_Key.PARA_position_to_cut, ref sI);
+                    commandKey.GetVal(1, Command_Key.PARA_position_to_cut, ref sValue);
                     // The device holds the cut position in eighths of the displayed unit, so this
                     // division must be matched by the *8 when writing.
-                    this.txtFeedAfterLocation.Text = (sI/8).ToString();
+                    this.txtFeedAfterLocation.Text = (sValue/8).ToString();
 
                     /*
                      * 下面3个参数未读写
@@ -315,21 +315,21 @@ namespace BRITETO.PrinterSetting
         /// <returns></returns>
         private bool CheckValid()
         {
-            byte[] b=System.Text.Encoding.Default.GetBytes(txtBluetoothName.Text);
-            for (int i=0;i<b.Length ;i++)
+            byte[] textBytes=System.Text.Encoding.Default.GetBytes(txtBluetoothName.Text);
+            for (int i=0;i<textBytes.Length ;i++)
             {
                 // A byte is never below 0, so in practice only bytes above 128 are rejected. Under
                 // ANSI code pages this rules out multi-byte characters.
-                if (b[i]<0 ||b[i]>128)
+                if (textBytes[i]<0 ||textBytes[i]>128)
                 {
                     MessageBox.Show(ResourceMine.BTNameError);
                     return false;
                 }
             }
-            b = System.Text.Encoding.Default.GetBytes(txtPassword.Text);
-            for (int i = 0; i < b.Length; i++)
+            textBytes = System.Text.Encoding.Default.GetBytes(txtPassword.Text);
+            for (int i = 0; i < textBytes.Length; i++)
             {
-                if (b[i] < 0 || b[i] > 128)
+                if (textBytes[i] < 0 || textBytes[i] > 128)
                 {
                     MessageBox.Show(ResourceMine.BTPWDeError);
                     return false;
@@ -350,18 +350,18 @@ namespace BRITETO.PrinterSetting
                 {
                     if (!isOpen)
                         printer.OpenPort();
-                    kicd.SetVal(1, Command_Key.PARA_bt_pwd, txtPassword.Text.Trim(), false, 4);
-                    kicd.SetVal(1, Command_Key.PARA_character_code_page, byte.Parse( printer.GetCodeTableIndex(cmbCodepage.Text,"")));
-                    kicd.SetVal(1, Command_Key.PARA_international_character, (byte)cmbInternatCharSet.SelectedIndex);
-                    kicd.SetVal(1, Command_Key.PARA_print_density,byte.Parse(comboBox1.Text));
+                    commandKey.SetVal(1, Command_Key.PARA_bt_pwd, txtPassword.Text.Trim(), false, 4);
+                    commandKey.SetVal(1, Command_Key.PARA_character_code_page, byte.Parse( printer.GetCodeTableIndex(cmbCodepage.Text,"")));
+                    commandKey.SetVal(1, Command_Key.PARA_international_character, (byte)cmbInternatCharSet.SelectedIndex);
+                    commandKey.SetVal(1, Command_Key.PARA_print_density,byte.Parse(comboBox1.Text));
                     // The PRO paper mode is read as zero or nonzero but written as 0 or 2. Only
                     // the first two combo entries are distinguished.
-                    kicd.SetVal(1, Command_Key.PARA_paper_mode, (byte)(cmbPaperType.SelectedIndex == 0 ? 0 : 2));
-                    kicd.SetVal(1, Command_Key.PARA_suspend_time,int.Parse(txtStandBy.Text)); 
-                    kicd.SetVal(1, Command_Key.PARA_power_off_time,int.Parse(txtPowerDown.Text));
+                    commandKey.SetVal(1, Command_Key.PARA_paper_mode, (byte)(cmbPaperType.SelectedIndex == 0 ? 0 : 2));
+                    commandKey.SetVal(1, Command_Key.PARA_suspend_time,int.Parse(txtStandBy.Text)); 
+                    commandKey.SetVal(1, Command_Key.PARA_power_off_time,int.Parse(txtPowerDown.Text));
                     // A displayed value above 4095 multiplied by 8 no longer fits in a short. With
                     // CheckValue's limit of 8191, such a value wraps when cast.
-                    kicd.SetVal(1,Command_Key.PARA_position_to_cut,(short)(short.Parse(txtFeedAfterLocation.Text) * 8));
+                    commandKey.SetVal(1,Command_Key.PARA_position_to_cut,(short)(short.Parse(txtFeedAfterLocation.Text) * 8));
                     
                     /*
                      * 下面3个参数未读写
@@ -451,14 +451,14 @@ namespace BRITETO.PrinterSetting
         private void ReplacePrintSetting()
         {
             //蓝牙名称
-            byte[] sRt = System.Text.Encoding.Default.GetBytes(this.txtBluetoothName.Text);
+            byte[] textBytes = System.Text.Encoding.Default.GetBytes(this.txtBluetoothName.Text);
             // This clears 18 bytes from offset 10, while SplitSetting reads only 16. Names longer
             // than 18 bytes are cut off, and shorter ones are padded with zeros.
             for (int i = 0; i < 18; i++)
             {
-                if (i < sRt.Length)
+                if (i < textBytes.Length)
                 {
-                    this.dataReceived[10 + i] = sRt[i];
+                    this.dataReceived[10 + i] = textBytes[i];
                 }
                 else
                 {
@@ -466,14 +466,14 @@ namespace BRITETO.PrinterSetting
                 }
             }
             //蓝牙密码
-            sRt = System.Text.Encoding.Default.GetBytes(this.txtPassword.Text);
+            textBytes = System.Text.Encoding.Default.GetBytes(this.txtPassword.Text);
             // This writes 6 bytes from offset 28, while only 4 are read back. Because the padding
             // is zeros, a short password ends with NUL bytes.
             for (int i = 0; i < 6; i++)
             {
-                if (i < sRt.Length)
+                if (i < textBytes.Length)
                 {
-                    this.dataReceived[28 + i] = sRt[i];
+                    this.dataReceived[28 + i] = textBytes[i];
                 }
                 else
                 {
