@@ -26,7 +26,7 @@ namespace BRITETO.PrinterSetting
         private System.Windows.Forms.Button btnRestore;
         private BasePrinter printer;
         private PrinterGDS pg;
-        private Command_Key mCK;
+        private Command_Key pkey;
         private byte byteSetParamLevel = 1;
 
         public FormSetBT_TP585()
@@ -38,7 +38,7 @@ namespace BRITETO.PrinterSetting
         {
             this.printer = print;
             this.pg = new PrinterGDS(printer);
-            this.mCK = new Command_Key(print);
+            this.pkey = new Command_Key(print);
             // Parameter level 0 is used only in factory mode for listed models; otherwise level 1.
             if (GlobalConst.IsFactory && GlobalConst.SetParam_Level.Contains("," + print.ModelName + ","))
                 this.byteSetParamLevel = 0;
@@ -79,9 +79,9 @@ namespace BRITETO.PrinterSetting
                     }
                     while (bData[255] != 0);
 
-                    txtBluetoothName.Text = mCK.GetVal(byteSetParamLevel, Command_Key.PARA_bt_name, 31);
-                    txtPassword.Text = mCK.GetVal(byteSetParamLevel, Command_Key.PARA_bt_pwd, 31);
-                    mCK.GetVal(byteSetParamLevel, Command_Key.PARA_bt_need_pwd, ref val);
+                    txtBluetoothName.Text = pkey.GetVal(byteSetParamLevel, Command_Key.PARA_bt_name, 31);
+                    txtPassword.Text = pkey.GetVal(byteSetParamLevel, Command_Key.PARA_bt_pwd, 31);
+                    pkey.GetVal(byteSetParamLevel, Command_Key.PARA_bt_need_pwd, ref val);
                     switch (val)
                     {
                         case 0:
@@ -208,17 +208,17 @@ namespace BRITETO.PrinterSetting
                     // Fields are fixed 31-byte, zero-padded; longer input is truncated to 31
                     // bytes.
                     Array.Copy(bTemp, 0, bVal, 0, (bTemp.Length > bVal.Length) ? bVal.Length : bTemp.Length);
-                    mCK.SetVal(byteSetParamLevel, Command_Key.PARA_bt_name, bVal);
+                    pkey.SetVal(byteSetParamLevel, Command_Key.PARA_bt_name, bVal);
 
                     bVal = new byte[31];
                     bTemp = Encoding.ASCII.GetBytes(txtPassword.Text);
                     Array.Copy(bTemp, 0, bVal, 0, (bTemp.Length > bVal.Length) ? bVal.Length : bTemp.Length);
-                    mCK.SetVal(byteSetParamLevel, Command_Key.PARA_bt_pwd, bVal);
+                    pkey.SetVal(byteSetParamLevel, Command_Key.PARA_bt_pwd, bVal);
 
                     if (chkSimplePairing.Checked)
-                        mCK.SetVal(byteSetParamLevel, Command_Key.PARA_bt_need_pwd, 1);
+                        pkey.SetVal(byteSetParamLevel, Command_Key.PARA_bt_need_pwd, 1);
                     else
-                        mCK.SetVal(byteSetParamLevel, Command_Key.PARA_bt_need_pwd, 0);
+                        pkey.SetVal(byteSetParamLevel, Command_Key.PARA_bt_need_pwd, 0);
 
                     // The printer is reset after writing, so the new values take effect.
                     pg.DoActive(PrinterGDS.DO_reset_printer);
