@@ -65,19 +65,19 @@ namespace BRITETO.PrinterSetting
                 if (GlobalConst.SetBTParam_T300PRO.Contains("," + printer.ModelName + ","))
                 {
                     byte val = 0;
-                    byte[] bData = new byte[256];
+                    byte[] readbuf = new byte[256];
                     int i = 0;
 
                     // drop any old data from read buffer
-                    i = printer.ReadDataS(ref bData, 0, 256);
+                    i = printer.ReadDataS(ref readbuf, 0, 256);
                     // Reads keep repeating while a full 256-byte buffer comes back (last byte
                     // non-zero), so stale replies are drained before the first GetVal request.
                     do
                     {
-                        bData = new byte[256];
-                        i = printer.ReadDataS(ref bData, 0, 256);
+                        readbuf = new byte[256];
+                        i = printer.ReadDataS(ref readbuf, 0, 256);
                     }
-                    while (bData[255] != 0);
+                    while (readbuf[255] != 0);
 
                     txtBluetoothName.Text = pkey.GetVal(byteSetParamLevel, Command_Key.PARA_bt_name, 31);
                     txtPassword.Text = pkey.GetVal(byteSetParamLevel, Command_Key.PARA_bt_pwd, 31);
@@ -96,22 +96,22 @@ namespace BRITETO.PrinterSetting
                 }
                 else if (GlobalConst.IsbtnSetBTFunctionUseGDS.Contains("," + printer.ModelName + ","))
                 {
-                    string s = pg.GetVal(PrinterGDS.PARA_bt_name);
+                    string sReply = pg.GetVal(PrinterGDS.PARA_bt_name);
                     // For models whose name carries a MAC suffix, a trailing "-XXXX" is cut:
                     // "TP585-A1B2" (10 chars, '-' at index 5) becomes "TP585". Names of 5 chars or
                     // fewer are kept whole.
-                    txtBluetoothName.Text = s.Substring(0, 
+                    txtBluetoothName.Text = sReply.Substring(0, 
                         (GlobalConst.BTNameWithMAC.Contains("," + printer.ModelName + ",")
-                        && s.Length > 5 && s.Substring(s.Length - 5, 1) == "-") ? 
-                        s.Length - 5 : s.Length );
+                        && sReply.Length > 5 && sReply.Substring(sReply.Length - 5, 1) == "-") ? 
+                        sReply.Length - 5 : sReply.Length );
 
                     // The displayed name is capped at 10 characters.
                     txtBluetoothName.Text = txtBluetoothName.Text.Substring(0, (txtBluetoothName.Text.Length <= 10) ? txtBluetoothName.Text.Length : 10);
 
                     txtPassword.Text = pg.GetVal(PrinterGDS.PARA_bt_pwd);
                     
-                    s = pg.GetVal(PrinterGDS.PARA_bt_simple_pairing);
-                    chkSimplePairing.Checked = s == "enable";
+                    sReply = pg.GetVal(PrinterGDS.PARA_bt_simple_pairing);
+                    chkSimplePairing.Checked = sReply == "enable";
                 }
                 else
                 {
@@ -123,27 +123,27 @@ namespace BRITETO.PrinterSetting
                     // The reply arrives after a delay; reading at once would return a partial
                     // frame.
                     Thread.Sleep(200);  // read later then the data is totally send back.
-                    int l = printer.ReadData(ref bData);
-                    int l2 = 0;
+                    int readLen = printer.ReadData(ref bData);
+                    int restLen = 0;
 
                     // Raw frame layout used here and in btnWrite_Click: bytes 0-15 name, 22-25
                     // PIN, 31 simple-pairing flag (0x01 = on).
-                    if (l != 34)
+                    if (readLen != 34)
                     {
-                        byte[] b2 = new byte[256];
-                        l2 = printer.ReadData(ref b2);
-                        for (int i = 0; i < l2 && l + i < bData.Length; i++)
+                        byte[] bRest = new byte[256];
+                        restLen = printer.ReadData(ref bRest);
+                        for (int i = 0; i < restLen && readLen + i < bData.Length; i++)
                         {
                             // The first read can return fewer than the 34-byte frame; a second
-                            // read appends the remainder after the first l bytes, as far as bData
-                            // goes.
-                            bData[l + i] = b2[i];
+                            // read appends the remainder after the first readLen bytes, as far as
+                            // bData goes.
+                            bData[readLen + i] = bRest[i];
                         }
                     }
 
                     // On a frame of another length the dialog closes without parsing; the finally
                     // closes the port if this method opened it.
-                    if (l + l2 != 34)
+                    if (readLen + restLen != 34)
                     {
                         MessageBox.Show(ResourceMine.ReadDataNotSucess);
                         Close();
