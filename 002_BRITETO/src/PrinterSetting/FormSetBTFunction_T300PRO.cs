@@ -132,7 +132,7 @@ namespace BRITETO.PrinterSetting
             {
                 if (!oldPortOpen) this.printer.OpenPort();
 
-                byte[] cmd, b, maskData;
+                byte[] cmd, maskAscii, maskData;
                 cmd = new byte[] { (byte)18, (byte)66, (byte)0, (byte)0 };
 
                 if (sender == this.btnRestorePara)
@@ -168,8 +168,8 @@ namespace BRITETO.PrinterSetting
                     // Pad or cut the mask to exactly 8 bytes. "00FF" gives four ASCII bytes then
                     // four zero bytes.
                     maskData = new byte[8];
-                    b = System.Text.Encoding.ASCII.GetBytes(txtMask.Text);
-                    Array.Copy(b, 0, maskData, 0, (b.Length > maskData.Length) ? maskData.Length : b.Length);
+                    maskAscii = System.Text.Encoding.ASCII.GetBytes(txtMask.Text);
+                    Array.Copy(maskAscii, 0, maskData, 0, (maskAscii.Length > maskData.Length) ? maskData.Length : maskAscii.Length);
 
                     pkey.SetVal(byteSetParamLevel, BRITETO.Printer.Command_Key.PARA_bt_svcmask, maskData);
                     // The printer is reset only after all three settings are written.
@@ -194,9 +194,9 @@ namespace BRITETO.PrinterSetting
         /// </summary>
         private void txtMask_Leave(object sender, EventArgs e)
         {
-            string str = this.txtMask.Text.Trim();
-            if (str.Length < 4)
-                this.txtMask.Text = ("0000").Substring(0, 4 - str.Length) + str;
+            string mask = this.txtMask.Text.Trim();
+            if (mask.Length < 4)
+                this.txtMask.Text = ("0000").Substring(0, 4 - mask.Length) + mask;
         }
 
         /// <summary>
