@@ -30,7 +30,7 @@ namespace BRITETO.PrinterSetting
                sCutter_CoverOff,                                                              //切刀
                sCutter_PowerOn,                                                               //切刀
                sInternational;                                                                //键盘类型
-        string rb1;
+        string sOx;
         BRITETO.Printer.BasePrinter printer;
         BRITETO.Printer.PrinterGDS pg;
         #endregion
@@ -88,7 +88,7 @@ namespace BRITETO.PrinterSetting
                 sCutter_CoverOff = "";//切刀
                 sCutter_PowerOn = "";
                 sInternational = "";
-                rb1 = "";
+                sOx = "";
                 if (chkFeatures.Checked)
                 {
                     #region 保存Features
@@ -136,8 +136,8 @@ namespace BRITETO.PrinterSetting
                     printer.ReadData(ref bVal, 0, bVal.Length);
                     // Two ASCII digits at indices 4 and 5 form a two-digit number, e.g. '1','5'
                     // gives 1*10+5 = 15.
-                    rb1 = (((char)bVal[4] - 48) * 10 + (char)bVal[5] - 48).ToString();
-                    PublicFunction.WriteIniData("ox", "ox", rb1, sFP);
+                    sOx = (((char)bVal[4] - 48) * 10 + (char)bVal[5] - 48).ToString();
+                    PublicFunction.WriteIniData("ox", "ox", sOx, sFP);
                     #endregion
                 }
                 //保存纸张
@@ -262,7 +262,7 @@ namespace BRITETO.PrinterSetting
             // International and ox have defaults of "0" and "15", so an older file without these
             // keys still loads.
             sInternational = PublicFunction.ReadIniData("International", "International", "0", sFP);
-            rb1 = PublicFunction.ReadIniData("ox", "ox", "15", sFP);
+            sOx = PublicFunction.ReadIniData("ox", "ox", "15", sFP);
             
             // Each group below is wrapped between this start frame and bPOUT, with a one-byte
             // reply read after starting.
@@ -272,7 +272,7 @@ namespace BRITETO.PrinterSetting
             };
             // Shared parameter frame: index 6 selects the setting and index 7 carries its value;
             // each group rewrites these bytes before sending.
-            byte[] bVal1 = new byte[]//设置参数
+            byte[] bParam = new byte[]//设置参数
             {
                 0x1d, 0x28, 0x45, 4, 0,5,0,0,0
             };
@@ -303,19 +303,19 @@ namespace BRITETO.PrinterSetting
                     printer.ReadData(ref bVal);
 
                     // Bytes 3 to 5 are set again on every use because the USB group changes them.
-                    bVal1[3] = 4;
-                    bVal1[4] = 0;
-                    bVal1[5] = 5;
-                    bVal1[6] = 9;//键盘类型
-                    bVal1[7] = byte.Parse(sInternational);
-                    printer.WriteData(bVal1, bVal1.Length);
+                    bParam[3] = 4;
+                    bParam[4] = 0;
+                    bParam[5] = 5;
+                    bParam[6] = 9;//键盘类型
+                    bParam[7] = byte.Parse(sInternational);
+                    printer.WriteData(bParam, bParam.Length);
 
-                    bVal1[3] = 4;
-                    bVal1[4] = 0;
-                    bVal1[5] = 5;
-                    bVal1[6] = 7;//雕刻力度
-                    bVal1[7] = byte.Parse(rb1);
-                    printer.WriteData(bVal1, bVal1.Length);
+                    bParam[3] = 4;
+                    bParam[4] = 0;
+                    bParam[5] = 5;
+                    bParam[6] = 7;//雕刻力度
+                    bParam[7] = byte.Parse(sOx);
+                    printer.WriteData(bParam, bParam.Length);
                     //结束编程
                     printer.WriteData(bPOUT, bPOUT.Length);
                     //返回"ok"
@@ -329,12 +329,12 @@ namespace BRITETO.PrinterSetting
                     System.Threading.Thread.Sleep(30);
                     bVal = new byte[1];
                     printer.ReadData(ref bVal);//进入编程模式
-                    bVal1[3] = 4;
-                    bVal1[4] = 0;
-                    bVal1[5] = 5;
-                    bVal1[6] = 3;
-                    bVal1[7] = byte.Parse(sPaperWidth);
-                    printer.WriteData(bVal1, bVal1.Length);
+                    bParam[3] = 4;
+                    bParam[4] = 0;
+                    bParam[5] = 5;
+                    bParam[6] = 3;
+                    bParam[7] = byte.Parse(sPaperWidth);
+                    printer.WriteData(bParam, bParam.Length);
                     printer.WriteData(bPOUT, bPOUT.Length);//结束编程
                     printer.ReadData(ref bRet, 0, bRet.Length);//返回"ok"
                 }
@@ -345,12 +345,12 @@ namespace BRITETO.PrinterSetting
                     System.Threading.Thread.Sleep(30);
                     bVal = new byte[1];
                     printer.ReadData(ref bVal);//进入编程模式
-                    bVal1[3] = 4;
-                    bVal1[4] = 0;
-                    bVal1[5] = 5;
-                    bVal1[6] = 8;
-                    bVal1[7] = byte.Parse(sCodepage);
-                    printer.WriteData(bVal1, bVal1.Length);
+                    bParam[3] = 4;
+                    bParam[4] = 0;
+                    bParam[5] = 5;
+                    bParam[6] = 8;
+                    bParam[7] = byte.Parse(sCodepage);
+                    printer.WriteData(bParam, bParam.Length);
                     printer.WriteData(bPOUT, bPOUT.Length);//结束编程
                     printer.ReadData(ref bRet, 0, bRet.Length);//返回"ok"
                 }
@@ -361,33 +361,33 @@ namespace BRITETO.PrinterSetting
                     System.Threading.Thread.Sleep(30);
                     bVal = new byte[1];
                     printer.ReadData(ref bVal);//进入编程模式
-                    bVal1[3] = 4;
-                    bVal1[4] = 0;
-                    bVal1[5] = 5;
-                    bVal1[6] = 103;
-                    bVal1[7] = byte.Parse(sReduction);
-                    printer.WriteData(bVal1, bVal1.Length);
+                    bParam[3] = 4;
+                    bParam[4] = 0;
+                    bParam[5] = 5;
+                    bParam[6] = 103;
+                    bParam[7] = byte.Parse(sReduction);
+                    printer.WriteData(bParam, bParam.Length);
                     printer.WriteData(bPOUT, bPOUT.Length);//结束编程
                     printer.ReadData(ref bRet, 0, bRet.Length);//返回"ok"
                 }
                 //切刀
                 if (chkCutter.Checked)
                 {
-                    bVal1[3] = 4;
-                    bVal1[4] = 0;
-                    bVal1[5] = 5;
+                    bParam[3] = 4;
+                    bParam[4] = 0;
+                    bParam[5] = 5;
                     printer.WriteData(bIsp, bIsp.Length);
                     System.Threading.Thread.Sleep(30);
                     bVal = new byte[1];
                     printer.ReadData(ref bVal);//进入编程模式
                     
-                    bVal1[6] = 100;
-                    bVal1[7] = byte.Parse(sCutter_CoverOff);
-                    printer.WriteData(bVal1, bVal1.Length);
+                    bParam[6] = 100;
+                    bParam[7] = byte.Parse(sCutter_CoverOff);
+                    printer.WriteData(bParam, bParam.Length);
 
-                    bVal1[6] = 99;
-                    bVal1[7] = byte.Parse(sCutter_PowerOn);
-                    printer.WriteData(bVal1, bVal1.Length);
+                    bParam[6] = 99;
+                    bParam[7] = byte.Parse(sCutter_PowerOn);
+                    printer.WriteData(bParam, bParam.Length);
                     //结束编程
                     printer.WriteData(bPOUT, bPOUT.Length);
                     //返回"ok"
@@ -403,13 +403,13 @@ namespace BRITETO.PrinterSetting
                     // The USB frame differs: byte 3 becomes 3 and byte 5 becomes 15, with byte 8
                     // cleared. Any earlier group has already run, so the changed bytes only affect
                     // this frame.
-                    bVal1[3] = 3;
-                    bVal1[4] = 0;
-                    bVal1[5] = 15;
-                    bVal1[6] = 2;
-                    bVal1[7] = byte.Parse(sUSB);
-                    bVal1[8] = 0;
-                    printer.WriteData(bVal1, bVal1.Length);
+                    bParam[3] = 3;
+                    bParam[4] = 0;
+                    bParam[5] = 15;
+                    bParam[6] = 2;
+                    bParam[7] = byte.Parse(sUSB);
+                    bParam[8] = 0;
+                    printer.WriteData(bParam, bParam.Length);
                     printer.WriteData(bPOUT, bPOUT.Length);//结束编程
                     printer.ReadData(ref bRet, 0, bRet.Length);//返回"ok"
                 }
