@@ -390,20 +390,20 @@ namespace BRITETO.PrinterSetting
                 if (!isPortOpen) printer.OpenPort();
                 if (GlobalConst.FontPrint_T300PRO.Contains(printer.ModelName))
                 {
-                    string[] array = this.textBox2.Lines;
+                    string[] lines = this.textBox2.Lines;
 
                     temp = "^XA\r\n";                    
                     // One line per row of text. With 3 lines the label length is 100 + 3*54 = 262,
                     // and the fields sit at y = 100, 154 and 208.
-                    temp =temp + "^LL" + (100 + array.Length * 54).ToString() + "\r\n";
+                    temp =temp + "^LL" + (100 + lines.Length * 54).ToString() + "\r\n";
                     temp += "^CI14\r\n";
                     temp += "^POI\r\n";
-                    for (int i = 0; i < array.Length; i++)
+                    for (int i = 0; i < lines.Length; i++)
                     {
                         temp = temp + "^A@N,50,50," + fontPos + lvUSBPrinterList.SelectedItems[0].SubItems[1].Text + "\r\n";
                         temp = temp + "^FO100," + (100 + 54 * i).ToString() + "\r\n";
 
-                        temp = temp + "^FD" + array[i] + "^FS\r\n";
+                        temp = temp + "^FD" + lines[i] + "^FS\r\n";
                     }
                     temp += "^XZ\r\n";
                 }
