@@ -74,7 +74,7 @@ namespace BRITETO.PrinterSetting
 
         #endregion
         private BasePrinter printer;
-        private PrinterGDS gps;
+        private PrinterGDS pg;
         private System.Windows.Forms.Button button2;
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.Button button3;

@@ -14,7 +14,7 @@ namespace BRITETO.PrinterSetting
         {
             InitializeComponent();
             printer = print;
-            gps = new PrinterGDS(printer);
+            pg = new PrinterGDS(printer);
         }
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace BRITETO.PrinterSetting
                     printer.OpenPort();
                 // All three buttons share this handler. The sender picks the test argument:
                 // button1 sends "0", button2 sends "1", button3 sends "2".
-                gps.DoActive(PrinterGDS.DO_device_buzzer_test, sender == button1 ? "0" : sender == button2 ? "1" : "2");
+                pg.DoActive(PrinterGDS.DO_device_buzzer_test, sender == button1 ? "0" : sender == button2 ? "1" : "2");
                 MessageBox.Show(PrinterConfigure.ResourceMine.SendDataOK);
             }
             catch (Exception)
