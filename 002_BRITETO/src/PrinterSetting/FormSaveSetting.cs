@@ -95,7 +95,7 @@ namespace BRITETO.PrinterSetting
                     bVal = printer.GetDIP(Command.GET_DIP);                                        //取DiP开关信息
                     // Stored as "first,second" from the first two bytes; loading splits on the
                     // comma and parses each half as a byte.
-                    sFeatures_DPIValue = (int)bVal[0] + "," + (int)bVal[1];                           //保存  15 0代表打印速度为15IPS 浓度为0
+                    sFeatures_DPIValue = bVal[0] + "," + bVal[1];                           //保存  15 0代表打印速度为15IPS 浓度为0
                     PublicFunction.WriteIniData("Features", "DPIValue", sFeatures_DPIValue, sFP);
 
                     sFeatures_LanguageMode = pg.GetVal(PrinterGDS.PARA_code_page);                  //保存语言

@@ -108,7 +108,7 @@ namespace BRITETO.PrinterSetting
                 }
 
                 // The mask is read back as text of up to 8 bytes.
-                txtMask.Text = pkey.GetVal(byteSetParamLevel, BRITETO.Printer.Command_Key.PARA_bt_svcmask, (byte)8);
+                txtMask.Text = pkey.GetVal(byteSetParamLevel, BRITETO.Printer.Command_Key.PARA_bt_svcmask, 8);
             }
             catch (Exception ex)
             {
@@ -133,7 +133,7 @@ namespace BRITETO.PrinterSetting
                 if (!oldPortOpen) this.printer.OpenPort();
 
                 byte[] cmd, maskAscii, maskData;
-                cmd = new byte[] { (byte)18, (byte)66, (byte)0, (byte)0 };
+                cmd = new byte[] { 18, 66, 0, 0 };
 
                 if (sender == this.btnRestorePara)
                 {
