@@ -141,8 +141,7 @@ namespace BRITETO.PrinterSetting
 
         private void GetAllFonts()
         {
-            string sTmp = "";
-            sTmp = pg.GetVal(PrinterGDS.PARA_fonts);
+            string sTmp = pg.GetVal(PrinterGDS.PARA_fonts);
 
             // An empty reply leaves the current list untouched rather than clearing it.
             if (sTmp == "") return;

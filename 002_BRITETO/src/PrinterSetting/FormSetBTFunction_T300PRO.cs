@@ -66,10 +66,9 @@ namespace BRITETO.PrinterSetting
                 short count1 = 0;
                 byte value = 0;
                 byte[] readbuf = new byte[256];
-                int j = 0;
                 // Drain pending input before querying. Each pass uses a fresh buffer, so the loop
                 // stops at the first block whose last byte is zero.
-                j = this.printer.ReadDataS(ref readbuf, 0, 256);
+                int j = this.printer.ReadDataS(ref readbuf, 0, 256);
 
                 do
                 {

@@ -66,10 +66,9 @@ namespace BRITETO.PrinterSetting
                 {
                     byte val = 0;
                     byte[] readbuf = new byte[256];
-                    int i = 0;
 
                     // drop any old data from read buffer
-                    i = printer.ReadDataS(ref readbuf, 0, 256);
+                    int i = printer.ReadDataS(ref readbuf, 0, 256);
                     // Reads keep repeating while a full 256-byte buffer comes back (last byte
                     // non-zero), so stale replies are drained before the first GetVal request.
                     do
