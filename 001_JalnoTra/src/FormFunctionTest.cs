@@ -47,8 +47,6 @@ namespace JalnoTra
         {
             InitializeComponent();
 
-            string culte = System.Threading.Thread.CurrentThread.CurrentUICulture.Name;
-
             this.setResouresPrinter();
 
             Program.isRun = false;
@@ -704,7 +702,6 @@ namespace JalnoTra
                             }                                    
 
                             BRITETO.Printer.FormManageImages form = new BRITETO.Printer.FormManageImages();
-                            string selectedPrinter = ucPrinterListWithConfigure1.lstPrinter.SelectedValue.ToString().Trim();
                             form.SetPrinter(printer, false, printer.iWhichProtocol);
                             form.ShowDialog();
 
@@ -1633,9 +1630,6 @@ namespace JalnoTra
         /// </summary>
         private void Act_SetModelName()
         {
-			string temp = "";
-			temp = ucPrinterListWithConfigure1.lstPrinter.Text.Split('|')[0].Trim();
-
             GlobalDalnerixVar.ModelName = ucPrinterListWithConfigure1.lstPrinter.Text.Split('|')[0].Trim();
             GlobalDalnerixVar.SetParaByPrintModelName(GlobalDalnerixVar.ModelName);
         }
