@@ -208,7 +208,7 @@ namespace JalnoTra
                                 if (printer.iWhichProtocol == BRITETO.Printer.BasePrinter.STAR_PROTOCOL)
                                 {
                                     if (printer.IsPortOpen) printer.OpenPort();
-                                    byte[] cmd = { 0x1b, (byte)0x1b, 0x80, 0x00 };
+                                    byte[] cmd = { 0x1b, 0x1b, 0x80, 0x00 };
                                     printer.WriteData(cmd, 4);
                                 }
                             }
@@ -223,7 +223,7 @@ namespace JalnoTra
                                 if (printer.iWhichProtocol == BRITETO.Printer.BasePrinter.STAR_PROTOCOL)
                                 {
                                     if (printer.IsPortOpen) printer.OpenPort();
-                                    byte[] cmd = { 0x1b, (byte)0x1b, 0x80, 0x01 };
+                                    byte[] cmd = { 0x1b, 0x1b, 0x80, 0x01 };
                                     printer.WriteData(cmd, 4);
                                 }
                             }
@@ -237,7 +237,7 @@ namespace JalnoTra
                                 if (printer.iWhichProtocol == BRITETO.Printer.BasePrinter.STAR_PROTOCOL)
                                 {
                                     if (printer.IsPortOpen) printer.OpenPort();
-                                    byte[] cmd = { 0x1b, (byte)0x1b, 0x80, 0x00 };
+                                    byte[] cmd = { 0x1b, 0x1b, 0x80, 0x00 };
                                     printer.WriteData(cmd, 4);
                                 }
                             }
@@ -252,7 +252,7 @@ namespace JalnoTra
                                 if (printer.iWhichProtocol == BRITETO.Printer.BasePrinter.STAR_PROTOCOL)
                                 {
                                     if (printer.IsPortOpen) printer.OpenPort();
-                                    byte[] cmd = { 0x1b, (byte)0x1b, 0x80, 0x01 };
+                                    byte[] cmd = { 0x1b, 0x1b, 0x80, 0x01 };
                                     printer.WriteData(cmd, 4);
                                 }
                             }
@@ -696,7 +696,7 @@ namespace JalnoTra
                                 {
                                     if (printer.IsPortOpen) printer.OpenPort();
                                     printer.iWhichProtocol = BRITETO.Printer.BasePrinter.STAR_PROTOCOL;
-                                    byte[] cmd = { 0x1b, (byte)0x1b, 0x80, 0x01 };
+                                    byte[] cmd = { 0x1b, 0x1b, 0x80, 0x01 };
                                     printer.WriteData(cmd, 4);
                                 }
                             }                                    
@@ -714,7 +714,7 @@ namespace JalnoTra
                                 {
                                     if (printer.IsPortOpen) printer.OpenPort();
                                     printer.iWhichProtocol = BRITETO.Printer.BasePrinter.ESC_PROTOCOL;
-                                    byte[] cmd = { 0x1b, (byte)0x1b, 0x80, 0x00 };
+                                    byte[] cmd = { 0x1b, 0x1b, 0x80, 0x00 };
                                     printer.WriteData(cmd, 4);
                                 }
                             }
@@ -760,7 +760,7 @@ namespace JalnoTra
 						    // On COM ports, the listed models can download fonts only when the
 						    // list entry text shows 115200. Otherwise the user is told to set that
 						    // baud rate and nothing is sent.
-						    if (printer.PortType == "COM" && GlobalConst.COMDownloadFontOnly115200.Contains(strPrinterName) && !ucPrinterListWithConfigure1.lstPrinter.Text.ToString().Contains("115200"))
+						    if (printer.PortType == "COM" && GlobalConst.COMDownloadFontOnly115200.Contains(strPrinterName) && !ucPrinterListWithConfigure1.lstPrinter.Text.Contains("115200"))
 							{
 								MessageBox.Show(MyResources.Set115200);
 								return;
@@ -795,7 +795,7 @@ namespace JalnoTra
                                 {
                                     if (printer.IsPortOpen) printer.OpenPort();
                                     printer.iWhichProtocol = BRITETO.Printer.BasePrinter.ESC_PROTOCOL;
-                                    byte[] cmd = { 0x1b, (byte)0x1b, 0x80, 0x00 };
+                                    byte[] cmd = { 0x1b, 0x1b, 0x80, 0x00 };
                                     printer.WriteData(cmd, 4);
                                 }
                                 //***********END 针对打印PC_——ESC打印机定制模块**********
@@ -806,7 +806,7 @@ namespace JalnoTra
                                 {
                                     if (printer.IsPortOpen) printer.OpenPort();
                                     printer.iWhichProtocol = BRITETO.Printer.BasePrinter.STAR_PROTOCOL;
-                                    byte[] cmd = { 0x1b, (byte)0x1b, 0x80, 0x01 };
+                                    byte[] cmd = { 0x1b, 0x1b, 0x80, 0x01 };
                                     printer.WriteData(cmd, 4);
                                 }
                                 //***********END 针对打印 PC_——ESC打印机定制模块**********
@@ -1059,7 +1059,7 @@ namespace JalnoTra
 
         private void helpDocumentationToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string culture = System.Threading.Thread.CurrentThread.CurrentUICulture.Name.ToString();
+            string culture = System.Threading.Thread.CurrentThread.CurrentUICulture.Name;
             FormPrinterTestHelp ph = new FormPrinterTestHelp(culture);
             ph.Show();
         }
