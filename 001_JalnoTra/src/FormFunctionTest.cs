@@ -1016,29 +1016,24 @@ namespace JalnoTra
         }
         private void englishToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string culture = "en-US";
-            CurrentCulture(culture);
+            CurrentCulture("en-US");
         }
 
         private void chineseToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string culture = "zh-CN";
-            CurrentCulture(culture);
+            CurrentCulture("zh-CN");
         }
         private void chinesehToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string culture = "zh-TW";
-            CurrentCulture(culture);
+            CurrentCulture("zh-TW");
         }
         private void PortugueseToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string culture = "pt-BR";
-            CurrentCulture(culture);
+            CurrentCulture("pt-BR");
         }
         private void SpaishToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string culture = "es-VE";
-            CurrentCulture(culture);
+            CurrentCulture("es-VE");
         }
         /// <summary>
         /// The target language is chosen from the button caption. A caption with "繁" gives zh-TW,
@@ -1530,8 +1525,7 @@ namespace JalnoTra
                     {
                         if (GlobalConst.TP_Serial.Contains(strPrinterName))
                         {
-                            FormDFU form;
-                            form = new FormDFU(printer);
+                            FormDFU form = new FormDFU(printer);
                             form.bSendCMD = false;
                             form.ShowDialog();
                         }
