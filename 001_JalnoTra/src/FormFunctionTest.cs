@@ -802,7 +802,7 @@ namespace JalnoTra
                                 BRITETO.Printer.Settings.FormDownloadFonts form = new BRITETO.Printer.Settings.FormDownloadFonts(printer);
                                 form.ShowDialog();
                                 //***********针对打印PC_——ESC打印机定制模块**********
-                                if (backup == 2)
+                                if (backup == BasePrinter.STAR_PROTOCOL)
                                 {
                                     if (printer.IsPortOpen) printer.OpenPort();
                                     printer.iWhichProtocol = BRITETO.Printer.BasePrinter.STAR_PROTOCOL;
