@@ -961,17 +961,17 @@ namespace JalnoTra
             if (this.dataReceived == null) this.dataReceived = data;
             else
             {
-                byte[] data2 = new byte[this.dataReceived.Length + data.Length];
+                byte[] dataJoined = new byte[this.dataReceived.Length + data.Length];
                 int i = 0;
                 for (; i < this.dataReceived.Length; i++)
                 {
-                    data2[i] = this.dataReceived[i];
+                    dataJoined[i] = this.dataReceived[i];
                 }
                 for (i = 0; i < data.Length; i++)
                 {
-                    data2[this.dataReceived.Length + i] = data[i];
+                    dataJoined[this.dataReceived.Length + i] = data[i];
                 }
-                this.dataReceived = data2;
+                this.dataReceived = dataJoined;
             }
         }
 
@@ -1634,15 +1634,15 @@ namespace JalnoTra
         /// </summary>
         private void Act_SetPortType()
         {
-            string temp = "";
+            string portType = "";
             if(ucPrinterListWithConfigure1.lstPrinter.Text.Trim().Length>0)
-                temp = ucPrinterListWithConfigure1.lstPrinter.Text.Split('|')[1].Trim();
+                portType = ucPrinterListWithConfigure1.lstPrinter.Text.Split('|')[1].Trim();
 
-            if (temp == BRITETO.Printer.GlobalConstVar.PortTypeUSB)
+            if (portType == BRITETO.Printer.GlobalConstVar.PortTypeUSB)
             {
                 GlobalDalnerixVar.PortType = BRITETO.Printer.GlobalConstVar.PortTypeUSB;
             }
-            else if (temp == BRITETO.Printer.GlobalConstVar.PortTypeCOM)
+            else if (portType == BRITETO.Printer.GlobalConstVar.PortTypeCOM)
             {
                 GlobalDalnerixVar.PortType = BRITETO.Printer.GlobalConstVar.PortTypeCOM;
             }
