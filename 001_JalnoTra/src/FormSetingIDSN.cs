@@ -119,10 +119,10 @@ namespace JalnoTra
         /// <summary>检查数值的有效性</summary>
         private bool checkOne(CheckBox chk,TextBox txt,string function,bool checkNull,int maxLength)
         {
-            // s1 expects "{0}" to be the field name. s2 expects the field name in "{0}" and the
-            // limit in "{1}".
-            string s1 = "{0}" + noEmpty;
-            string s2 = "{0}" + tooLong + "{1}！";
+            // noEmptyFormat expects "{0}" to be the field name. tooLongFormat expects the field
+            // name in "{0}" and the limit in "{1}".
+            string noEmptyFormat = "{0}" + noEmpty;
+            string tooLongFormat = "{0}" + tooLong + "{1}！";
 
             if (chk.Checked)
             {
@@ -131,7 +131,7 @@ namespace JalnoTra
                 {
                     if (string.IsNullOrEmpty(txt.Text.Trim()))
                     {
-                        MessageBox.Show(string.Format(s1, function));
+                        MessageBox.Show(string.Format(noEmptyFormat, function));
                         txt.Focus();
                         return false;
                     }
@@ -141,7 +141,7 @@ namespace JalnoTra
                 {
                     if (txt.Text.Trim().Length > maxLength)
                     {
-                        MessageBox.Show(string.Format(s2, function, maxLength));
+                        MessageBox.Show(string.Format(tooLongFormat, function, maxLength));
                         txt.Focus();
                         return false;
                     }
@@ -178,20 +178,20 @@ namespace JalnoTra
         public string DoAction(Action action)
         {
             // The port is opened when needed but is left open after the action.
-            bool pa = printer.IsPortOpen;
-            if (!pa) printer.OpenPort();
+            bool wasOpen = printer.IsPortOpen;
+            if (!wasOpen) printer.OpenPort();
 
             switch (action)
             {
                 case Action.Read:
                     #region Read
-                    string[] xpx = null;
-                    string myStr = File.ReadAllText(SaveFilePath);
+                    string[] savedFields = null;
+                    string savedText = File.ReadAllText(SaveFilePath);
                     // The save file holds "model,manufacturer,SN length,display model"; the model
                     // may be empty. If the file has no comma, ",," is split instead. That gives
-                    // three empty fields, so xpx[0] and xpx[1] are always present, while xpx[2]
-                    // and xpx[3] are guarded by length checks below.
-                    xpx = (myStr.Trim().IndexOf(',') >= 0 ? myStr : ",,").Split(',');
+                    // three empty fields, so savedFields[0] and savedFields[1] are always present,
+                    // while savedFields[2] and savedFields[3] are guarded by length checks below.
+                    savedFields = (savedText.Trim().IndexOf(',') >= 0 ? savedText : ",,").Split(',');
                     if (checkPrintID.Checked)
                     {
                         if (!IsGDS)
@@ -210,11 +210,11 @@ namespace JalnoTra
                         else
                             txtPrinterSN.Text = printer.GetPrinterAnyInfo(isTSPL ? Command.GET_BARCODE_SN : Command.GET_PRINTER_SN);
                     }
-                    if (xpx.Length > 2) txtSNL.Text = xpx[2];
+                    if (savedFields.Length > 2) txtSNL.Text = savedFields[2];
                     // rdoFIF takes the value from the save file. rdoFIP reads it from the printer
                     // using the same GDS, key or plain command order as the other fields.
                     if (checkFactoryInfo.Checked)
-                        if (rdoFIF.Checked) cmbFactoryInfo.Text = xpx[1];
+                        if (rdoFIF.Checked) cmbFactoryInfo.Text = savedFields[1];
                         else if (IsGDS)
                             cmbFactoryInfo.Text = P_GDS.GetVal(PrinterGDS.PARA_company);
                         else if (useKey)
@@ -223,7 +223,7 @@ namespace JalnoTra
                     // This pause separates the manufacturer query from the model query sent next.
                     Thread.Sleep(100);
                     if (checkPrinterName.Checked)
-                        if (rdoPNF.Checked) cmbPrinterName.Text = xpx[0];
+                        if (rdoPNF.Checked) cmbPrinterName.Text = savedFields[0];
                         else if (IsGDS)
                             cmbPrinterName.Text = P_GDS.GetVal(PrinterGDS.PARA_model);
                         else if (useKey)
@@ -232,18 +232,18 @@ namespace JalnoTra
                             cmbPrinterName.Text = printer.GetPrinterAnyInfo(isTSPL ? Command.GET_BARCODE_PRINTER : Command.GET_PRINTER);
                     if (checkMACAddress.Checked)
                     {
-                        string mm = printer.GetPrinterAnyInfo(Command.GET_MAC).Trim();
+                        string mac = printer.GetPrinterAnyInfo(Command.GET_MAC).Trim();
                         // A MAC reply needs at least 12 characters. It is split into six pairs, so
                         // "001122334455" becomes 00, 11, 22, 33, 44 and 55. Shorter replies leave
                         // the boxes unchanged.
-                        if (mm.Length >= 12)
+                        if (mac.Length >= 12)
                         {
-                            txtMAC1.Text = mm.Substring(0, 2); txtMAC2.Text = mm.Substring(2, 2);
-                            txtMAC3.Text = mm.Substring(4, 2); txtMAC4.Text = mm.Substring(6, 2);
-                            txtMAC5.Text = mm.Substring(8, 2); txtMAC6.Text = mm.Substring(10, 2);
+                            txtMAC1.Text = mac.Substring(0, 2); txtMAC2.Text = mac.Substring(2, 2);
+                            txtMAC3.Text = mac.Substring(4, 2); txtMAC4.Text = mac.Substring(6, 2);
+                            txtMAC5.Text = mac.Substring(8, 2); txtMAC6.Text = mac.Substring(10, 2);
                         }
                     }
-                    if (xpx.Length > 3) cmbHTPN.Text = xpx[3];
+                    if (savedFields.Length > 3) cmbHTPN.Text = savedFields[3];
                     return "";
                     #endregion
                 case Action.Write:
@@ -329,8 +329,8 @@ namespace JalnoTra
                             {
                                 // The six boxes are joined without separators. A box holding one
                                 // character or none makes the string shorter than 12.
-                                string mm = txtMAC1.Text + txtMAC2.Text + txtMAC3.Text + txtMAC4.Text + txtMAC5.Text + txtMAC6.Text;
-                                printer.SetDeviceAnyInfo(mm, Command.SET_MAC);
+                                string mac = txtMAC1.Text + txtMAC2.Text + txtMAC3.Text + txtMAC4.Text + txtMAC5.Text + txtMAC6.Text;
+                                printer.SetDeviceAnyInfo(mac, Command.SET_MAC);
                             }
                         }
                         // The display model is written through P_GDS whichever command branch ran
@@ -449,16 +449,16 @@ namespace JalnoTra
         {
 
             // PPTII_IDSN models cannot edit or select the ID, model or manufacturer fields.
-            bool b = !GlobalConst.PPTII_IDSN.Contains(PrinterName);
-            txtPrinterID.Enabled = b;
-            checkPrintID.Enabled = b;
-            checkPrintID.Checked = b;
-            checkPrinterName.Enabled = b;
-            checkPrinterName.Checked = b;
-            checkFactoryInfo.Enabled = b;
-            checkFactoryInfo.Checked = b;
-            btnSelectAll.Enabled = b;
-            btnIsnotChecked.Enabled = b;
+            bool canEdit = !GlobalConst.PPTII_IDSN.Contains(PrinterName);
+            txtPrinterID.Enabled = canEdit;
+            checkPrintID.Enabled = canEdit;
+            checkPrintID.Checked = canEdit;
+            checkPrinterName.Enabled = canEdit;
+            checkPrinterName.Checked = canEdit;
+            checkFactoryInfo.Enabled = canEdit;
+            checkFactoryInfo.Checked = canEdit;
+            btnSelectAll.Enabled = canEdit;
+            btnIsnotChecked.Enabled = canEdit;
 
 
             // useKey and IsGDS are set here in Load, not in SetPrinter. Any action run before Load
@@ -531,12 +531,12 @@ namespace JalnoTra
         {
             // PrinterList.ini keeps one section per manufacturer, and key PL holds the models as a
             // comma-separated list. An unknown manufacturer leaves the model list empty.
-            string t= PublicFunction.ReadIniData(cmbFactoryInfo.Text, "PL", "", Path2);
+            string modelList= PublicFunction.ReadIniData(cmbFactoryInfo.Text, "PL", "", Path2);
             cmbPrinterName.Items.Clear();
-            if (t.Trim() != "")
+            if (modelList.Trim() != "")
             {
-                string[] s = t.Split(',');
-                for (int i = 0; i < s.Length; i++) cmbPrinterName.Items.Add(s[i]);
+                string[] models = modelList.Split(',');
+                for (int i = 0; i < models.Length; i++) cmbPrinterName.Items.Add(models[i]);
             }
         }
 
