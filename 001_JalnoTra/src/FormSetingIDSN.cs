@@ -18,9 +18,9 @@ namespace JalnoTra
         private string PrinterName = "";
         /// <summary>保存文件的路径</summary>
         private string SaveFilePath = "";
-        private string Path1 = "";
+        private string ManufacturerFilePath = "";
         /// <summary>打印机型号列表文件的路径</summary>
-        private string Path2 = "";
+        private string PrinterListFilePath = "";
         private bool isFactory = false;
         /// <summary>0为打印机是蓝牙MAC</summary>
         private int MACType = -1;
@@ -37,8 +37,8 @@ namespace JalnoTra
             InitializeComponent();
             readResources();
             SaveFilePath = BaseLogger.GetWriteableAppDataPath() + "SaveInfomation.txt";
-            Path1 = BaseLogger.GetWriteableAppDataPath() + "Manufacturer.txt";
-            Path2 = BaseLogger.GetWriteableAppDataPath() + "PrinterList.ini";
+            ManufacturerFilePath = BaseLogger.GetWriteableAppDataPath() + "Manufacturer.txt";
+            PrinterListFilePath = BaseLogger.GetWriteableAppDataPath() + "PrinterList.ini";
             if (!File.Exists(SaveFilePath))
             {
                 // An empty save file is created so that File.ReadAllText in Action.Read does not
@@ -507,7 +507,7 @@ namespace JalnoTra
                     P_GDS.DoActive(PrinterGDS.PARA_unlock_para);
                 }
             }
-            PublicFunction.ReadTextToCtlByLine(Path1, cmbFactoryInfo);
+            PublicFunction.ReadTextToCtlByLine(ManufacturerFilePath, cmbFactoryInfo);
             // The form fills itself at load time from the save file and the printer, using the
             // checkbox states set above.
             DoAction(Action.Read);
@@ -517,21 +517,21 @@ namespace JalnoTra
         {
             FormEditList f = new FormEditList();
             f.ItemName = MyResources.PN;
-            f.FilePath =  Path2;
+            f.FilePath =  PrinterListFilePath;
             // The edited model list belongs to the manufacturer currently selected.
             f.IniSection = cmbFactoryInfo.Text;
             f.IniKey = "PL";
             f.ShowDialog();
             // The list is reloaded only when the edit dialog reports a change through IsSaved.
             if (f.IsSaved)
-                PublicFunction.ReadTextToCtlByLine(Path2, cmbFactoryInfo.Text,"PL", cmbPrinterName);
+                PublicFunction.ReadTextToCtlByLine(PrinterListFilePath, cmbFactoryInfo.Text,"PL", cmbPrinterName);
         }
 
         private void cmbFactoryInfo_SelectedIndexChanged(object sender, EventArgs e)
         {
             // PrinterList.ini keeps one section per manufacturer, and key PL holds the models as a
             // comma-separated list. An unknown manufacturer leaves the model list empty.
-            string modelList= PublicFunction.ReadIniData(cmbFactoryInfo.Text, "PL", "", Path2);
+            string modelList= PublicFunction.ReadIniData(cmbFactoryInfo.Text, "PL", "", PrinterListFilePath);
             cmbPrinterName.Items.Clear();
             if (modelList.Trim() != "")
             {
@@ -544,10 +544,10 @@ namespace JalnoTra
         {
             FormEditList f = new FormEditList();
             f.ItemName = MyResources.MN;
-            f.FilePath = Path1;
+            f.FilePath = ManufacturerFilePath;
             f.ShowDialog();
             if (f.IsSaved)
-                PublicFunction.ReadTextToCtlByLine(Path1, cmbFactoryInfo);
+                PublicFunction.ReadTextToCtlByLine(ManufacturerFilePath, cmbFactoryInfo);
         }
       
 
