@@ -59,9 +59,9 @@ namespace BRITETO.PrinterSetting
             else
             {
                 byte[] Esc_Data = { 18, 98 };
-                byte[] T_S_PL ={90,90,90,67,82,10};
+                byte[] TSPL_Data ={90,90,90,67,82,10};
                 if (WhichProtocol == TSPL_PROTOCOL) //如果是TSPL协议
-                    printer.WriteData(T_S_PL, 6);
+                    printer.WriteData(TSPL_Data, 6);
                 else
                     printer.WriteData(Esc_Data, 2);
                 System.Threading.Thread.Sleep(printer.PortType == "TCPIP" ? 1000 : 200);
@@ -183,7 +183,7 @@ namespace BRITETO.PrinterSetting
                 WhichProtocol = printer.IsESCProtocol();
 
             byte[] Esc_Data = { 18, 99 };
-            byte[] T_S_PL ={90,90,90,67,87,32};
+            byte[] TSPL_Data ={90,90,90,67,87,32};
             printer.OpenPort(true);
             if (!printer.IsPortOpen)
             {///判断端口是否已连接
@@ -220,12 +220,12 @@ namespace BRITETO.PrinterSetting
                     }
                     if (TSPL_PROTOCOL == WhichProtocol)
                     {
-                        writedata[0] = T_S_PL[0];
-                        writedata[1] = T_S_PL[1];
-                        writedata[2] = T_S_PL[2];
-                        writedata[3] = T_S_PL[3];
-                        writedata[4] = T_S_PL[4];
-                        writedata[5] = T_S_PL[5];
+                        writedata[0] = TSPL_Data[0];
+                        writedata[1] = TSPL_Data[1];
+                        writedata[2] = TSPL_Data[2];
+                        writedata[3] = TSPL_Data[3];
+                        writedata[4] = TSPL_Data[4];
+                        writedata[5] = TSPL_Data[5];
 
                         for (int i = 0; i < 256; i++)
                         {
@@ -235,8 +235,8 @@ namespace BRITETO.PrinterSetting
                         linebreak[0] = 0x0D;
                         linebreak[1] = 0x0A;
                         // The TSPL frame ends with CR LF after the block, 264 bytes in total.
-                        Array.Copy(linebreak, 0, writedata, dataReceived.Length + T_S_PL.Length, linebreak.Length);
-                        isSuccess = printer.WriteData(writedata, dataReceived.Length + T_S_PL.Length + linebreak.Length);
+                        Array.Copy(linebreak, 0, writedata, dataReceived.Length + TSPL_Data.Length, linebreak.Length);
+                        isSuccess = printer.WriteData(writedata, dataReceived.Length + TSPL_Data.Length + linebreak.Length);
                     }
 
                     if (!isSuccess)
